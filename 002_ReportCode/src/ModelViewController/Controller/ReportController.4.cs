@@ -1,0 +1,651 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using combit.ListLabel15;
+using Report.Code.ModelViewController.Model;
+using Report.Code.ModelViewController.View.Forms;
+using Report.Properties;
+
+namespace Report.Code.ModelViewController.Controller
+{
+    internal partial class ReportController
+    {
+        /// <summary>
+        /// Builds the empty schema the report layout binds to: one "Root" DataSet with four tables.
+        /// Column names are the field names the layout refers to, so renaming or dropping one makes
+        /// that field unknown to the layout. Adding columns is enough to make them available, but
+        /// each still needs a value from the code that fills the rows.
+        /// </summary>
+        private DataSet CreateDataStructure()
+        {
+            var dataset = new DataSet("Root");
+            var dataTable = new DataTable("Dataset");
+            dataTable.Columns.Add("Name", typeof(string));
+            dataTable.Columns.Add("Date", typeof(string));
+            dataTable.Columns.Add("Time", typeof(string));
+            dataTable.Columns.Add("Site", typeof(string));
+            dataTable.Columns.Add("ModelNumber", typeof(string));
+            dataTable.Columns.Add("SerialNumber", typeof(string));
+            dataTable.Columns.Add("User", typeof(string));
+            dataTable.Columns.Add("GpsLatitude", typeof(string));
+            dataTable.Columns.Add("GpsLongitude", typeof(string));
+            dataTable.Columns.Add("GpsAltitude", typeof(string));
+            dataTable.Columns.Add("PassFail", typeof(string));
+            dataTable.Columns.Add("PassFailLevel", typeof(int));
+            dataTable.Columns.Add("DatasetNr", typeof(int));
+            dataTable.Columns.Add("BitmapFileName", typeof(string));
+            dataTable.Columns.Add("ReportWidthInInch", typeof(int));
+            dataTable.Columns.Add("ShowMeasSetup", typeof(int));
+            dataTable.Columns.Add("HasMeasResults", typeof(int));
+            dataTable.Columns.Add("ShowMeasResults", typeof(int));
+            dataTable.Columns.Add("ShowMarkers", typeof(int));
+            dataTable.Columns.Add("InstrumentMode", typeof(string));
+            dataTable.Columns.Add("CalibrationState", typeof(string));
+            dataTable.Columns.Add("RfAttenuation", typeof(string));
+            dataTable.Columns.Add("RfAttenuationMode", typeof(string));
+            dataTable.Columns.Add("PreAmp", typeof(string));
+            dataTable.Columns.Add("TgPower", typeof(string));
+            dataTable.Columns.Add("SweepTime", typeof(string));
+            dataTable.Columns.Add("MeasureTime", typeof(string));
+            dataTable.Columns.Add("Vbw", typeof(string));
+            dataTable.Columns.Add("Rbw", typeof(string));
+            dataTable.Columns.Add("Cisprbw", typeof(string));
+            dataTable.Columns.Add("Points", typeof(int));
+            dataTable.Columns.Add("Suppression", typeof(string));
+            dataTable.Columns.Add("RfInput", typeof(string));
+            dataTable.Columns.Add("CenterFreq", typeof(string));
+            dataTable.Columns.Add("Span", typeof(string));
+            dataTable.Columns.Add("StartFreq", typeof(string));
+            dataTable.Columns.Add("StopFreq", typeof(string));
+            dataTable.Columns.Add("ScanStep", typeof(string));
+            dataTable.Columns.Add("FixedFreq", typeof(string));
+            dataTable.Columns.Add("FixedFreqPower", typeof(string));
+            dataTable.Columns.Add("NrOfTraces", typeof(int));
+            dataTable.Columns.Add("SelectedTrace", typeof(int));
+            // Two setting groups per dataset, suffixed 1 and 2, e.g. "MeasMode1" and "MeasMode2".
+            // The suffix is the loop index plus one, so the names start at 1, not 0.
+            for (short i = 0; i < 2; i += 1)
+            {
+                dataTable.Columns.Add("MeasMode" + (i + 1), typeof(string));
+                dataTable.Columns.Add("RefLevel" + (i + 1), typeof(string));
+                dataTable.Columns.Add("RefOffset" + (i + 1), typeof(string));
+                dataTable.Columns.Add("YvalueRange" + (i + 1), typeof(string));
+                dataTable.Columns.Add("MeasFormat" + (i + 1), typeof(string));
+                dataTable.Columns.Add("TraceMode" + (i + 1), typeof(string));
+                dataTable.Columns.Add("TraceDetector" + (i + 1), typeof(string));
+                dataTable.Columns.Add("CableLoss" + (i + 1), typeof(string));
+                dataTable.Columns.Add("TraceStyle" + (i + 1), typeof(string));
+            }
+            // Marker columns for 4 traces with 6 markers each, named like "Trace2MarkerXValue5" (j
+            // = 1, k = 4). That gives 4 x 6 x 3 = 72 columns. Data with more traces or markers has
+            // no column to go into.
+            for (short j = 0; j < 4; j += 1)
+            {
+                for (short k = 0; k < 6; k += 1)
+                {
+                    dataTable.Columns.Add("Trace" + (j + 1) + "MarkerLabel" + (k + 1), typeof(string));
+                    dataTable.Columns.Add("Trace" + (j + 1) + "MarkerXValue" + (k + 1), typeof(string));
+                    dataTable.Columns.Add("Trace" + (j + 1) + "MarkerYValue" + (k + 1), typeof(string));
+                }
+            }
+            dataTable.Columns.Add("BiasTMode", typeof(string));
+            dataTable.Columns.Add("BiasTVoltage", typeof(string));
+            dataTable.Columns.Add("BiasTCurrent", typeof(string));
+            dataTable.Columns.Add("MarkerSearchRangeEnabled", typeof(int));
+            dataTable.Columns.Add("MarkerSearchRange1Start", typeof(string));
+            dataTable.Columns.Add("MarkerSearchRange1Stop", typeof(string));
+            dataTable.Columns.Add("MarkerSearchRange2Start", typeof(string));
+            dataTable.Columns.Add("MarkerSearchRange2Stop", typeof(string));
+            dataTable.Columns.Add("MarkerFreqCountEnabled", typeof(int));
+            dataTable.Columns.Add("MarkerFreqCountLabel", typeof(string));
+            dataTable.Columns.Add("MarkerFreqCountValue", typeof(string));
+            dataTable.Columns.Add("XValueRange", typeof(string));
+            dataTable.Columns.Add("CableModelName", typeof(string));
+            dataTable.Columns.Add("LimitLineUpperEnabled", typeof(int));
+            dataTable.Columns.Add("LimitLineUpperName", typeof(string));
+            dataTable.Columns.Add("LimitLineUpperResult", typeof(string));
+            dataTable.Columns.Add("UpperThresholdLineEnabled", typeof(int));
+            dataTable.Columns.Add("UpperThresholdLineValue", typeof(string));
+            dataTable.Columns.Add("LimitLineLowerEnabled", typeof(int));
+            dataTable.Columns.Add("LimitLineLowerName", typeof(string));
+            dataTable.Columns.Add("LimitLineLowerResult", typeof(string));
+            dataTable.Columns.Add("LowerThresholdLineEnabled", typeof(int));
+            dataTable.Columns.Add("LowerThresholdLineValue", typeof(string));
+            dataTable.Columns.Add("LimitLineUpper2Enabled", typeof(int));
+            dataTable.Columns.Add("LimitLineUpper2Name", typeof(string));
+            dataTable.Columns.Add("LimitLineUpper2Result", typeof(string));
+            dataTable.Columns.Add("UpperThresholdLine2Enabled", typeof(int));
+            dataTable.Columns.Add("UpperThresholdLine2Value", typeof(string));
+            dataTable.Columns.Add("LimitLineLower2Enabled", typeof(int));
+            dataTable.Columns.Add("LimitLineLower2Name", typeof(string));
+            dataTable.Columns.Add("LimitLineLower2Result", typeof(string));
+            dataTable.Columns.Add("LowerThresholdLine2Enabled", typeof(int));
+            dataTable.Columns.Add("LowerThresholdLine2Value", typeof(string));
+            dataTable.Columns.Add("LimitLineUpper3Enabled", typeof(int));
+            dataTable.Columns.Add("LimitLineUpper3Name", typeof(string));
+            dataTable.Columns.Add("LimitLineUpper3Result", typeof(string));
+            dataTable.Columns.Add("UpperThresholdLine3Enabled", typeof(int));
+            dataTable.Columns.Add("UpperThresholdLine3Value", typeof(string));
+            dataTable.Columns.Add("LimitLineLower3Enabled", typeof(int));
+            dataTable.Columns.Add("LimitLineLower3Name", typeof(string));
+            dataTable.Columns.Add("LimitLineLower3Result", typeof(string));
+            dataTable.Columns.Add("LowerThresholdLine3Enabled", typeof(int));
+            dataTable.Columns.Add("LowerThresholdLine3Value", typeof(string));
+            dataTable.Columns.Add("LimitLineUpper4Enabled", typeof(int));
+            dataTable.Columns.Add("LimitLineUpper4Name", typeof(string));
+            dataTable.Columns.Add("LimitLineUpper4Result", typeof(string));
+            dataTable.Columns.Add("UpperThresholdLine4Enabled", typeof(int));
+            dataTable.Columns.Add("UpperThresholdLine4Value", typeof(string));
+            dataTable.Columns.Add("LimitLineLower4Enabled", typeof(int));
+            dataTable.Columns.Add("LimitLineLower4Name", typeof(string));
+            dataTable.Columns.Add("LimitLineLower4Result", typeof(string));
+            dataTable.Columns.Add("LowerThresholdLine4Enabled", typeof(int));
+            dataTable.Columns.Add("LowerThresholdLine4Value", typeof(string));
+            dataTable.Columns.Add("DisplayLineEnabled", typeof(int));
+            dataTable.Columns.Add("DisplayLineValue", typeof(string));
+            dataTable.Columns.Add("DisplayLine2Enabled", typeof(int));
+            dataTable.Columns.Add("DisplayLine2Value", typeof(string));
+            dataTable.Columns.Add("ChannelPowerLabel", typeof(string));
+            dataTable.Columns.Add("ChannelPower", typeof(string));
+            dataTable.Columns.Add("OccupiedBw", typeof(string));
+            dataTable.Columns.Add("TdmaPower", typeof(string));
+            dataTable.Columns.Add("HarmonicDistortionPower", typeof(string));
+            dataTable.Columns.Add("HarmonicDistortionPercentage", typeof(string));
+            dataTable.Columns.Add("AmModulationDepth", typeof(string));
+            // Twelve ACLR label and power pairs, "AclrLabel1" through "AclrLabel12", 24 columns in
+            // all.
+            for (short l = 0; l < 12; l += 1)
+            {
+                dataTable.Columns.Add("AclrLabel" + (l + 1), typeof(string));
+                dataTable.Columns.Add("AclrPower" + (l + 1), typeof(string));
+            }
+            dataTable.Columns.Add("AclrTotalLabel", typeof(string));
+            dataTable.Columns.Add("AclrTotalPower", typeof(string));
+            dataTable.Columns.Add("AclrTotalPassFailResult", typeof(string));
+            // Twelve adjacent-channel rows, each with a label, a lower and an upper value, 36
+            // columns in all.
+            for (short m = 0; m < 12; m += 1)
+            {
+                dataTable.Columns.Add("AdjLabel" + (m + 1), typeof(string));
+                dataTable.Columns.Add("AdjLower" + (m + 1), typeof(string));
+                dataTable.Columns.Add("AdjUpper" + (m + 1), typeof(string));
+            }
+            dataTable.Columns.Add("CarrierToNoise", typeof(string));
+            dataTable.Columns.Add("CarrierToInterference", typeof(string));
+            dataTable.Columns.Add("SemTxPower", typeof(string));
+            dataTable.Columns.Add("SemTxBw", typeof(string));
+            dataTable.Columns.Add("SemTotalPassFailResult", typeof(string));
+            // Twenty SEM ranges with eight columns each, 160 columns from "SemRangeLow1" to
+            // "SemLimitResult20".
+            for (short n = 0; n < 20; n += 1)
+            {
+                dataTable.Columns.Add("SemRangeLow" + (n + 1), typeof(string));
+                dataTable.Columns.Add("SemRangeUp" + (n + 1), typeof(string));
+                dataTable.Columns.Add("SemRbw" + (n + 1), typeof(string));
+                dataTable.Columns.Add("SemFrequency" + (n + 1), typeof(string));
+                dataTable.Columns.Add("SemPowerAbs" + (n + 1), typeof(string));
+                dataTable.Columns.Add("SemPowerRel" + (n + 1), typeof(string));
+                dataTable.Columns.Add("SemLimit" + (n + 1), typeof(string));
+                dataTable.Columns.Add("SemLimitResult" + (n + 1), typeof(string));
+            }
+            // Four spurious-emission ranges with five columns each, 20 columns in all.
+            for (short num = 0; num < 4; num += 1)
+            {
+                dataTable.Columns.Add("SpurEmRangeLow" + (num + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmRangeUp" + (num + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmRbw" + (num + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmFrequency" + (num + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmPower" + (num + 1), typeof(string));
+            }
+            dataTable.Columns.Add("TrigMode", typeof(string));
+            dataTable.Columns.Add("Sweep", typeof(string));
+            dataTable.Columns.Add("DigmodAntenna", typeof(string));
+            dataTable.Columns.Add("DigmodPnOffset", typeof(string));
+            dataTable.Columns.Add("DigmodSyncStatus", typeof(string));
+            dataTable.Columns.Add("LteUpDownlink", typeof(string));
+            dataTable.Columns.Add("ChannelTable", typeof(string));
+            dataTable.Columns.Add("ChannelNr", typeof(string));
+            dataTable.Columns.Add("WcdmaPowerSetting", typeof(string));
+            dataTable.Columns.Add("WcdmaScramblingCode", typeof(string));
+            dataTable.Columns.Add("Cdma2000SpreadFactor", typeof(string));
+            dataTable.Columns.Add("Cdma2000CodeOrder", typeof(string));
+            dataTable.Columns.Add("Cdma2000PowerSettings", typeof(string));
+            dataTable.Columns.Add("LteChanBw", typeof(string));
+            dataTable.Columns.Add("LteCell", typeof(string));
+            dataTable.Columns.Add("LteCyclicPrefixSetting", typeof(string));
+            dataTable.Columns.Add("LteSubframes", typeof(string));
+            dataTable.Columns.Add("LteSyncsig", typeof(string));
+            dataTable.Columns.Add("LteCellIDStatus", typeof(string));
+            dataTable.Columns.Add("TdscdmaMaxUsers", typeof(string));
+            dataTable.Columns.Add("TdscdmaScramblingCode", typeof(string));
+            dataTable.Columns.Add("TdscdmaSlotNumber", typeof(string));
+            dataTable.Columns.Add("TdscdmaSwitchPoint", typeof(string));
+            dataTable.Columns.Add("LteIotDeployment", typeof(string));
+            dataTable.Columns.Add("LteIotSequenceInfo", typeof(string));
+            dataTable.Columns.Add("LteIotPrbIndex", typeof(string));
+            dataset.Tables.Add(dataTable);
+            // The FrontPage table gets one row, added in CreateDatasetInfoFiles, that holds the
+            // cover picture settings. Height and Width are doubles, so the values assigned to them
+            // must convert to double.
+            var dataTable2 = new DataTable("FrontPage");
+            dataTable2.Columns.Add("Enabled", typeof(bool));
+            dataTable2.Columns.Add("FileName", typeof(string));
+            dataTable2.Columns.Add("Height", typeof(double));
+            dataTable2.Columns.Add("Width", typeof(double));
+            dataset.Tables.Add(dataTable2);
+            // Holds exactly one row for the footer logo flags and the logo file name.
+            var dataTable3 = new DataTable("FooterLogo");
+            dataTable3.Columns.Add("ShowRandS", typeof(bool));
+            dataTable3.Columns.Add("ShowCompany", typeof(bool));
+            dataTable3.Columns.Add("FileName", typeof(string));
+            dataset.Tables.Add(dataTable3);
+            // Holds the shared header values and the caption texts for the report. Most columns
+            // here are labels, which are kept apart from the per-dataset values in "Dataset".
+            var dataTable4 = new DataTable("CommonInfo");
+            dataTable4.Columns.Add("ShowHeader", typeof(int));
+            dataTable4.Columns.Add("ModelNumber", typeof(string));
+            dataTable4.Columns.Add("SerialNumber", typeof(string));
+            dataTable4.Columns.Add("Site", typeof(string));
+            dataTable4.Columns.Add("Measurement", typeof(string));
+            dataTable4.Columns.Add("User", typeof(string));
+            dataTable4.Columns.Add("GpsLatitude", typeof(string));
+            dataTable4.Columns.Add("GpsLongitude", typeof(string));
+            dataTable4.Columns.Add("GpsAltitude", typeof(string));
+            dataTable4.Columns.Add("Comments", typeof(string));
+            dataTable4.Columns.Add("GeneralInformationLabel", typeof(string));
+            dataTable4.Columns.Add("DateLabel", typeof(string));
+            dataTable4.Columns.Add("InstrumentLabel", typeof(string));
+            dataTable4.Columns.Add("SiteLabel", typeof(string));
+            dataTable4.Columns.Add("MeasurementLabel", typeof(string));
+            dataTable4.Columns.Add("UserLabel", typeof(string));
+            dataTable4.Columns.Add("GpsLatitudeLabel", typeof(string));
+            dataTable4.Columns.Add("GpsLongitudeLabel", typeof(string));
+            dataTable4.Columns.Add("CommentsLabel", typeof(string));
+            dataTable4.Columns.Add("MeasSettingsLabel", typeof(string));
+            dataTable4.Columns.Add("MeasResultsLabel", typeof(string));
+            dataTable4.Columns.Add("MarkersLabel", typeof(string));
+            dataTable4.Columns.Add("InstrumentModeLabel", typeof(string));
+            dataTable4.Columns.Add("CalibrationStateLabel", typeof(string));
+            dataTable4.Columns.Add("RfAttenuationLabel", typeof(string));
+            dataTable4.Columns.Add("RfAttenuationModeLabel", typeof(string));
+            dataTable4.Columns.Add("PreAmpLabel", typeof(string));
+            dataTable4.Columns.Add("TgPowerLabel", typeof(string));
+            dataTable4.Columns.Add("RbwLabel", typeof(string));
+            dataTable4.Columns.Add("VbwLabel", typeof(string));
+            dataTable4.Columns.Add("CisprbwLabel", typeof(string));
+            dataTable4.Columns.Add("PointsLabel", typeof(string));
+            dataTable4.Columns.Add("SuppressionLabel", typeof(string));
+            dataTable4.Columns.Add("RfInputLabel", typeof(string));
+            dataTable4.Columns.Add("CenterFreqLabel", typeof(string));
+            dataTable4.Columns.Add("SpanLabel", typeof(string));
+            dataTable4.Columns.Add("StartFreqLabel", typeof(string));
+            dataTable4.Columns.Add("StopFreqLabel", typeof(string));
+            dataTable4.Columns.Add("MeasModeLabel", typeof(string));
+            dataTable4.Columns.Add("RefLevelLabel", typeof(string));
+            dataTable4.Columns.Add("RefOffsetLabel", typeof(string));
+            dataTable4.Columns.Add("YvalueRangeLabel", typeof(string));
+            dataTable4.Columns.Add("MeasFormatLabel", typeof(string));
+            dataTable4.Columns.Add("TraceModeLabel", typeof(string));
+            dataTable4.Columns.Add("TraceDetectorLabel", typeof(string));
+            dataTable4.Columns.Add("CableLoss1Label", typeof(string));
+            dataTable4.Columns.Add("CableLoss2Label", typeof(string));
+            dataTable4.Columns.Add("LimitLineResultsLabel", typeof(string));
+            dataTable4.Columns.Add("UpperLimitLabel", typeof(string));
+            dataTable4.Columns.Add("LowerLimitLabel", typeof(string));
+            dataTable4.Columns.Add("UpperLimitTraceLabel", typeof(string));
+            dataTable4.Columns.Add("LowerLimitTraceLabel", typeof(string));
+            dataTable4.Columns.Add("OccupiedBwLabel", typeof(string));
+            dataTable4.Columns.Add("TdmaPowerLabel", typeof(string));
+            dataTable4.Columns.Add("HarmonicDistortionPowerLabel", typeof(string));
+            dataTable4.Columns.Add("HarmonicDistortionPercentageLabel", typeof(string));
+            dataTable4.Columns.Add("AmModulationDepthLabel", typeof(string));
+            dataTable4.Columns.Add("AclrTotalPassFailResultLabel", typeof(string));
+            dataTable4.Columns.Add("AclrAdjLabelLabel", typeof(string));
+            dataTable4.Columns.Add("AclrLowerLabel", typeof(string));
+            dataTable4.Columns.Add("AclrUpperLabel", typeof(string));
+            dataTable4.Columns.Add("CarrierToNoiseLabel", typeof(string));
+            dataTable4.Columns.Add("CarrierToInterferenceLabel", typeof(string));
+            dataTable4.Columns.Add("SemTxPowerLabel", typeof(string));
+            dataTable4.Columns.Add("SemTxBwLabel", typeof(string));
+            dataTable4.Columns.Add("SemTotalPassFailResultLabel", typeof(string));
+            dataTable4.Columns.Add("SemTitleLowerLabel", typeof(string));
+            dataTable4.Columns.Add("SemTitleUpperLabel", typeof(string));
+            dataTable4.Columns.Add("SemTitleRbwLabel", typeof(string));
+            dataTable4.Columns.Add("SemTitleFrequencyLabel", typeof(string));
+            dataTable4.Columns.Add("SemTitlePowerAbsLabel", typeof(string));
+            dataTable4.Columns.Add("SemTitlePowerRelLabel", typeof(string));
+            dataTable4.Columns.Add("SemTitleDeltaLimitLabel", typeof(string));
+            dataTable4.Columns.Add("SweepLabel", typeof(string));
+            dataTable4.Columns.Add("DigmodAntennaLabel", typeof(string));
+            dataTable4.Columns.Add("DigmodPnOffsetLabel", typeof(string));
+            dataTable4.Columns.Add("LteUpDownlinkLabel", typeof(string));
+            dataTable4.Columns.Add("ChannelNrLabel", typeof(string));
+            dataTable4.Columns.Add("WcdmaScramblingCodeLabel", typeof(string));
+            dataTable4.Columns.Add("LteChanBwLabel", typeof(string));
+            dataTable4.Columns.Add("LteCellLabel", typeof(string));
+            dataTable4.Columns.Add("SweepTimeLabel", typeof(string));
+            dataTable4.Columns.Add("CableModelLabel", typeof(string));
+            dataTable4.Columns.Add("TraceSettings", typeof(string));
+            dataTable4.Columns.Add("Trace1Settings", typeof(string));
+            dataTable4.Columns.Add("Trace2Settings", typeof(string));
+            dataTable4.Columns.Add("DisplayLineLabel", typeof(string));
+            dataTable4.Columns.Add("BiasTLabel", typeof(string));
+            dataTable4.Columns.Add("SwitchPointLabel", typeof(string));
+            dataTable4.Columns.Add("SlotNumberLabel", typeof(string));
+            dataTable4.Columns.Add("MaxUsersLabel", typeof(string));
+            dataTable4.Columns.Add("MeasureTimeLabel", typeof(string));
+            dataTable4.Columns.Add("FixedFreqLabel", typeof(string));
+            dataTable4.Columns.Add("FixedPowerLabel", typeof(string));
+            dataTable4.Columns.Add("ScanStepLabel", typeof(string));
+            dataTable4.Columns.Add("TraceStyleLabel", typeof(string));
+            dataTable4.Columns.Add("ChannelTableLabel", typeof(string));
+            dataTable4.Columns.Add("PeakPowerLabel", typeof(string));
+            dataTable4.Columns.Add("PeakFreqLabel", typeof(string));
+            dataTable4.Columns.Add("SubframesLabel", typeof(string));
+            dataTable4.Columns.Add("CyclicPrefixLabel", typeof(string));
+            dataTable4.Columns.Add("CellIDStatusLabel", typeof(string));
+            dataTable4.Columns.Add("LteLteChanBwLabel", typeof(string));
+            dataTable4.Columns.Add("LteIotDeploymentLabel", typeof(string));
+            dataTable4.Columns.Add("LteIotSequenceInfoLabel", typeof(string));
+            dataTable4.Columns.Add("LteIotPrbIndexLabel", typeof(string));
+            dataTable4.Columns.Add("LteIotNCellLabel", typeof(string));
+            dataset.Tables.Add(dataTable4);
+            return dataset;
+        }
+
+        /// <summary>
+        /// Collects the data for every file under m_treeRoot and builds the DataSet from it.
+        /// Returns false if gathering or filling throws. Any exception is swallowed and turns into
+        /// a false result with no message, so the callers only reset the cursor. nrOfFiles is set
+        /// to 0 first, and a true result with nrOfFiles of 0 still means there is nothing to
+        /// report. The dataset is replaced only once gathering has worked.
+        /// </summary>
+        private bool CreateDatasetInfoFiles(ref int nrOfFiles, ref DataSet dataset, ReportSettings reportSettings)
+        {
+            bool fileDatasetInfos = true;
+            nrOfFiles = 0;
+            var list = new List<DatasetXmlInfo>();
+            var xmlInfo = new GeneralXmlInfo();
+            try
+            {
+                // Walking the tree fills both the per-file list and xmlInfo. Both are passed by
+                // ref, and the steps below read them.
+                fileDatasetInfos = GetFileDatasetInfos(ref nrOfFiles, 0, m_treeRoot, reportSettings.ShowMeasResults,
+                    reportSettings.ShowMarkers, ref list, ref xmlInfo);
+                // Pass/fail results are added only after the list is complete, because they are
+                // attached to the entries built by the walk.
+                if (fileDatasetInfos)
+                {
+                    AddFilePassFailInfos(m_treeRoot, ref list);
+                }
+            }
+            catch
+            {
+                fileDatasetInfos = false;
+            }
+            if (fileDatasetInfos)
+            {
+                // The schema is built only after the data has been gathered. If gathering fails,
+                // the caller's dataset stays as it was passed in, which is null in every shown
+                // caller.
+                dataset = CreateDataStructure();
+                try
+                {
+                    // The pass/fail step runs first, followed by the per-file rows and then the
+                    // common info. If a later step throws, the rows already added stay in the
+                    // dataset, but false is returned, so the callers do not use it.
+                    AddFilePassFailInfosToXml(ref dataset, m_treeRoot, reportSettings.Language);
+                    AddFileDatasetInfosToXmlFile(ref dataset, ref list, reportSettings);
+                    AddGeneralInfoToXmlFile(ref dataset, xmlInfo, reportSettings.ShowHeader, reportSettings.Language);
+                    // The cover and footer tables always get exactly one row each, even when the
+                    // picture or logo is turned off. The Enabled and Show flags tell the layout
+                    // whether to draw them.
+                    var dataTable = dataset.Tables["FrontPage"];
+                    var dataRow = dataTable.NewRow();
+                    dataRow["Enabled"] = reportSettings.ShowFrontPagePicture;
+                    dataRow["FileName"] = reportSettings.FrontPagePictureFilename;
+                    dataRow["Height"] = reportSettings.FrontPagePictureHeight;
+                    dataRow["Width"] = reportSettings.FrontPagePictureWidth;
+                    dataTable.Rows.Add(dataRow);
+                    var dataTable2 = dataset.Tables["FooterLogo"];
+                    var dataRow2 = dataTable2.NewRow();
+                    dataRow2["ShowRandS"] = reportSettings.ShowRSFooter;
+                    dataRow2["ShowCompany"] = reportSettings.ShowCompanyFooter;
+                    dataRow2["FileName"] = reportSettings.FooterPictureFilename;
+                    dataTable2.Rows.Add(dataRow2);
+                }
+                catch
+                {
+                    fileDatasetInfos = false;
+                }
+            }
+            return fileDatasetInfos;
+        }
+
+        /// <summary>
+        /// Opens the List &amp; Label designer on the given data, so field names from
+        /// CreateDataStructure can be placed on the layout. Only ListLabelException is caught; any
+        /// other exception reaches the caller. If Design throws, the cursor is not reset here.
+        /// </summary>
+        private void ReportToDesigner(ref DataSet dataset)
+        {
+            // The licensing string is set before every List & Label call in this class, because
+            // each entry point sets its own options on the shared listLabel instance.
+            m_form.listLabel.Core.LlSetOptionString(LlOptionString.LicensingInfo, "YOUR_LICENSE_INFO");
+            m_form.listLabel.DataSource = dataset;
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                m_form.listLabel.Design();
+                Cursor.Current = Cursors.Default;
+            }
+            catch (ListLabelException ex)
+            {
+                MessageBox.Show("Information: " + ex.Message + "\n\nThis information was generated by a List & Label custom exception.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        /// <summary>
+        /// Exports the report through the DataResults.lst project in the application folder. The
+        /// file name is always "Report", and the file goes into the folder stored in the current
+        /// report folder setting. ExportTargetString is passed on to List &amp; Label as the export
+        /// target.
+        /// </summary>
+        private void ReportToFile(ref DataSet dataset, string ExportTargetString, bool ShowResult)
+        {
+            m_form.listLabel.Core.LlSetOptionString(LlOptionString.LicensingInfo, "YOUR_LICENSE_INFO");
+            m_form.listLabel.DataSource = dataset;
+            // The options are cleared first because listLabel is shared with the preview and print
+            // paths. Without this, options left by an earlier call would still apply here.
+            m_form.listLabel.ExportOptions.Clear();
+            m_form.listLabel.ExportOptions.Add(LlExportOption.ExportFile, "Report");
+            m_form.listLabel.ExportOptions.Add(LlExportOption.ExportTarget, ExportTargetString);
+            m_form.listLabel.ExportOptions.Add(LlExportOption.ExportPath, Settings.Default.m_currentReportFolder);
+            m_form.listLabel.ExportOptions.Add(LlExportOption.ExportQuiet, "0");
+            m_form.listLabel.ExportOptions.Add(LlExportOption.MailSubject, "Report");
+            // Page breaks are turned on only for the "PDF" target and off for every other export
+            // target, and the string comparison is case-sensitive. The preview and print paths
+            // always turn them on.
+            if (ExportTargetString == "PDF")
+            {
+                m_form.listLabel.Core.LlSetOption(LlOption.SupportPageBreak, 1);
+            }
+            else
+            {
+                m_form.listLabel.Core.LlSetOption(LlOption.SupportPageBreak, 0);
+            }
+            // ExportShowResult is given as a "1" or "0" string, because List & Label export
+            // options take string values.
+            if (ShowResult)
+            {
+                m_form.listLabel.ExportOptions.Add(LlExportOption.ExportShowResult, "1");
+            }
+            else
+            {
+                m_form.listLabel.ExportOptions.Add(LlExportOption.ExportShowResult, "0");
+            }
+            try
+            {
+                // The layout file must sit next to the executable. If it is missing, only a
+                // message is shown, nothing is exported, and no error reaches the caller.
+                string text = Application.StartupPath + "\\DataResults.lst";
+                if (File.Exists(text))
+                {
+                    Cursor.Current = Cursors.WaitCursor;
+                    m_form.listLabel.Print(LlProject.List, text, false, LlPrintMode.Export, LlBoxType.StandardWait, "Generating Report", false, "");
+                    Cursor.Current = Cursors.Default;
+                }
+                else
+                {
+                    MessageBox.Show("\"" + text + "\" file not found");
+                }
+            }
+            catch (ListLabelException ex)
+            {
+                MessageBox.Show("Information: " + ex.Message + "\n\nThis information was generated by a List & Label custom exception.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        /// <summary>
+        /// Sends the same project to the preview window ("PRV") or the printer ("PRN"). It uses
+        /// Export print mode with the target chosen through ExportTarget, and the preview zoom is
+        /// fixed at 100 percent.
+        /// </summary>
+        private void ReportToPreviewOrPrinter(ref DataSet dataset, string ExportTargetString)
+        {
+            m_form.listLabel.Core.LlSetOptionString(LlOptionString.LicensingInfo, "YOUR_LICENSE_INFO");
+            m_form.listLabel.DataSource = dataset;
+            // The export options are cleared so that the file name, path and quiet settings from a
+            // file export do not carry over into preview or printing.
+            m_form.listLabel.ExportOptions.Clear();
+            m_form.listLabel.ExportOptions.Add(LlExportOption.ExportTarget, ExportTargetString);
+            m_form.listLabel.Core.LlSetOption(LlOption.SupportPageBreak, 1);
+            m_form.listLabel.Core.LlSetOption(LlOption.PrvZoomPerc, 100);
+            try
+            {
+                string text = Application.StartupPath + "\\DataResults.lst";
+                if (File.Exists(text))
+                {
+                    Cursor.Current = Cursors.WaitCursor;
+                    m_form.listLabel.Print(LlProject.List, text, false, LlPrintMode.Export, LlBoxType.StandardWait, "Generating Report", false, "");
+                    Cursor.Current = Cursors.Default;
+                }
+                else
+                {
+                    MessageBox.Show("\"" + text + "\" file not found");
+                }
+            }
+            catch (ListLabelException ex)
+            {
+                MessageBox.Show("Information: " + ex.Message + "\n\nThis information was generated by a List & Label custom exception.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        /// <summary>
+        /// The same pattern is used in all four public entry points: gather the data with a wait
+        /// cursor, then report only if gathering worked and at least one file was found. On failure
+        /// the cursor is reset and no message is shown.
+        /// </summary>
+        public void SaveReport(ReportSettings reportSettings, string ExportTargetString, bool ShowResult)
+        {
+            DataSet dataset = null;
+            Cursor.Current = Cursors.WaitCursor;
+            int nrOfFiles = 0;
+            if (CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings))
+            {
+                Cursor.Current = Cursors.Default;
+                if (nrOfFiles > 0)
+                {
+                    ReportToFile(ref dataset, ExportTargetString, ShowResult);
+                }
+                else
+                {
+                    MessageBox.Show("No Files in Report!");
+                }
+            }
+            else
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Unlike the other entry points, this one focuses the form and pumps pending messages
+        /// before the preview opens, and it resets the cursor on every path.
+        /// </summary>
+        public void PreviewReport(ReportSettings reportSettings)
+        {
+            DataSet dataset = null;
+            Cursor.Current = Cursors.WaitCursor;
+            int nrOfFiles = 0;
+            bool created = CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings);
+            // DoEvents runs pending window messages, so the form can repaint after the long data
+            // gathering before the preview window appears.
+            m_form.Focus();
+            Application.DoEvents();
+            Cursor.Current = Cursors.Default;
+            if (created)
+            {
+                if (nrOfFiles > 0)
+                {
+                    ReportToPreviewOrPrinter(ref dataset, "PRV");
+                }
+                else
+                {
+                    MessageBox.Show("No Files in Report!");
+                }
+            }
+        }
+
+        public void PrintReport(ReportSettings reportSettings)
+        {
+            DataSet dataset = null;
+            Cursor.Current = Cursors.WaitCursor;
+            int nrOfFiles = 0;
+            if (CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings))
+            {
+                Cursor.Current = Cursors.Default;
+                if (nrOfFiles > 0)
+                {
+                    ReportToPreviewOrPrinter(ref dataset, "PRN");
+                }
+                else
+                {
+                    MessageBox.Show("No Files in Report!");
+                }
+            }
+            else
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Needs at least one file so the designer has real sample data to show for the fields.
+        /// </summary>
+        public void DesignReport(ReportSettings reportSettings)
+        {
+            DataSet dataset = null;
+            Cursor.Current = Cursors.WaitCursor;
+            int nrOfFiles = 0;
+            if (CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings))
+            {
+                Cursor.Current = Cursors.Default;
+                if (nrOfFiles > 0)
+                {
+                    ReportToDesigner(ref dataset);
+                }
+                else
+                {
+                    MessageBox.Show("No Files in Report!");
+                }
+            }
+            else
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+    }
+}
