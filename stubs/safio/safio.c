@@ -13,7 +13,7 @@
  * - Paths: a backslash in a path is taken as a folder separator (the callers build Windows paths).
  * - Status codes (int16, and the `result` of the Dataset*Password calls): 0 done, 1 file not
  *   readable, 2 not a dataset / not a set file of this kind, 3 password missing or wrong,
- *   4 model not supported, 5 set file damaged.
+ *   4 model not supported, 5 set file damaged, 6 file not writable.
  * - Supported instrument models (DatasetCheckModelNumber answers 0): MR-4100 and MR-4200.
  * - Dataset files (*.set, *.xset for protected ones) are this stand-in's own plain XML, root
  *   <dataset>, one child element per value: modelNumber, serialNumber, softwareVersion,
@@ -48,7 +48,7 @@
 #include <libxml/parser.h>
 #include <libxml/tree.h>
 
-enum { OK = 0, E_READ = 1, E_FORMAT = 2, E_PASSWORD = 3, E_MODEL = 4, E_DAMAGED = 5 };
+enum { OK = 0, E_READ = 1, E_FORMAT = 2, E_PASSWORD = 3, E_MODEL = 4, E_DAMAGED = 5, E_WRITE = 6 };
 #define NO_ID 0xFFFFFFFFu
 
 static const char *const SUPPORTED_MODELS[] = { "MR-4100", "MR-4200" };
@@ -534,3 +534,322 @@ void ClearMeasurementSet(void)
 
 /* Nothing to register in this stand-in: the dataset reader is built in. */
 void RegisterDatasetCreateFuncs(void) { }
+
+void SetMeasSetName(const char16_t *name) { set_u16(&g_set.name, name); }
+void SetVersionNumber(const char16_t *version) { set_u16(&g_set.version, version); }
+void SetMeasSetDescription(const char16_t *description) { set_u16(&g_set.description, description); }
+void SetPassWord(const char16_t *password) { set_u16(&g_set.password, password); }
+
+void AddSerialNumber(const char16_t *serial)
+{
+    g_set.serials = realloc(g_set.serials, (g_set.serialCount + 1) * sizeof *g_set.serials);
+    g_set.serials[g_set.serialCount++] = u16dup(serial);
+}
+
+void AddCableModel(const char16_t *path)
+{
+    ClearCableModel();
+    if (read_file(path, &g_set.cableModel) == OK) g_set.cableModelName = u16dup(path);
+}
+
+void SetCableLength(double length) { g_set.cableLength = length; }
+void ClearCableLength(void) { g_set.cableLength = 0; }
+void SetDefaultCalibrationType(int16_t calType) { g_set.defaultCalType = calType; }
+
+void SetMeasurementFontName(const char *fontName)
+{
+    free(g_set.fontName);
+    g_set.fontName = strdup(fontName ? fontName : "");
+}
+
+void SetDescriptionBitmap(const uint8_t *bitmap, int32_t dataSize, int32_t height)
+{
+    blob_set(&g_set.descriptionBitmap, bitmap, dataSize > 0 ? (uint32_t)dataSize : 0);
+    g_set.descriptionHeight = height;
+}
+
+void SetVariableNumberOfMeasurements(int32_t on) { g_set.variableNumber = on != 0; }
+void SetSkipAndFinishMeasurement(int32_t on) { g_set.skipAndFinish = on != 0; }
+void SetChangeCableModelEachMeasurement(int32_t on) { g_set.changeCableModel = on != 0; }
+
+static uint32_t add_data(const uint8_t *data, uint32_t size)
+{
+    g_set.datasets = realloc(g_set.datasets, (g_set.datasetCount + 1) * sizeof *g_set.datasets);
+    g_set.datasets[g_set.datasetCount] = (struct blob){ 0 };
+    blob_set(&g_set.datasets[g_set.datasetCount], data, size);
+    return g_set.datasetCount++;
+}
+
+uint32_t AddBinaryData(const uint8_t *data, uint32_t size) { return add_data(data, size); }
+
+/* Embeds the dataset file's bytes, when they are a dataset. */
+uint32_t AddDataset(const char16_t *fileName)
+{
+    struct blob b = { 0 };
+    struct dataset ds;
+    int r = read_file(fileName, &b);
+    if (r == OK) r = dataset_parse(b.data, b.size, &ds);
+    if (r == OK) dataset_free(&ds);
+    uint32_t id = r == OK ? add_data(b.data, b.size) : NO_ID;
+    free(b.data);
+    return id;
+}
+
+uint32_t AddMeasurement(uint32_t dataId)
+{
+    if (dataId >= g_set.datasetCount) return NO_ID;
+    g_set.meas = realloc(g_set.meas, (g_set.measCount + 1) * sizeof *g_set.meas);
+    struct measurement *m = &g_set.meas[g_set.measCount];
+    memset(m, 0, sizeof *m);
+    m->dataId = dataId;
+    m->level = 12.0;
+    return g_set.measCount++;
+}
+
+static struct measurement *meas(uint32_t id) { return id < g_set.measCount ? &g_set.meas[id] : NULL; }
+
+void SetMeasDatasetFileName(uint32_t id, const char16_t *s) { if (meas(id)) set_u16(&meas(id)->fileName, s); }
+void SetMeasName(uint32_t id, const char16_t *s) { if (meas(id)) set_u16(&meas(id)->name, s); }
+void SetMeasInstruction(uint32_t id, const char16_t *s) { if (meas(id)) set_u16(&meas(id)->instruction, s); }
+void SetBitmapName(uint32_t id, const char16_t *s) { if (meas(id)) set_u16(&meas(id)->bitmapName, s); }
+void SetBnc1Mode(uint32_t id, int32_t mode) { if (meas(id)) meas(id)->bnc1 = mode; }
+void SetBnc2Mode(uint32_t id, int32_t mode) { if (meas(id)) meas(id)->bnc2 = mode; }
+void SetBiasTMode(uint32_t id, int32_t mode) { if (meas(id)) meas(id)->biasTMode = mode; }
+void SetBiasTLevel(uint32_t id, double level) { if (meas(id)) meas(id)->level = level; }
+void SetSpecificCalibrationType(uint32_t id, int16_t calType) { if (meas(id)) meas(id)->calType = calType; }
+
+void SetBitmapStartStopLine(uint32_t id, int32_t start, int32_t stop)
+{
+    if (meas(id)) { meas(id)->startLine = start; meas(id)->stopLine = stop; }
+}
+
+void SetBitmap(uint32_t id, const uint8_t *png, int32_t size)
+{
+    if (meas(id)) blob_set(&meas(id)->bitmap, png, size > 0 ? (uint32_t)size : 0);
+}
+
+void SetTextBitmap(uint32_t id, const uint8_t *bitmap, int32_t dataSize, int32_t height)
+{
+    if (!meas(id)) return;
+    blob_set(&meas(id)->textBitmap, bitmap, dataSize > 0 ? (uint32_t)dataSize : 0);
+    meas(id)->textHeight = height;
+}
+
+void SetMeasurementNameBitmap(uint32_t id, const uint8_t *bitmap, int32_t dataSize, int32_t height)
+{
+    if (!meas(id)) return;
+    blob_set(&meas(id)->nameBitmap, bitmap, dataSize > 0 ? (uint32_t)dataSize : 0);
+    meas(id)->nameHeight = height;
+}
+
+const char16_t *GetMeasSetName(void) { return u16_or_empty(g_set.name); }
+const char16_t *GetMeasSetDescription(void) { return u16_or_empty(g_set.description); }
+const char16_t *GetPassWord(void) { return u16_or_empty(g_set.password); }
+const char16_t *GetCableModel(void) { return u16_or_empty(g_set.cableModelName); }
+const char *GetMeasurementFontName(void) { return g_set.fontName ? g_set.fontName : ""; }
+double GetCableLength(void) { return g_set.cableLength; }
+int16_t GetDefaultCalibrationType(void) { return g_set.defaultCalType; }
+uint32_t GetNofSerialNumbers(void) { return g_set.serialCount; }
+const char16_t *GetSerialNumber(uint32_t i) { return i < g_set.serialCount ? g_set.serials[i] : u""; }
+uint8_t GetVariableNumberOfMeasurements(void) { return g_set.variableNumber; }
+uint8_t GetSkipAndFinishMeasurement(void) { return g_set.skipAndFinish; }
+uint8_t GetChangeCableModelEachMeasurement(void) { return g_set.changeCableModel; }
+uint32_t GetNofDatasets(void) { return g_set.datasetCount; }
+uint32_t GetBinaryDataSize(uint32_t id) { return id < g_set.datasetCount ? g_set.datasets[id].size : 0; }
+const uint8_t *GetBinaryData(uint32_t id) { return id < g_set.datasetCount ? blob_bytes(&g_set.datasets[id]) : EMPTY_BYTES; }
+uint32_t GetNofMeasurements(void) { return g_set.measCount; }
+uint32_t GetMeasDatasetId(uint32_t id) { return meas(id) ? meas(id)->dataId : NO_ID; }
+const char16_t *GetMeasDatasetFileName(uint32_t id) { return u16_or_empty(meas(id) ? meas(id)->fileName : NULL); }
+const char16_t *GetMeasName(uint32_t id) { return u16_or_empty(meas(id) ? meas(id)->name : NULL); }
+const char16_t *GetMeasInstruction(uint32_t id) { return u16_or_empty(meas(id) ? meas(id)->instruction : NULL); }
+const char16_t *GetBitmapName(uint32_t id) { return u16_or_empty(meas(id) ? meas(id)->bitmapName : NULL); }
+int32_t GetBnc1Mode(uint32_t id) { return meas(id) ? meas(id)->bnc1 : 0; }
+int32_t GetBnc2Mode(uint32_t id) { return meas(id) ? meas(id)->bnc2 : 0; }
+int32_t GetBiasTMode(uint32_t id) { return meas(id) ? meas(id)->biasTMode : 0; }
+double GetBiasTLevel(uint32_t id) { return meas(id) ? meas(id)->level : 12.0; }
+int16_t GetSpecificCalibrationType(uint32_t id) { return meas(id) ? meas(id)->calType : 0; }
+int32_t GetBitmapSize(uint32_t id) { return meas(id) ? (int32_t)meas(id)->bitmap.size : 0; }
+const uint8_t *GetBitmap(uint32_t id) { return meas(id) ? blob_bytes(&meas(id)->bitmap) : EMPTY_BYTES; }
+int32_t GetBitmapStartLine(uint32_t id) { return meas(id) ? meas(id)->startLine : 0; }
+int32_t GetBitmapStopLine(uint32_t id) { return meas(id) ? meas(id)->stopLine : 0; }
+
+/* ---- set file ---- */
+
+static const char MAGIC_PLAIN[8] = "SAFIOSET", MAGIC_SCRAMBLED[8] = "SAFIOXST";
+
+struct buffer { uint8_t *data; size_t size, pos; int damaged; };
+
+static void put(struct buffer *b, const void *data, size_t size)
+{
+    b->data = realloc(b->data, b->size + size + 1);
+    if (size) memcpy(b->data + b->size, data, size);
+    b->size += size;
+}
+
+static void put_u32(struct buffer *b, uint32_t v) { uint8_t x[4] = { v, v >> 8, v >> 16, v >> 24 }; put(b, x, 4); }
+static void put_i32(struct buffer *b, int32_t v) { put_u32(b, (uint32_t)v); }
+static void put_double(struct buffer *b, double v) { uint64_t x; memcpy(&x, &v, 8); put_u32(b, (uint32_t)x); put_u32(b, (uint32_t)(x >> 32)); }
+static void put_blob(struct buffer *b, const struct blob *v) { put_u32(b, v->size); put(b, v->data, v->size); }
+
+static void put_str(struct buffer *b, const char16_t *s)
+{
+    uint32_t n = (uint32_t)u16len(s);
+    put_u32(b, n);
+    for (uint32_t i = 0; i < n; i++) { uint8_t x[2] = { s[i], s[i] >> 8 }; put(b, x, 2); }
+}
+
+static const uint8_t *take(struct buffer *b, size_t size)
+{
+    if (b->damaged || size > b->size - b->pos) { b->damaged = 1; return NULL; }
+    b->pos += size;
+    return b->data + b->pos - size;
+}
+
+static uint32_t get_u32(struct buffer *b)
+{
+    const uint8_t *x = take(b, 4);
+    return x ? (uint32_t)x[0] | (uint32_t)x[1] << 8 | (uint32_t)x[2] << 16 | (uint32_t)x[3] << 24 : 0;
+}
+
+static int32_t get_i32(struct buffer *b) { return (int32_t)get_u32(b); }
+
+static double get_double(struct buffer *b)
+{
+    uint64_t x = get_u32(b);
+    x |= (uint64_t)get_u32(b) << 32;
+    double v;
+    memcpy(&v, &x, 8);
+    return v;
+}
+
+static void get_blob(struct buffer *b, struct blob *v)
+{
+    uint32_t n = get_u32(b);
+    const uint8_t *x = take(b, n);
+    blob_set(v, x, x ? n : 0);
+}
+
+static char16_t *get_str(struct buffer *b)
+{
+    uint32_t n = get_u32(b);
+    const uint8_t *x = n <= (b->size - b->pos) / 2 ? take(b, (size_t)n * 2) : take(b, SIZE_MAX);
+    char16_t *s = malloc(((x ? n : 0) + 1) * sizeof(char16_t));
+    for (uint32_t i = 0; x && i < n; i++) s[i] = (char16_t)(x[2 * i] | x[2 * i + 1] << 8);
+    s[x ? n : 0] = 0;
+    return s;
+}
+
+/* The stand-in's own reversible scrambling: XOR with a fixed pseudo-random keystream. */
+static void scramble(uint8_t *data, size_t size)
+{
+    uint32_t state = 0x5AF10C0Du;
+    for (size_t i = 0; i < size; i++) {
+        state = state * 1103515245u + 12345u;
+        data[i] ^= (uint8_t)(state >> 16);
+    }
+}
+
+static void serialize(struct buffer *b, int encrypted)
+{
+    put(b, encrypted ? MAGIC_SCRAMBLED : MAGIC_PLAIN, 8);
+    put_str(b, g_set.version); put_str(b, g_set.name); put_str(b, g_set.description);
+    put_str(b, g_set.password);
+    put_u32(b, g_set.serialCount);
+    for (uint32_t i = 0; i < g_set.serialCount; i++) put_str(b, g_set.serials[i]);
+    put_str(b, g_set.cableModelName); put_blob(b, &g_set.cableModel);
+    put_double(b, g_set.cableLength);
+    put_i32(b, g_set.defaultCalType);
+    put_u32(b, (uint32_t)strlen(GetMeasurementFontName())); put(b, GetMeasurementFontName(), strlen(GetMeasurementFontName()));
+    put_blob(b, &g_set.descriptionBitmap); put_i32(b, g_set.descriptionHeight);
+    uint8_t flags[3] = { g_set.variableNumber, g_set.skipAndFinish, g_set.changeCableModel };
+    put(b, flags, 3);
+    put_u32(b, g_set.datasetCount);
+    for (uint32_t i = 0; i < g_set.datasetCount; i++) put_blob(b, &g_set.datasets[i]);
+    put_u32(b, g_set.measCount);
+    for (uint32_t i = 0; i < g_set.measCount; i++) {
+        struct measurement *m = &g_set.meas[i];
+        put_u32(b, m->dataId);
+        put_str(b, m->fileName); put_str(b, m->name); put_str(b, m->instruction);
+        put_i32(b, m->bnc1); put_i32(b, m->bnc2); put_i32(b, m->biasTMode); put_double(b, m->level);
+        put_i32(b, m->calType);
+        put_str(b, m->bitmapName); put_blob(b, &m->bitmap); put_i32(b, m->startLine); put_i32(b, m->stopLine);
+        put_blob(b, &m->textBitmap); put_i32(b, m->textHeight);
+        put_blob(b, &m->nameBitmap); put_i32(b, m->nameHeight);
+    }
+    if (encrypted) scramble(b->data + 8, b->size - 8);
+}
+
+static int deserialize(struct buffer *b)
+{
+    g_set.version = get_str(b); g_set.name = get_str(b); g_set.description = get_str(b);
+    g_set.password = get_str(b);
+    for (uint32_t n = get_u32(b), i = 0; i < n && !b->damaged; i++) {
+        char16_t *serial = get_str(b);
+        AddSerialNumber(serial);
+        free(serial);
+    }
+    g_set.cableModelName = get_str(b); get_blob(b, &g_set.cableModel);
+    g_set.cableLength = get_double(b);
+    g_set.defaultCalType = (int16_t)get_i32(b);
+    uint32_t length = get_u32(b);
+    const uint8_t *font = take(b, length);
+    g_set.fontName = strndup(font ? (const char *)font : "", font ? length : 0);
+    get_blob(b, &g_set.descriptionBitmap); g_set.descriptionHeight = get_i32(b);
+    const uint8_t *flags = take(b, 3);
+    if (flags) { g_set.variableNumber = flags[0]; g_set.skipAndFinish = flags[1]; g_set.changeCableModel = flags[2]; }
+    for (uint32_t n = get_u32(b), i = 0; i < n && !b->damaged; i++) {
+        uint32_t size = get_u32(b);
+        const uint8_t *data = take(b, size);
+        if (data) add_data(data, size);
+    }
+    for (uint32_t n = get_u32(b), i = 0; i < n && !b->damaged; i++) {
+        uint32_t id = AddMeasurement(get_u32(b));
+        struct measurement *m = meas(id);
+        if (!m) return E_DAMAGED;
+        m->fileName = get_str(b); m->name = get_str(b); m->instruction = get_str(b);
+        m->bnc1 = get_i32(b); m->bnc2 = get_i32(b); m->biasTMode = get_i32(b); m->level = get_double(b);
+        m->calType = (int16_t)get_i32(b);
+        m->bitmapName = get_str(b); get_blob(b, &m->bitmap); m->startLine = get_i32(b); m->stopLine = get_i32(b);
+        get_blob(b, &m->textBitmap); m->textHeight = get_i32(b);
+        get_blob(b, &m->nameBitmap); m->nameHeight = get_i32(b);
+    }
+    return b->damaged || b->pos != b->size ? E_DAMAGED : OK;
+}
+
+int32_t CheckMeasSetSize(int32_t encrypted)
+{
+    struct buffer b = { 0 };
+    serialize(&b, encrypted);
+    free(b.data);
+    return (int32_t)b.size;
+}
+
+int16_t MeasSetSaveFile(const char16_t *filename, int32_t encrypted)
+{
+    struct buffer b = { 0 };
+    serialize(&b, encrypted);
+    char *path = native_path(filename);
+    FILE *f = fopen(path, "wb");
+    free(path);
+    int ok = f && fwrite(b.data, 1, b.size, f) == b.size;
+    if (f && fclose(f) != 0) ok = 0;
+    free(b.data);
+    return ok ? OK : E_WRITE;
+}
+
+int16_t MeasSetLoadFile(const char16_t *filename, int32_t encrypted)
+{
+    struct blob file = { 0 };
+    int r = read_file(filename, &file);
+    ClearMeasurementSet();
+    ClearCableModel();
+    if (r == OK && (file.size < 8 || memcmp(file.data, encrypted ? MAGIC_SCRAMBLED : MAGIC_PLAIN, 8) != 0)) r = E_FORMAT;
+    if (r == OK) {
+        if (encrypted) scramble(file.data + 8, file.size - 8);
+        struct buffer b = { file.data, file.size, 8, 0 };
+        r = deserialize(&b);
+        if (r != OK) { ClearMeasurementSet(); ClearCableModel(); }
+    }
+    free(file.data);
+    return (int16_t)r;
+}
