@@ -7,7 +7,8 @@
  * char*, C# bool arguments are 4-byte ints, [return: MarshalAs(I1)] bools are one byte, enums are
  * int32. Returned strings and byte pointers belong to this library, stay valid until the value is
  * changed or unloaded, and are never NULL ("" or an empty buffer instead). A function cannot throw
- * into the caller: errors go back by return value, and a void function reports none.
+ * into the caller: errors go back by return value, and a void function reports none. A
+ * `ref string` (LPWStr) argument is handed back as an unchanged copy (see hand_back).
  *
  * Readings of the callers, written down here:
  * - Paths: a backslash in a path is taken as a folder separator (the callers build Windows paths).
@@ -22,6 +23,8 @@
  *   siteName, comments, userName, password (empty when none), screenshot (PNG, base64) and
  *   settings (the viewer's tab-separated settings line). A missing element reads as "" or 0.
  *   A dataset with a password loads only through DatasetXmlLoadEncryptedFile with that password.
+ *   DatasetGetScreenShotData's argument carries the screenshot's byte count out. The settings
+ *   line has no getter in the callers; DatasetXmlGetViewerSettings gives it to the viewer stand-in.
  * - Measurement set: held in memory. ClearMeasurementSet empties it but keeps the cable model
  *   (ClearCableModel drops that), so a loaded set saved again keeps its cable model; AddCableModel
  *   reads the file and embeds its bytes under the path given (kept cleared when unreadable).
