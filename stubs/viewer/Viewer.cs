@@ -6,9 +6,9 @@
 // 1 when the command was done, 0 when not. Commands (fields separated by tabs):
 //   Connect                    -> 1
 //   Password <pwd>             -> keeps the password for the next dataset, 1
-//   DsToBmp <dataset> <bmp>    -> opens the dataset through the safio stand-in (a protected one only
-//                                 with the right password), writes its screenshot to <bmp> as a BMP
-//                                 and keeps its settings line; 0 when any of that fails
+//   DsToBmp <dataset> <bmp>    -> opens the dataset through the safio stand-in with that password
+//                                 (which safio checks for a protected one), writes its screenshot to
+//                                 <bmp> as a BMP and keeps its settings line; 0 when any of that fails
 //   DsInfo                     -> puts the settings line of the last dataset on the clipboard; 0 when
 //                                 no dataset is open
 // Start: MONO_IOMAP=all mono bin/Viewer.exe (under the same X display as the report program, since
@@ -136,10 +136,10 @@ namespace Viewer
             }
         }
 
+        // A backslash in a path is a folder separator, as the sender is a Windows program.
         private bool OpenDataset(string dataset, string bitmapFile)
         {
-            short loaded = m_password == "" ? Safio.DatasetXmlLoadFile(dataset) : Safio.DatasetXmlLoadEncryptedFile(dataset, m_password);
-            if (loaded != 0)
+            if (Safio.DatasetXmlLoadEncryptedFile(dataset, m_password) != 0)
             {
                 Console.WriteLine("Viewer stand-in: cannot open " + dataset);
                 return false;
@@ -148,22 +148,18 @@ namespace Viewer
             {
                 uint size = 0;
                 IntPtr data = Safio.DatasetGetScreenShotData(ref size);
-                if (data == IntPtr.Zero || size == 0)
-                {
-                    return false;
-                }
                 var bytes = new byte[size];
                 Marshal.Copy(data, bytes, 0, (int)size);
                 using (var image = new Bitmap(new MemoryStream(bytes)))
                 {
-                    image.Save(bitmapFile, ImageFormat.Bmp);
+                    image.Save(bitmapFile.Replace('\\', '/'), ImageFormat.Bmp);
                 }
                 m_settings = Marshal.PtrToStringUni(Safio.DatasetXmlGetViewerSettings());
                 return true;
             }
             catch (Exception e)
             {
-                Console.WriteLine("Viewer stand-in: " + e.Message);
+                Console.WriteLine("Viewer stand-in: " + dataset + ": " + e.Message);
                 return false;
             }
             finally
@@ -176,9 +172,6 @@ namespace Viewer
     /// <summary>The safio stand-in's functions that the viewer uses (stubs/safio).</summary>
     internal static class Safio
     {
-        [DllImport("safio.dll")]
-        public static extern short DatasetXmlLoadFile([MarshalAs(UnmanagedType.LPWStr)] string filename);
-
         [DllImport("safio.dll")]
         public static extern short DatasetXmlLoadEncryptedFile([MarshalAs(UnmanagedType.LPWStr)] string filename, [MarshalAs(UnmanagedType.LPWStr)] string password);
 
