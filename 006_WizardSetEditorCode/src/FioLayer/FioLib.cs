@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using WizardSetEditor.Code.FioLayer.Exceptions;
 using WizardSetEditor.Code.FioLayer.Interfaces;
 using WizardSetEditor.Code.ModelViewController.Model;
-using WizardSetEditor.Code.ModelViewController.Model.Interfaces.BiasTInterfaces;
+using static WizardSetEditor.Code.ModelViewController.Model.Interfaces.BiasTInterfaces;
 using WizardSetEditor.Code.Util;
 
 

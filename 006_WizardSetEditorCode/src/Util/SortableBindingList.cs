@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
+using Report.Code.Util;
 
 namespace WizardSetEditor.Code.Util
 {

@@ -3,7 +3,7 @@ using Report.Code.ModelViewController.Model.Interfaces;
 
 namespace Report.Code.ModelViewController.Model
 {
-    class FileEntryImpl : IFileEntry
+    partial class FileEntryImpl : IFileEntry
     {
         private Image m_image;
         private string m_name;

@@ -9,6 +9,7 @@ using WizardSetEditor.Code.Util;
 using WizardSetEditor.Code.ModelViewController.Model.Interfaces;
 using WizardSetEditor.Properties;
 using WizardSetEditor.Code.CoreCode;
+using Report.Code.ModelViewController.Model;
 
 namespace WizardSetEditor.Code.ModelViewController.Model
 {

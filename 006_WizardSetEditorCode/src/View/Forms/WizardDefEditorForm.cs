@@ -8,6 +8,7 @@ using WizardSetEditor.Code.ModelViewController.Controller.Interfaces;
 using WizardSetEditor.Properties;
 using WizardSetEditor.Code.ModelViewController.View.Forms;
 using WizardSetEditor.Code.Util;
+using Report.Code.ModelViewController.View.Forms;
 using System.ComponentModel;
 using System;
 
@@ -103,7 +104,7 @@ namespace WizardSetEditor.Code.View.Forms
                     // The folder is stored whether or not the load succeeded.
                     LoadMeasSet(m_openMeasSetFileDialog.FileName);
                     string dir = Path.GetDirectoryName(m_openMeasSetFileDialog.FileName);
-                    Settings.Default.m_defaultMeasSetFolder = dir;
+                    Properties.Settings.Default.m_defaultMeasSetFolder = dir;
                     Properties.Settings.Default.Save();
                 }
                 // Cleared so the next open does not preselect the previous file.
@@ -305,7 +306,7 @@ namespace WizardSetEditor.Code.View.Forms
                     {
                         ChangeTitleFormText(file);
                         // The folder is remembered only after a successful save.
-                        Settings.Default.m_defaultMeasSetFolder = folder;
+                        Properties.Settings.Default.m_defaultMeasSetFolder = folder;
                         Properties.Settings.Default.Save();
                     }
                 }

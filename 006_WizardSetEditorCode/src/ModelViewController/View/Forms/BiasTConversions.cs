@@ -1,5 +1,4 @@
 using WizardSetEditor.Code.ModelViewController.Model.Interfaces;
-using WizardSetEditor.Code.ModelViewController.Model.Communication;
 
 namespace WizardSetEditor.Code.ModelViewController.View.Forms
 {

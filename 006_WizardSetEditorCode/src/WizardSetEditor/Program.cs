@@ -1,0 +1,77 @@
+using System;
+using System.Windows.Forms;
+using WizardSetEditor.Code.ModelViewController.Controller;
+using WizardSetEditor.Code.ModelViewController.Model;
+using WizardSetEditor.Code.UserControls;
+using WizardSetEditor.Code.Util;
+using WizardSetEditor.Code.View.Forms;
+
+namespace WizardSetEditor
+{
+    /// <summary>
+    /// main (MVC, 'composition point')
+    /// </summary>
+    internal static class Program
+    {
+        /// <summary>
+        /// main entry-point; the optional first argument is a measurement set (.mdf, .xmdf) to open.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            try
+            {
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+
+                Application.Run(CreateEditor(args));
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show("Unknown Error occurred:" + ExceptionInformation.GetBaseExceptionInformation(e), "Fatal Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Creates the controllers, the model and the editor's window, and joins them.
+        /// </summary>
+        internal static WizardDefEditorForm CreateEditor(string[] args)
+        {
+            Controllers controllers = new Controllers();
+            Model model = new Model();
+            controllers.GetWizardController().SetModel(model);
+            controllers.GetFileViewController().SetModel(model);
+
+            WizardDefEditorForm form = new WizardDefEditorForm();
+            form.IControllers = controllers;
+            form.DataSet.IControllers = controllers;
+
+            GlobalParamsUserControl globalParams = form.GlobalParams;
+            globalParams.IControllers = controllers;
+            SettingsModelImpl settings = model.GetSettingsModelImpl();
+            globalParams.FontComboBox.DataSource = model.GetFontBindingSource();
+            globalParams.FontComboBox.DataBindings.Add("SelectedItem", settings, "CustomFont", false, DataSourceUpdateMode.Never);
+            globalParams.CalibrationComboBox.DisplayMember = "Value";
+            globalParams.CalibrationComboBox.ValueMember = "Key";
+            globalParams.CalibrationComboBox.DataSource = model.GetCalTypesBindingSource();
+            globalParams.MeasSetTextBox.DataBindings.Add("Text", settings, "MeasurementSetName", false, DataSourceUpdateMode.OnPropertyChanged);
+            globalParams.DescTextBox.DataBindings.Add("Text", settings, "Description", false, DataSourceUpdateMode.OnPropertyChanged);
+            globalParams.CableModelTextBox.DataBindings.Add("Text", settings, "CableModelFileNameNoPath", false, DataSourceUpdateMode.Never);
+            globalParams.CableLengthTextBox.DataBindings.Add("Text", settings, "CableLength", false, DataSourceUpdateMode.OnPropertyChanged);
+            globalParams.EncryptionEnabledCheckBox.DataBindings.Add("Checked", settings, "EncryptionEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
+            globalParams.SkipAndFinishMeasCheckBox.DataBindings.Add("Checked", settings, "SkipAndFinishMeasEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
+            globalParams.VarNrOfMeasCheckBox.DataBindings.Add("Checked", settings, "VarNrOfMeasEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
+            globalParams.ChangeCableModelCheckBox.DataBindings.Add("Checked", settings, "ChangeCableModelEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
+            globalParams.EncryptionSettings.SettingsModel = settings;
+            globalParams.RegisterCallbacks();
+
+            controllers.GetWizardController().Connect();
+
+            if (args.Length > 0)
+            {
+                form.InitialMeasurementSet = args[0];
+            }
+            return form;
+        }
+    }
+}
