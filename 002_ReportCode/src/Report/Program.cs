@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Report.Code.ModelViewController.Controller.Interfaces;
 using Report.Code.ModelViewController.Controller;
 using Report.Code.ModelViewController.Model;
+using WizardSetEditor.Code.ModelViewController.Model;
 using Report.Code.ModelViewController.View.Forms;
 using Report.Code.FioLayer.Interfaces;
 using Report.Code.FioLayer;

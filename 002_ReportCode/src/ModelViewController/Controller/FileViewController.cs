@@ -1,7 +1,7 @@
 using Report.Code.ModelViewController.Controller.Interfaces;
 using Report.Code.ModelViewController.Model;
+using WizardSetEditor.Code.ModelViewController.Model;
 using Report.Code.ModelViewController.View.Forms;
-using Report.Code.ModelViewController.Controller.Delegates;
 using Report.Code.ModelViewController.View.UserControls.DataSetUserControls;
 
 namespace Report.Code.ModelViewController.Controller

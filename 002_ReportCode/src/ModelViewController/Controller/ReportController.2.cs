@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Report.Code.ModelViewController.Model;
 using Report.Code.FioLayer.Interfaces;
 using Report.Code.FioLayer;
-using Report.Gui;
 
 namespace Report.Code.ModelViewController.Controller
 {

@@ -162,7 +162,7 @@ namespace Report.Code.ModelViewController.Controller
                 // later writes these stored values into the report.
                 treeContent.PassFail = passFail;
             }
-            else if (treeContent.Checked != System.Windows.Forms.CheckState.Unchecked)
+            else if (treeContent.Checked != TreeContent.CheckStatus.Unchecked)
             {
                 // A checked file that no longer exists on disk shows a message box and still
                 // returns PASS, so it does not affect the folder verdict.
@@ -258,7 +258,7 @@ namespace Report.Code.ModelViewController.Controller
             {
                 // An indeterminate state still counts as selected, so a folder with only some
                 // files checked gets a header and rows.
-                if (treeContent.Checked != System.Windows.Forms.CheckState.Unchecked)  //Their is also the case of an indeterminated checked state where only a file of a directory is selected.
+                if (treeContent.Checked != TreeContent.CheckStatus.Unchecked)  //Their is also the case of an indeterminated checked state where only a file of a directory is selected.
                 {
                     //Add own header for meas dir or file.
                     isTreeRoot = ((object)treeContent == (object)m_treeRoot);
@@ -271,7 +271,7 @@ namespace Report.Code.ModelViewController.Controller
                     TreeDirectory treeDirectory = (TreeDirectory)treeContent;
                     for (int subDirIndex = 0; subDirIndex < treeDirectory.List.Count; subDirIndex++)
                     {
-                        if (treeDirectory.List[subDirIndex].Checked != System.Windows.Forms.CheckState.Unchecked)
+                        if (treeDirectory.List[subDirIndex].Checked != TreeContent.CheckStatus.Unchecked)
                         {
                             // Child rows are written only for directories and dataset files. Image
                             // files are left out of the summary even when checked.
@@ -294,13 +294,13 @@ namespace Report.Code.ModelViewController.Controller
                         // summary block appears before the blocks of its subfolders.
                         if (treeDirectory.List[subDirIndex].GetType() == typeof(TreeDirectory))
                         {
-                            if (treeDirectory.List[subDirIndex].Checked != System.Windows.Forms.CheckState.Unchecked)
+                            if (treeDirectory.List[subDirIndex].Checked != TreeContent.CheckStatus.Unchecked)
                                 AddFilePassFailInfosToXml(ref dataset, treeDirectory.List[subDirIndex], Language);
                         }
                     }
                 }
             }
-            else if (treeContent.Checked != System.Windows.Forms.CheckState.Unchecked)
+            else if (treeContent.Checked != TreeContent.CheckStatus.Unchecked)
             {
                 if (Report.Code.Util.Util.IsValidDatasetExtension(treeContent.Tag))
                 {
@@ -343,11 +343,11 @@ namespace Report.Code.ModelViewController.Controller
                         break;
                     // The counter advances only for checked files, so the Nth checked file gets N.
                     // For example, checked, unchecked, checked gives 1 and then 2.
-                    if (treeDirectory.List[subDirIndex].GetType() == typeof(TreeFile) && treeDirectory.List[subDirIndex].Checked != System.Windows.Forms.CheckState.Unchecked)
+                    if (treeDirectory.List[subDirIndex].GetType() == typeof(TreeFile) && treeDirectory.List[subDirIndex].Checked != TreeContent.CheckStatus.Unchecked)
                         FileNrInDirectory++;
                 }
             }   
-            else if (treeContent.Checked != System.Windows.Forms.CheckState.Unchecked)
+            else if (treeContent.Checked != TreeContent.CheckStatus.Unchecked)
             {
                 // The entry is appended before the existence and type checks. A missing or
                 // unsupported file still leaves an empty entry in the list, and the calls below

@@ -2,7 +2,6 @@ using Report.Code.Shared;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Report.Code.ModelViewController.Data;
 using Report.Code.ModelViewController.Model;
 
 namespace Report.Code.ModelViewController.Controller

@@ -1,4 +1,3 @@
-using Report.Code.FSH8;
 using System;
 
 namespace Report.Code.ModelViewController.Model

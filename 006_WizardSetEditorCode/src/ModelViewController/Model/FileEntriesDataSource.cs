@@ -7,8 +7,6 @@ using System.IO;
 
 using WizardSetEditor.Code.Util;
 using WizardSetEditor.Code.ModelViewController.Model.Interfaces;
-using WizardSetEditor.Properties;
-using WizardSetEditor.Code.CoreCode;
 using Report.Code.ModelViewController.Model;
 
 namespace WizardSetEditor.Code.ModelViewController.Model
@@ -16,7 +14,7 @@ namespace WizardSetEditor.Code.ModelViewController.Model
 	/// <summary>
 	/// Creates the underlying data source to be used in conjunction with the FileEntriesView.
 	/// </summary>
-	public class FileEntriesDataSource : SortableBindingList<IFileEntry>
+	public partial class FileEntriesDataSource : SortableBindingList<IFileEntry>
 	{
 		private String m_selectedFolder;
 
@@ -35,13 +33,13 @@ namespace WizardSetEditor.Code.ModelViewController.Model
 			// previous folder at once.
 			this.Clear();
 			DirectoryInfo directories = new DirectoryInfo(folder);
-			FileInfo[] files = directories.GetFiles(Core.Instance().DataSetExtensionFilter);
+			FileInfo[] files = directories.GetFiles(DataSetExtensionFilter);
 			// Events stay off while the list is filled, so the view is not redrawn for every
 			// entry; the reset below redraws it once.
 			this.RaiseListChangedEvents = false;
 
 			// The icon is converted once and shared by every folder entry.
-			System.Drawing.Image folder_icon = Resources.ds_closedfolder.ToBitmap();
+			System.Drawing.Image folder_icon = FolderIcon.ToBitmap();
 			DirectoryInfo[] dinfos = directories.GetDirectories();
 			foreach (DirectoryInfo dinfo in dinfos)
 			{
@@ -51,7 +49,7 @@ namespace WizardSetEditor.Code.ModelViewController.Model
 				String modified = "";
 				this.Add(new FileEntryImpl(folder_icon, foldername, size, modified));
 			}
-			System.Drawing.Image file_icon = Resources.ds_file.ToBitmap();
+			System.Drawing.Image file_icon = FileIcon.ToBitmap();
 			foreach (FileInfo info in files)
 			{
 				String filename = info.Name;

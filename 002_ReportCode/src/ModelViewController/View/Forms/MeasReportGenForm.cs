@@ -3,19 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using Report.Code.External.EmbeddedDataStructs;
-using Report.Code.External.EmbeddedDataStructs.SubMsg005_PanelRemoteActivate.MeasSettings;
-using Report.Code.Log;
-using Report.Code.UI.XmpControls.TreeViewCtrl;
 using Report.Code.Util;
-using Report.Code.External.Realtec;
-using Report.Code.BaseTypes;
-using Report.Code.External.DsxXmlCtrl;
-using Report.Code.External.EmbeddedData;
-using Report.Code.External.XmpStructs;
-using Report.Code.External.Realtec.Fit;
 using Report.Code.ModelViewController.Controller.Exceptions;
 using Report.Code.ModelViewController.Model;
+using WizardSetEditor.Code.ModelViewController.View.Forms;
 using combit.ListLabel15;
 
 

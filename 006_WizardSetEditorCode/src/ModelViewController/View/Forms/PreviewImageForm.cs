@@ -13,6 +13,11 @@ namespace WizardSetEditor.Code.ModelViewController.View.Forms
         private System.Windows.Forms.Button m_closeButton;
         private System.Windows.Forms.Panel m_picturePanel;
 
+        public PreviewImageForm()
+        {
+            InitializeComponent();
+        }
+
         public PreviewImageForm( string title )
         {
             InitializeComponent();

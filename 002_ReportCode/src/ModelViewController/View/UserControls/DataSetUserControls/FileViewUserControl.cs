@@ -8,7 +8,6 @@ using System.Text.RegularExpressions;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Reflection;
-using Report.Code.ModelViewController.Controller.BaseController;
 using System.Runtime.InteropServices;
 
 namespace Report.Code.ModelViewController.View.UserControls.DataSetUserControls
@@ -77,6 +76,11 @@ namespace Report.Code.ModelViewController.View.UserControls.DataSetUserControls
                     PropertyChanged(
                         this,
                         new PropertyChangedEventArgs("CurrentFolder"));
+                }
+                // Mono's Binding listens to the <Property>Changed event, not to PropertyChanged.
+                if( CurrentFolderChanged != null )
+                {
+                    CurrentFolderChanged(this, EventArgs.Empty);
                 }
             }
         }
@@ -256,6 +260,7 @@ namespace Report.Code.ModelViewController.View.UserControls.DataSetUserControls
 
         #region INotifyPropertyChanged implementation
         public event PropertyChangedEventHandler PropertyChanged;
+        public event EventHandler CurrentFolderChanged;
         #endregion
 
         #region FilesGridView double click
