@@ -19,6 +19,10 @@ namespace Report.Code.ModelViewController.Controller
 
         public void Connect()
         {
+            m_form.SaveReport += SaveReport;
+            m_form.PreviewReport += PreviewReport;
+            m_form.PrintReport += PrintReport;
+            m_form.DesignReport += DesignReport;
         }
 
         private MeasReportGenForm m_form;
