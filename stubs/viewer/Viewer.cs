@@ -130,6 +130,9 @@ namespace Viewer
                         return 0;
                     }
                     Clipboard.SetText(m_settings);
+                    // The clipboard is claimed at the X display before the answer goes back, so
+                    // the sender finds the text when it reads the clipboard.
+                    Application.DoEvents();
                     return 1;
                 default:
                     return 0;

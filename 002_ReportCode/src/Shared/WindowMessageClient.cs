@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 
 namespace Report.Code.Shared
 {
@@ -34,6 +35,9 @@ namespace Report.Code.Shared
         /// </summary>
         public bool SendWindowMessageToOrionView(string command, int timeOut)
         {
+            // What this program still has pending for the window system (such as the clipboard
+            // it has just cleared) is done first, so that the viewer's answer comes after it.
+            Application.DoEvents();
             IntPtr hWnd = FindWindow(null, ViewerWindowTitle);
             if (hWnd == IntPtr.Zero)
             {
