@@ -880,6 +880,8 @@ namespace Report.Code.ModelViewController.View.Forms
                 if (IsValidPictureForReport(openCompanyLogoDialog.FileName))
                 {
                     Report.Properties.Settings.Default.m_FooterLogoFileName = openCompanyLogoDialog.FileName;
+                    // Stored here, since the combo saves only selections made while it has the focus.
+                    Report.Properties.Settings.Default.m_showFooterLogo = 1;
                     Report.Properties.Settings.Default.Save();
                     comboBoxFooterLogo.SelectedIndex = 1;
                 }
