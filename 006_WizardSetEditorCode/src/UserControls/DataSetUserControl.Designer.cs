@@ -57,6 +57,7 @@ namespace WizardSetEditor.Code.UserControls
             this.m_addButton.TabIndex = 1;
             this.m_addButton.Text = "Add >>";
             this.m_addButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.m_addButton.Click += new System.EventHandler(this.m_addButton_Click);
             this.m_toolTip.SetToolTip(this.m_addButton, "Add the selected dataset as a measurement");
             // 
             // m_removeButton
@@ -69,6 +70,7 @@ namespace WizardSetEditor.Code.UserControls
             this.m_removeButton.TabIndex = 2;
             this.m_removeButton.Text = "Remove";
             this.m_removeButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.m_removeButton.Click += new System.EventHandler(this.m_removeButton_Click);
             this.m_toolTip.SetToolTip(this.m_removeButton, "Remove the selected measurement");
             // 
             // m_editButton
@@ -81,6 +83,7 @@ namespace WizardSetEditor.Code.UserControls
             this.m_editButton.TabIndex = 3;
             this.m_editButton.Text = "Edit";
             this.m_editButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.m_editButton.Click += new System.EventHandler(this.m_editButton_Click);
             this.m_toolTip.SetToolTip(this.m_editButton, "Edit the selected measurement");
             // 
             // m_moveUpButton
@@ -93,6 +96,7 @@ namespace WizardSetEditor.Code.UserControls
             this.m_moveUpButton.TabIndex = 4;
             this.m_moveUpButton.Text = "Up";
             this.m_moveUpButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.m_moveUpButton.Click += new System.EventHandler(this.m_moveUpButton_Click);
             this.m_toolTip.SetToolTip(this.m_moveUpButton, "Move the selected measurement up");
             // 
             // m_moveDownButton
@@ -105,6 +109,7 @@ namespace WizardSetEditor.Code.UserControls
             this.m_moveDownButton.TabIndex = 5;
             this.m_moveDownButton.Text = "Down";
             this.m_moveDownButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.m_moveDownButton.Click += new System.EventHandler(this.m_moveDownButton_Click);
             this.m_toolTip.SetToolTip(this.m_moveDownButton, "Move the selected measurement down");
             // 
             // m_previewDataSetButton
@@ -117,6 +122,7 @@ namespace WizardSetEditor.Code.UserControls
             this.m_previewDataSetButton.TabIndex = 6;
             this.m_previewDataSetButton.Text = "< Preview";
             this.m_previewDataSetButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.m_previewDataSetButton.Click += new System.EventHandler(this.m_previewDataSetButton_Click);
             this.m_toolTip.SetToolTip(this.m_previewDataSetButton, "Preview the screenshot of the selected dataset file");
             // 
             // m_previewMeasurementButton
@@ -129,6 +135,7 @@ namespace WizardSetEditor.Code.UserControls
             this.m_previewMeasurementButton.TabIndex = 7;
             this.m_previewMeasurementButton.Text = "Preview >";
             this.m_previewMeasurementButton.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.m_previewMeasurementButton.Click += new System.EventHandler(this.m_previewMeasurementButton_Click);
             this.m_toolTip.SetToolTip(this.m_previewMeasurementButton, "Preview the screenshot of the selected measurement");
             // 
             // m_measurementsGroupBox
@@ -163,6 +170,7 @@ namespace WizardSetEditor.Code.UserControls
             this.m_measSetView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.m_measSetView.Size = new System.Drawing.Size(455, 353);
             this.m_measSetView.TabIndex = 0;
+            this.m_measSetView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.m_measSetView_CellDoubleClick);
             // 
             // datasetColumn
             // 

@@ -315,6 +315,7 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
             {
                 MessageBox.Show(clearEx.Message, "Clearing Internal Data Failed", MessageBoxButtons.OK,
                     MessageBoxIcon.Hand);
+                result = false;
             }
             catch (WizardSaveException saveEx)
             {

@@ -476,7 +476,6 @@ namespace WizardSetEditor.Code.View.Forms
             // deregister unhandled event because we destroy preview form
             m_previewForm.FormClosed -= m_formClosingEventHandler;
             m_previewForm = null;
-            m_selectedRow = 0;
         }
     }
 }

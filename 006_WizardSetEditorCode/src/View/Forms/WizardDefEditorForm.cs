@@ -259,7 +259,7 @@ namespace WizardSetEditor.Code.View.Forms
 
         /// <summary>
         /// The caller passes succes as true, and this method only ever lowers it. Cancelling the
-        /// folder dialog leaves it true, so callers continue as if saved.
+        /// folder dialog lowers it too, so callers do not continue as if saved.
         /// </summary>
         private void SaveMeasSet(ref bool succes)
         {
@@ -311,8 +311,10 @@ namespace WizardSetEditor.Code.View.Forms
                     }
                 }
             }
-
-
+            else
+            {
+                succes = false;
+            }
         }
 
         #endregion Methods
