@@ -26,17 +26,26 @@ namespace WizardSetEditor.Code.Util
 
         public Font GetFontSimSun(float size, FontStyle style)
         {
-            return new Font(m_simSun, size, style);
+            return GetFont(m_simSun, size, style);
         }
 
         public Font GetFontGulim(float size, FontStyle style)
         {
-            return new Font(m_gulim, size, style);
+            return GetFont(m_gulim, size, style);
         }
 
         public Font GetFontBenchmark(float size, FontStyle style)
         {
-            return new Font(m_benchmark, size, style);
+            return GetFont(m_benchmark, size, style);
+        }
+
+        /// <summary>
+        /// libgdiplus (Mono) cannot measure a font made from a private collection's family, so the
+        /// font is made by the family's name, which an installed font of that family serves.
+        /// </summary>
+        private static Font GetFont(FontFamily family, float size, FontStyle style)
+        {
+            return new Font(family.Name, size, style);
         }
 
         /// <summary>

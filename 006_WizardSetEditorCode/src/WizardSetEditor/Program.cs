@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 using WizardSetEditor.Code.ModelViewController.Controller;
 using WizardSetEditor.Code.ModelViewController.Model;
@@ -50,18 +52,33 @@ namespace WizardSetEditor
             globalParams.IControllers = controllers;
             SettingsModelImpl settings = model.GetSettingsModelImpl();
             globalParams.FontComboBox.DataSource = model.GetFontBindingSource();
-            globalParams.FontComboBox.DataBindings.Add("SelectedItem", settings, "CustomFont", false, DataSourceUpdateMode.Never);
             globalParams.CalibrationComboBox.DisplayMember = "Value";
             globalParams.CalibrationComboBox.ValueMember = "Key";
             globalParams.CalibrationComboBox.DataSource = model.GetCalTypesBindingSource();
-            globalParams.MeasSetTextBox.DataBindings.Add("Text", settings, "MeasurementSetName", false, DataSourceUpdateMode.OnPropertyChanged);
-            globalParams.DescTextBox.DataBindings.Add("Text", settings, "Description", false, DataSourceUpdateMode.OnPropertyChanged);
-            globalParams.CableModelTextBox.DataBindings.Add("Text", settings, "CableModelFileNameNoPath", false, DataSourceUpdateMode.Never);
-            globalParams.CableLengthTextBox.DataBindings.Add("Text", settings, "CableLength", false, DataSourceUpdateMode.OnPropertyChanged);
-            globalParams.EncryptionEnabledCheckBox.DataBindings.Add("Checked", settings, "EncryptionEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
-            globalParams.SkipAndFinishMeasCheckBox.DataBindings.Add("Checked", settings, "SkipAndFinishMeasEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
-            globalParams.VarNrOfMeasCheckBox.DataBindings.Add("Checked", settings, "VarNrOfMeasEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
-            globalParams.ChangeCableModelCheckBox.DataBindings.Add("Checked", settings, "ChangeCableModelEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
+            List<Binding> bindings = new List<Binding>();
+            bindings.Add(globalParams.FontComboBox.DataBindings.Add("SelectedItem", settings, "CustomFont", false, DataSourceUpdateMode.Never));
+            bindings.Add(globalParams.MeasSetTextBox.DataBindings.Add("Text", settings, "MeasurementSetName", false, DataSourceUpdateMode.OnPropertyChanged));
+            bindings.Add(globalParams.DescTextBox.DataBindings.Add("Text", settings, "Description", false, DataSourceUpdateMode.OnPropertyChanged));
+            bindings.Add(globalParams.CableModelTextBox.DataBindings.Add("Text", settings, "CableModelFileNameNoPath", false, DataSourceUpdateMode.Never));
+            bindings.Add(globalParams.CableLengthTextBox.DataBindings.Add("Text", settings, "CableLength", false, DataSourceUpdateMode.OnPropertyChanged));
+            bindings.Add(globalParams.EncryptionEnabledCheckBox.DataBindings.Add("Checked", settings, "EncryptionEnabled", false, DataSourceUpdateMode.OnPropertyChanged));
+            bindings.Add(globalParams.SkipAndFinishMeasCheckBox.DataBindings.Add("Checked", settings, "SkipAndFinishMeasEnabled", false, DataSourceUpdateMode.OnPropertyChanged));
+            bindings.Add(globalParams.VarNrOfMeasCheckBox.DataBindings.Add("Checked", settings, "VarNrOfMeasEnabled", false, DataSourceUpdateMode.OnPropertyChanged));
+            bindings.Add(globalParams.ChangeCableModelCheckBox.DataBindings.Add("Checked", settings, "ChangeCableModelEnabled", false, DataSourceUpdateMode.OnPropertyChanged));
+            // Mono's bindings follow "<Property>Changed" events only, not PropertyChanged: a
+            // changed value is read into its control here, unless the control already shows it.
+            settings.PropertyChanged += delegate(object sender, PropertyChangedEventArgs e)
+            {
+                foreach (Binding binding in bindings)
+                {
+                    if (binding.BindingMemberInfo.BindingField == e.PropertyName &&
+                        !Equals(binding.Control.GetType().GetProperty(binding.PropertyName).GetValue(binding.Control, null),
+                                settings.GetType().GetProperty(e.PropertyName).GetValue(settings, null)))
+                    {
+                        binding.ReadValue();
+                    }
+                }
+            };
             globalParams.EncryptionSettings.SettingsModel = settings;
             globalParams.RegisterCallbacks();
 

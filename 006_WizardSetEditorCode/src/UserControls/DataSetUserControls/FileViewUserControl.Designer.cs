@@ -93,7 +93,7 @@ namespace WizardSetEditor.Code.UserControls.DataSetUserControls
             this.m_filesDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.m_filesDataGridView.Size = new System.Drawing.Size(364, 320);
             this.m_filesDataGridView.TabIndex = 5;
-            this.m_filesDataGridView.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.m_filesDataGridView_CellContentDoubleClick);
+            this.m_filesDataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.m_filesDataGridView_CellContentDoubleClick);
             this.m_filesDataGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.m_filesDataGridView_KeyDown);
             // 
             // imageDataGridViewImageColumn

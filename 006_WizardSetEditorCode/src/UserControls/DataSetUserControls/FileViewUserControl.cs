@@ -20,6 +20,11 @@ namespace WizardSetEditor.Code.UserControls.DataSetUserControls
 		public event FolderChangedEventHandler FolderChanged;
 
 		/// <summary>
+		/// Mono's bindings follow this event rather than PropertyChanged.
+		/// </summary>
+		public event EventHandler CurrentFolderChanged;
+
+		/// <summary>
 		/// Sets/Gets the current folder in the file view
 		/// NOTE: Will show up in Forms Data Bindings
 		/// </summary>
@@ -47,6 +52,10 @@ namespace WizardSetEditor.Code.UserControls.DataSetUserControls
 				if (this.PropertyChanged != null)
 				{
 					this.PropertyChanged(this, new PropertyChangedEventArgs("CurrentFolder"));
+				}
+				if (this.CurrentFolderChanged != null)
+				{
+					this.CurrentFolderChanged(this, EventArgs.Empty);
 				}
 			}
 		}
