@@ -118,19 +118,26 @@ namespace MeltaRel.RemoteDisplay
           key = m_Keys.Dequeue();
         }
 
-        try
+        for (int attempt = 0; attempt < 2; attempt++)
         {
-          m_SCPIClient.SendCommand("SYST:KEY " + key, m_TimeOut);
-        }
-        catch (SCPIError)
-        {
-          // Refused by the instrument, or the link is not up: the key is dropped.
-        }
-        catch (Exception)
-        {
-          // The link is dead (the Connection does not notice that by itself): connect again.
-          m_SCPIClient.Connection.Disconnect(m_TimeOut);
-          Reconnect(m_SCPIClient.Connection);
+          try
+          {
+            m_SCPIClient.SendCommand("SYST:KEY " + key, m_TimeOut);
+            break;
+          }
+          catch (SCPIError)
+          {
+            // Refused by the instrument, or the link is not up: the key is dropped.
+            break;
+          }
+          catch (Exception)
+          {
+            // The link is dead (the Connection does not notice that by itself): connect again and
+            // send the key once more.
+            m_SCPIClient.Connection.Disconnect(m_TimeOut);
+            Reconnect(m_SCPIClient.Connection);
+            m_SCPIClient.Connection.ConnectedEvent.WaitOne(m_TimeOut, false);
+          }
         }
       }
     }
