@@ -28,6 +28,7 @@ namespace Instrument
     string m_Model;
     TcpListener m_ScpiListener;
     TcpListener m_DisplayListener;
+    List<TcpClient> m_Clients = new List<TcpClient>();
     List<NetworkStream> m_DisplayClients = new List<NetworkStream>();
     List<string> m_Keys = new List<string>();
 
@@ -56,11 +57,10 @@ namespace Instrument
     {
       m_ScpiListener.Stop();
       m_DisplayListener.Stop();
-      lock (m_DisplayClients)
+      lock (m_Clients)
       {
-        foreach (NetworkStream stream in m_DisplayClients)
-          stream.Close();
-        m_DisplayClients.Clear();
+        foreach (TcpClient client in m_Clients)
+          client.Close();
       }
     }
 
@@ -71,13 +71,15 @@ namespace Instrument
       thread.Start();
     }
 
-    static void Accept(TcpListener listener, Action<TcpClient> serve)
+    void Accept(TcpListener listener, Action<TcpClient> serve)
     {
       try
       {
         while (true)
         {
           TcpClient client = listener.AcceptTcpClient();
+          lock (m_Clients)
+            m_Clients.Add(client);
           StartThread(() => serve(client));
         }
       }
