@@ -123,6 +123,10 @@ namespace MeltaRel.Common
 		// connection at a time.
 		if (IsDisconnected())
 		{
+                    // Leave the disconnected state before the thread runs, so a second Connect
+                    // during connecting is refused.
+                    ConnectingEvent.Set();
+                    DisconnectedEvent.Reset();
                     m_Thread = new ConnectionThread(this);
                     m_Thread.Start();
 		}
