@@ -1,0 +1,14 @@
+namespace GeoTagMapping.Code.View
+{
+    /// <summary>
+    /// What the controller calls back on the main form.
+    /// </summary>
+    public interface ICoverageMappingView
+    {
+        void UpdateFileView(Model.Model files);
+
+        void ReportError(string error);
+
+        void SaveCompleted(string fileName);
+    }
+}
