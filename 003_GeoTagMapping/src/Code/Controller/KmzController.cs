@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
+
+using GeoTagMapping.Code.DLL;
 
 using GeoTagMapping.Code.Model;
 using GeoTagMapping.Code.Model.Gpx;
@@ -65,8 +68,72 @@ namespace GeoTagMapping.Code.Controller
             mView.UpdateFileView(mModel);
         }
 
+        /// <summary>
+        /// Hands the settings and every enabled position to KmzCore, which writes the file on a
+        /// thread of its own while ProgressView polls it. The map is named after the file.
+        /// </summary>
         public void Save(string fileName)
         {
+            Settings settings = mModel.Settings;
+
+            Functions.Init();
+            Functions.Clear();
+            Functions.SetName(Path.GetFileNameWithoutExtension(fileName));
+            Functions.SetColor(settings.GoodColor, settings.AverageColor, settings.BadColor);
+            Functions.SetColorValues(settings.GoodValue, settings.AverageValue, settings.BadValue);
+            Functions.SetDefaultIndicator(settings.DefaultIndicator);
+            Functions.SetMaxZoomDistance(settings.MaxZoomDistance);
+            Functions.AddValueProperty("Level", ValueInterpretationType.Enum.Logarithmic, 1);
+
+            foreach(string frequency in mModel.GetUniqueFrequencies())
+            {
+                Functions.AddDescription("Measurement", "Frequency", frequency);
+            }
+            foreach(string creator in mModel.GetUniqueCreators())
+            {
+                Functions.AddDescription("Measurement", "Creator", creator);
+            }
+
+            foreach(IFileEntry entry in mModel.Files.Values)
+            {
+                foreach(GpsInfo info in entry.GetGpsInfoList())
+                {
+                    if(info.Enabled)
+                    {
+                        Functions.AddSample(info.Level.GetValueOrDefault(), info.Level.HasValue ? 1 : 0, info.Description, true, info.Longitude, info.Latitude);
+                    }
+                }
+            }
+
+            Functions.Save(fileName);
+            mProgressView.ShowDialog();
+
+            KmzThreadStateType.Enum state = Functions.QueryState();
+            if(state == KmzThreadStateType.Enum.Finished)
+            {
+                mView.SaveCompleted(fileName);
+            }
+            else if(state == KmzThreadStateType.Enum.Error)
+            {
+                StringBuilder error = new StringBuilder(1024);
+                Functions.GetError(error);
+                mView.ReportError(error.ToString());
+            }
+        }
+
+        public KmzThreadStateType.Enum QueryState()
+        {
+            return Functions.QueryState();
+        }
+
+        public int QueryProgress()
+        {
+            return Functions.QueryProgress();
+        }
+
+        public void Abort()
+        {
+            Functions.Abort();
         }
     }
 }

@@ -32,6 +32,7 @@ namespace GeoTagMapping.Code.View
             this.lbStatus = new System.Windows.Forms.Label();
             this.pbProgress = new System.Windows.Forms.ProgressBar();
             this.btCancel = new System.Windows.Forms.Button();
+            this.tmPoll = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // lbStatus
@@ -57,6 +58,11 @@ namespace GeoTagMapping.Code.View
             this.btCancel.TabIndex = 2;
             this.btCancel.Text = "Cancel";
             this.btCancel.UseVisualStyleBackColor = true;
+            this.btCancel.Click += new System.EventHandler(this.btCancel_Click);
+            // 
+            // tmPoll
+            // 
+            this.tmPoll.Tick += new System.EventHandler(this.tmPoll_Tick);
             // 
             // ProgressView
             // 
@@ -83,5 +89,6 @@ namespace GeoTagMapping.Code.View
         private System.Windows.Forms.Label lbStatus;
         private System.Windows.Forms.ProgressBar pbProgress;
         private System.Windows.Forms.Button btCancel;
+        private System.Windows.Forms.Timer tmPoll;
     }
 }
