@@ -54,7 +54,7 @@ namespace GeoTagMapping.Code.Controller
             }
             catch(Exception error)
             {
-                mView.ReportError("Not possible to read " + fileName + ". Reason: " + error.Message);
+                mView.ReportError("Not possible to read " + fileName + ". Reason: " + (error.InnerException ?? error).Message);
             }
             mView.UpdateFileView(mModel);
         }

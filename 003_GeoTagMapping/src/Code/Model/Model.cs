@@ -44,6 +44,46 @@ namespace GeoTagMapping.Code.Model
         }
     }
 
+    /// <summary>
+    /// Maps each map colour to its display name. The enum is passed to the native SetColor, so
+    /// the numbers must stay fixed; the stored settings name Green, Yellow and Red.
+    /// </summary>
+    public class ColorType : Dictionary<ColorType.Enum, string>
+    {
+        public enum Enum
+        {
+            Red = 0,
+            Yellow,
+            Green,
+            Blue,
+            White,
+            Black
+        }
+
+        public ColorType()
+        {
+            Add(Enum.Red, "Red");
+            Add(Enum.Yellow, "Yellow");
+            Add(Enum.Green, "Green");
+            Add(Enum.Blue, "Blue");
+            Add(Enum.White, "White");
+            Add(Enum.Black, "Black");
+        }
+    }
+
+    /// <summary>
+    /// How the native AddValueProperty treats a sample value: Logarithmic for levels in dB,
+    /// which are averaged as powers.
+    /// </summary>
+    public class ValueInterpretationType
+    {
+        public enum Enum
+        {
+            Linear = 0,
+            Logarithmic = 1
+        }
+    }
+
     public class Model
     {
         private Dictionary<string, IFileEntry> mFiles = new Dictionary<string,IFileEntry>();
