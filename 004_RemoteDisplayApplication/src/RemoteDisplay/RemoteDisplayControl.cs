@@ -41,7 +41,6 @@ namespace MeltaRel.RemoteDisplay
     const int m_TimeOut = 3000;
     const int m_MaxFrameLength = 16 * 1024 * 1024;
 
-    InstrumentType m_InstrumentType;
     SCPIClient m_SCPIClient;
     Connection m_RemoteDisplayConnection;
     ScreenReader m_ScreenReader;
@@ -49,9 +48,12 @@ namespace MeltaRel.RemoteDisplay
     bool m_Sending;
     volatile bool m_Stopped;
 
+    /// <summary>
+    /// Connects nothing yet. The links are the same for every instrument type; the type chooses only
+    /// the window's keypad and title.
+    /// </summary>
     public RemoteDisplayControl(InstrumentType instrumentType, string ip, int scpiPort, int remoteDisplayPort)
     {
-      m_InstrumentType = instrumentType;
       m_SCPIClient = new SCPIClient(new Connection(ip, scpiPort));
       m_RemoteDisplayConnection = new Connection(ip, remoteDisplayPort);
 
