@@ -198,7 +198,9 @@ namespace Report.Tests
             Click(Form, "buttonDown_Click");
             Assert.Equal("Report:C+(spectrum_channel_power.set:C,sub:C+(power_meter.set:C,cable_loss.set:C))", Shape(Tree));
 
-            // A folder's state follows its entries, and the root's follows the folders.
+            // A folder's state follows its entries, and the root's follows the folders; the
+            // selected root stays expanded.
+            Form.treeView.SelectedNode = Form.treeView.Nodes[0];
             Raise("CheckDataset", 1, 1, TreeContent.CheckStatus.Unchecked);
             Assert.Equal("Report:I+(spectrum_channel_power.set:C,sub:I+(power_meter.set:C,cable_loss.set:U))", Shape(Tree));
             Assert.Equal(2, Form.treeView.Nodes[0].ImageIndex);

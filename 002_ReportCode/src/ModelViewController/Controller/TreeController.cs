@@ -287,6 +287,9 @@ namespace Report.Code.ModelViewController.Controller
 			Visitor_TreeNode visitor = new Visitor_TreeNode();
 			m_treeRoot.accept(visitor);
 			m_form.treeView.BeginUpdate();
+			// Mono collapses a selected node when it is removed, which the form would take for
+			// the user collapsing it; so nothing stays selected.
+			m_form.treeView.SelectedNode = null;
 			m_form.treeView.Nodes.Clear();
 			m_form.treeView.Nodes.Add(visitor.TreeNode);
 			m_form.treeView.EndUpdate();
