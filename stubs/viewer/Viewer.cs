@@ -131,8 +131,9 @@ namespace Viewer
                     }
                     Clipboard.SetText(m_settings);
                     // The clipboard is claimed at the X display before the answer goes back, so
-                    // the sender finds the text when it reads the clipboard.
-                    Application.DoEvents();
+                    // the sender finds the text when it reads the clipboard (reading it waits for
+                    // the display).
+                    Clipboard.ContainsText();
                     return 1;
                 default:
                     return 0;

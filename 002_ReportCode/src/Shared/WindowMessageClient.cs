@@ -35,9 +35,10 @@ namespace Report.Code.Shared
         /// </summary>
         public bool SendWindowMessageToOrionView(string command, int timeOut)
         {
-            // What this program still has pending for the window system (such as the clipboard
-            // it has just cleared) is done first, so that the viewer's answer comes after it.
-            Application.DoEvents();
+            // The clipboard as this program left it (cleared after each reply) is settled at the
+            // display first, so that the viewer's answer comes after it: reading the clipboard
+            // waits for the display, where clipboard changes are otherwise delivered later.
+            Clipboard.ContainsText();
             IntPtr hWnd = FindWindow(null, ViewerWindowTitle);
             if (hWnd == IntPtr.Zero)
             {
