@@ -28,7 +28,6 @@ namespace GeoTagMapping.Code.View
         /// </summary>
         protected override void OnVisibleChanged(EventArgs e)
         {
-            base.OnVisibleChanged(e);
             if(Visible)
             {
                 pbProgress.Value = 0;
@@ -36,6 +35,7 @@ namespace GeoTagMapping.Code.View
                 lbStatus.Text = "Writing the map...";
                 tmPoll.Start();
             }
+            base.OnVisibleChanged(e);
         }
 
         /// <summary>
