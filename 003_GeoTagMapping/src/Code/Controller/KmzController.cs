@@ -70,7 +70,9 @@ namespace GeoTagMapping.Code.Controller
 
         /// <summary>
         /// Hands the settings and every enabled position to KmzCore, which writes the file on a
-        /// thread of its own while ProgressView polls it. The map is named after the file.
+        /// thread of its own while ProgressView polls it. The map is named after the file. A
+        /// position without a level goes in as not valid; its description is the balloon's
+        /// status text.
         /// </summary>
         public void Save(string fileName)
         {
