@@ -8,4 +8,9 @@ done
 dotnet build All.proj -nologo -v:q
 [ "$1" = "--no-test" ] && exit 0
 export MONO_IOMAP=all
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe bin/*.Tests.dll -parallel none
+# Each test assembly in a process of its own: the programs' native stand-ins keep global state.
+failed=0
+for tests in bin/*.Tests.dll; do
+  xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$tests" -parallel none || failed=1
+done
+exit $failed
