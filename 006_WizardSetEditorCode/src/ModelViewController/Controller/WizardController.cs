@@ -513,7 +513,8 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
             this.m_fioLib.SetVersionNumber();
             this.m_fioLib.SetMeasSetName(this.m_settingsModel.MeasurementSetName);
             this.m_fioLib.SetMeasSetDescription(this.m_settingsModel.Description);
-            this.m_fioLib.SetPassWord(this.m_settingsModel.PassWord);
+            // A password is kept only in an encrypted set: LoadMeasSet refuses a plain set with one.
+            this.m_fioLib.SetPassWord(this.m_settingsModel.EncryptionEnabled ? this.m_settingsModel.PassWord : "");
 
             // Serial numbers are written only when restricted. An empty list on load means all
             // serial numbers are allowed.
