@@ -374,9 +374,14 @@ namespace WizardSetEditor.Tests
             cable.BiasTMode = BiasTInterfaces.BiasTMode.BIAS_T_MODE_PORT_1;
             cable.BiasTLevel = 20;
             cable.CalibrationType = CalibrationTypeWrapper.CalibrationTypeEnum.Normalize_S21;
+            m_form.GlobalParams.FontComboBox.SelectedIndex = 2;
+            string cableModel = Path.Combine(m_folder, "rg58.cblmod");
+            File.WriteAllText(cableModel, "cable model");
+            m_wizard.OpenCableModel(cableModel);
             string file = Path.Combine(m_folder, "Round Trip.mdf");
             Assert.True(m_wizard.SaveMeasSetDef(file));
-            Assert.True(m_wizard.NewMeasSetDef());
+            m_form.GlobalParams.MeasSetTextBox.Text = "Changed";
+            cable.Name = "Changed";
 
             Assert.True(m_form.LoadMeasSet(file));
 
@@ -397,7 +402,15 @@ namespace WizardSetEditor.Tests
             // The picture comes back as the full-width strip of the saved screen.
             Assert.Equal(new Size(640, 32), loaded.PictureBitmap.Size);
             Assert.Null(m_wizard.MeasurementDataSource[0].PictureBitmap);
+            Assert.Equal(2, m_form.GlobalParams.FontComboBox.SelectedIndex);
+            Assert.Equal("rg58.cblmod", m_form.GlobalParams.CableModelTextBox.Text);
             Assert.False(Core.Instance().DataChanged);
+
+            // Saved again, the set keeps its cable model, though the file it came from is gone.
+            File.Delete(cableModel);
+            Assert.True(m_wizard.SaveMeasSetDef(file));
+            Assert.True(m_form.LoadMeasSet(file));
+            Assert.Equal("rg58.cblmod", m_form.GlobalParams.CableModelTextBox.Text);
         }
 
         [Fact]
