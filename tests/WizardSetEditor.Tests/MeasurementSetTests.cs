@@ -78,18 +78,21 @@ namespace WizardSetEditor.Tests
         private static List<string> Answering(Action action, params object[] answers)
         {
             List<string> seen = new List<string>();
+            HashSet<Form> answering = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (top == null || seen.Count == answers.Length)
+                if (top == null || answering.Contains(top) || seen.Count == answers.Length)
                 {
                     return;
                 }
+                answering.Add(top);
                 FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 seen.Add(text != null ? (string)text.GetValue(top) : top.Text);
                 object answer = answers[seen.Count - 1];
-                // Answered from the message loop, so that the timer goes on while a dialog opens another.
+                // Answered from the message loop, so that the timer goes on while the answer opens
+                // another dialog.
                 top.BeginInvoke((MethodInvoker)delegate
                 {
                     if (answer is string)
@@ -100,6 +103,7 @@ namespace WizardSetEditor.Tests
                     {
                         ((Action<Form>)answer)(top);
                     }
+                    answering.Remove(top);
                 });
             };
             timer.Start();
