@@ -61,6 +61,12 @@ namespace WizardSetEditor.Code.UserControls
         {
             m_customFont = customFont;
             m_measSetView.DefaultCellStyle.Font = customFont.Font;
+            // Rows do not grow with a larger font by themselves (Mono draws no text then).
+            m_measSetView.RowTemplate.Height = customFont.Font.Height + 6;
+            foreach (DataGridViewRow row in m_measSetView.Rows)
+            {
+                row.Height = m_measSetView.RowTemplate.Height;
+            }
         }
 
         /// <summary>
