@@ -72,8 +72,8 @@ namespace WizardSetEditor.Tests
 
         /// <summary>
         /// Runs the action; each modal dialog that comes up gets the next answer (the text of the
-        /// button to click, or an Action&lt;Form&gt;). Returns the message boxes' texts and the other
-        /// dialogs' titles.
+        /// button to click, or an Action&lt;Form&gt;), one beyond them is closed. Returns the message
+        /// boxes' texts and the other dialogs' titles.
         /// </summary>
         private static List<string> Answering(Action action, params object[] answers)
         {
@@ -83,14 +83,14 @@ namespace WizardSetEditor.Tests
             timer.Tick += delegate
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (top == null || answering.Contains(top) || seen.Count == answers.Length)
+                if (top == null || answering.Contains(top))
                 {
                     return;
                 }
                 answering.Add(top);
                 FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 seen.Add(text != null ? (string)text.GetValue(top) : top.Text);
-                object answer = answers[seen.Count - 1];
+                object answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : (Action<Form>)(form => form.Close());
                 // Answered from the message loop, so that the timer goes on while the answer opens
                 // another dialog.
                 top.BeginInvoke((MethodInvoker)delegate
@@ -455,7 +455,7 @@ namespace WizardSetEditor.Tests
             m_form.GlobalParams.EncryptionEnabledCheckBox.Checked = false;
             string plain = Path.Combine(m_folder, "Secret.mdf");
             Assert.True(m_wizard.SaveMeasSetDef(plain));
-            Assert.Empty(Answering(() => opened = m_form.LoadMeasSet(plain), "OK"));
+            Assert.Empty(Answering(() => opened = m_form.LoadMeasSet(plain)));
             Assert.True(opened);
         }
 
