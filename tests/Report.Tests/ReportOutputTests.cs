@@ -4,7 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using combit.ListLabel15;
@@ -41,7 +40,9 @@ namespace Report.Tests
             start.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
             start.UseShellExecute = false;
             start.EnvironmentVariables["TMPDIR"] = folder;
+            start.RedirectStandardOutput = true;
             m_viewer = Process.Start(start);
+            m_viewer.BeginOutputReadLine();
             for (int i = 0; i < 100 && !new WindowMessageClient().SendWindowMessageToOrionView("Connect", 5000); i++)
             {
                 Thread.Sleep(100);
