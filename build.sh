@@ -9,8 +9,15 @@ dotnet build All.proj -nologo -v:q
 [ "$1" = "--no-test" ] && exit 0
 export MONO_IOMAP=all
 # Each test assembly in a process of its own: the programs' native stand-ins keep global state.
+set -o pipefail
 failed=0
+log=$(mktemp)
 for tests in bin/*.Tests.dll; do
-  xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$tests" -parallel none || failed=1
+  xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe "$tests" -parallel none \
+    | tee -a "$log" || failed=1
 done
+# One closing line for all assemblies.
+sed -n 's/.*Total: *\([0-9]*\), Errors: *\([0-9]*\), Failed: *\([0-9]*\), Skipped: *\([0-9]*\).*/\1 \2 \3 \4/p' "$log" |
+  awk '{ t += $1; f += $2 + $3; s += $4 } END { print t - f - s " passed, " f " failed, " s " skipped" }'
+rm -f "$log"
 exit $failed
