@@ -18,6 +18,6 @@ for tests in bin/*.Tests.dll; do
 done
 # One closing line for all assemblies.
 sed -n 's/.*Total: *\([0-9]*\), Errors: *\([0-9]*\), Failed: *\([0-9]*\), Skipped: *\([0-9]*\).*/\1 \2 \3 \4/p' "$log" |
-  awk '{ t += $1; f += $2 + $3; s += $4 } END { print t - f - s " passed, " f " failed, " s " skipped" }'
+  awk '{ p += $1 - $3 - $4; f += $2 + $3; s += $4 } END { print p " passed, " f " failed, " s " skipped" }'
 rm -f "$log"
 exit $failed

@@ -36,6 +36,7 @@ namespace MeltaRel.Common
             // fails in Thread.Start rather than here.
             if(!IsRunning())
             {
+                m_IsStopping.Reset();
                 m_Thread.Start();
             }
             else
@@ -46,12 +47,9 @@ namespace MeltaRel.Common
 
         public void Stop()
         {
-            // A stop requested before the thread sets m_IsRunning is dropped, and ThreadFunc also
-            // clears m_IsStopping on entry.
-            if (IsRunning())
-            {
-                m_IsStopping.Set();
-            }
+            // Also holds when the thread has not set m_IsRunning yet: Start clears the request, not
+            // ThreadFunc.
+            m_IsStopping.Set();
         }
 
         public bool WaitForStopped(int timeOut)
@@ -90,7 +88,6 @@ namespace MeltaRel.Common
             // Clearing stopped first means WaitForStopped blocks for this run rather than
             // returning from an earlier one.
             m_IsStopped.Reset();
-            m_IsStopping.Reset();
             m_IsRunning.Set();
             try
             {

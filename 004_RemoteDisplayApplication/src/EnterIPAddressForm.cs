@@ -12,7 +12,6 @@ namespace RemoteDisplayApplication
   public class EnterIPAddressForm : System.Windows.Forms.Form
   {
     private TextBox ipTextBox;
-    private bool m_Cancelled = true;
 
     public EnterIPAddressForm()
     {
@@ -29,7 +28,6 @@ namespace RemoteDisplayApplication
       okButton.Text = "OK";
       okButton.Location = new Point(132, 62);
       okButton.DialogResult = DialogResult.OK;
-      okButton.Click += new EventHandler(this.okButton_Click);
 
       Button cancelButton = new Button();
       cancelButton.Text = "Cancel";
@@ -49,17 +47,12 @@ namespace RemoteDisplayApplication
 
     public bool Cancelled
     {
-      get { return m_Cancelled; }
+      get { return this.DialogResult != DialogResult.OK; }
     }
 
     public string IP
     {
       get { return this.ipTextBox.Text.Trim(); }
-    }
-
-    private void okButton_Click(object sender, EventArgs e)
-    {
-      m_Cancelled = false;
     }
   }
 }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Threading;
 
 using MeltaRel.Common;
+using MeltaRel.Common.Exceptions;
 using MeltaRel.SCPI;
 using MeltaRel.SCPI.Exceptions;
 
@@ -54,7 +55,7 @@ namespace MeltaRel.RemoteDisplay
     /// </summary>
     public RemoteDisplayControl(InstrumentType instrumentType, string ip, int scpiPort, int remoteDisplayPort)
     {
-      m_SCPIClient = new SCPIClient(new Connection(ip, scpiPort));
+      m_SCPIClient = new SCPIClient(ip, scpiPort);
       m_RemoteDisplayConnection = new Connection(ip, remoteDisplayPort);
 
       // The callbacks are assigned after construction, so they are looked up at each call.
@@ -132,7 +133,7 @@ namespace MeltaRel.RemoteDisplay
             // Refused by the instrument, or the link is not up: the key is dropped.
             break;
           }
-          catch (Exception)
+          catch (IOException)
           {
             // The link is dead (the Connection does not notice that by itself): connect again and
             // send the key once more.
@@ -148,12 +149,12 @@ namespace MeltaRel.RemoteDisplay
     {
       try
       {
-        if (!m_Stopped && connection.IsDisconnected() && !connection.IsConnecting())
+        if (!m_Stopped && connection.IsDisconnected())
           connection.Connect();
       }
-      catch (Exception)
+      catch (RuntimeError)
       {
-        // Already connecting.
+        // Connected or connecting meanwhile.
       }
     }
 
@@ -203,7 +204,7 @@ namespace MeltaRel.RemoteDisplay
       protected override void Run()
       {
         Connection connection = m_Control.m_RemoteDisplayConnection;
-        while (!IsStopping() && !m_Control.m_Stopped)
+        while (!IsStopping())
         {
           if (!connection.ConnectedEvent.WaitOne(500, false))
             continue;
@@ -216,7 +217,7 @@ namespace MeltaRel.RemoteDisplay
           }
           catch (Exception)
           {
-            if (IsStopping() || m_Control.m_Stopped)
+            if (IsStopping())
               break;
             connection.Disconnect(m_TimeOut);
             StopSignalled.WaitOne(1000, false);
