@@ -301,7 +301,7 @@ int16_t DatasetXmlLoadEncryptedFile(const char16_t *filename, const char16_t *pa
 
 int16_t DatasetLoadFromArray(const uint8_t *data, uint32_t size)
 {
-    struct dataset ds;
+    struct dataset ds = { 0 };
     int r = data ? dataset_parse(data, size, &ds) : E_FORMAT;
     return dataset_load(r, &ds, NULL);
 }
@@ -779,7 +779,6 @@ static void serialize(struct buffer *b, int encrypted)
         put_blob(b, &m->textBitmap); put_i32(b, m->textHeight);
         put_blob(b, &m->nameBitmap); put_i32(b, m->nameHeight);
     }
-    if (encrypted) scramble(b->data + 8, b->size - 8);
 }
 
 static int deserialize(struct buffer *b)
@@ -831,6 +830,7 @@ int16_t MeasSetSaveFile(const char16_t *filename, int32_t encrypted)
 {
     struct buffer b = { 0 };
     serialize(&b, encrypted);
+    if (encrypted) scramble(b.data + 8, b.size - 8);
     char *path = native_path(filename);
     FILE *f = fopen(path, "wb");
     free(path);
