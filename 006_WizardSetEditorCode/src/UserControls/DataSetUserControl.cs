@@ -74,13 +74,13 @@ namespace WizardSetEditor.Code.UserControls
         /// </summary>
         private int SelectedMeasurementRow
         {
-            get { return m_measSetView.CurrentCell == null ? -1 : m_measSetView.CurrentCell.RowIndex; }
+            get { return m_measSetView.SelectedCell.Y; }
         }
 
         private void SelectMeasurementRow(int row)
         {
-            int column = m_measSetView.CurrentCell == null ? 1 : m_measSetView.CurrentCell.ColumnIndex;
-            m_measSetView.SelectedCell = new Point(column, row);
+            int column = m_measSetView.SelectedCell.X;
+            m_measSetView.SelectedCell = new Point(column < 0 ? 1 : column, row);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using WizardSetEditor.Code.ModelViewController.Model;
 
@@ -102,16 +103,16 @@ namespace WizardSetEditor.Code.ModelViewController.View.Forms
             m_settingsModel.PassWord = m_passWordTextBox.Text;
             m_settingsModel.UseAllSerialNumbers = m_allInstrumentsCheckBox.Checked;
             m_settingsModel.SerialNumbers.Clear();
-            string remembered = Properties.Settings.Default.m_instrumentSerials;
+            List<string> remembered = new List<string>(RememberedSerials());
             foreach (string serial in m_serialListBox.Items)
             {
                 m_settingsModel.SerialNumbers.Add(serial);
-                if (Array.IndexOf(RememberedSerials(), serial) < 0)
+                if (!remembered.Contains(serial))
                 {
-                    remembered += serial + ";";
-                    Properties.Settings.Default.m_instrumentSerials = remembered;
+                    remembered.Add(serial);
                 }
             }
+            Properties.Settings.Default.m_instrumentSerials = string.Join(";", remembered.ToArray()) + ";";
             Properties.Settings.Default.Save();
             DialogResult = DialogResult.OK;
         }
