@@ -85,6 +85,15 @@ namespace Report.Code.Util
       return (Path.GetExtension(path).ToLower() == ".set") || (Path.GetExtension(path).ToLower() == ".xset");
     }
 
+    /// <summary>
+    /// Accepts the .png, .jpg and .bmp picture extensions in any letter case.
+    /// </summary>
+    public static bool IsValidPictureExtension(string path)
+    {
+      string extension = Path.GetExtension(path).ToLower();
+      return extension == ".png" || extension == ".jpg" || extension == ".bmp";
+    }
+
     #endregion
   }
 }

@@ -223,16 +223,7 @@ namespace Report.Code.ModelViewController.Controller
                     newRow["SerialNumber"] = fioLib.DatasetXmlGetSerialNumber();
                     newRow["User"] = fioLib.DatasetXmlGetUserName();
                     GeneralXmlInfo generalXmlInfo = new GeneralXmlInfo();
-                    generalXmlInfo.GpsDataIsValid = fioLib.DatasetXmlGetGpsDataIsValid();
-                    generalXmlInfo.LatitudeDegrees = fioLib.DatasetXmlGetLatitudeDegrees();
-                    generalXmlInfo.LatitudeMinutes = fioLib.DatasetXmlGetLatitudeMinutes();
-                    generalXmlInfo.LatitudeSeconds = fioLib.DatasetXmlGetLatitudeSeconds();
-                    generalXmlInfo.LatitudeNegative = fioLib.DatasetXmlGetLatitudeNegative();
-                    generalXmlInfo.LongitudeDegrees = fioLib.DatasetXmlGetLongitudeDegrees();
-                    generalXmlInfo.LongitudeMinutes = fioLib.DatasetXmlGetLongitudeMinutes();
-                    generalXmlInfo.LongitudeSeconds = fioLib.DatasetXmlGetLongitudeSeconds();
-                    generalXmlInfo.LongitudeNegative = fioLib.DatasetXmlGetLongitudeNegative();
-                    generalXmlInfo.AltitudeInMeters = fioLib.DatasetXmlGetAltitudeInMeters();
+                    ReadGps(fioLib, generalXmlInfo);
                     newRow["GpsLatitude"] = GetLatitudeStr(generalXmlInfo);
                     newRow["GpsLongitude"] = GetLongitudeStr(generalXmlInfo);
                     newRow["GpsAltitude"] = GetAltitudeStr(generalXmlInfo);

@@ -368,7 +368,7 @@ namespace Report.Code.ModelViewController.Controller
                                 (short)nrOfFiles, generalXmlInfo,
                                 datasetXmlInfoList[datasetXmlInfoList.Count - 1]);
                     }
-                    else if (System.IO.Path.GetExtension(treeContent.Tag).ToLower() == ".png" || System.IO.Path.GetExtension(treeContent.Tag).ToLower() == ".jpg" || System.IO.Path.GetExtension(treeContent.Tag).ToLower() == ".bmp")
+                    else if (Report.Code.Util.Util.IsValidPictureExtension(treeContent.Tag))
                     {
                         //Just copy the bitmap, without adding the info.
                         if (success)

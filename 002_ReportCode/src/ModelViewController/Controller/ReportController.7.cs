@@ -29,16 +29,7 @@ namespace Report.Code.ModelViewController.Controller
                 generalXmlInfo.SiteName = fioLib.DatasetXmlGetSiteName();
                 generalXmlInfo.Comments = fioLib.DatasetXmlGetComments();
                 generalXmlInfo.UserName = fioLib.DatasetXmlGetUserName();
-                generalXmlInfo.GpsDataIsValid = fioLib.DatasetXmlGetGpsDataIsValid();
-                generalXmlInfo.LatitudeDegrees = fioLib.DatasetXmlGetLatitudeDegrees();
-                generalXmlInfo.LatitudeMinutes = fioLib.DatasetXmlGetLatitudeMinutes();
-                generalXmlInfo.LatitudeSeconds = fioLib.DatasetXmlGetLatitudeSeconds();
-                generalXmlInfo.LatitudeNegative = fioLib.DatasetXmlGetLatitudeNegative();
-                generalXmlInfo.LongitudeDegrees = fioLib.DatasetXmlGetLongitudeDegrees();
-                generalXmlInfo.LongitudeMinutes = fioLib.DatasetXmlGetLongitudeMinutes();
-                generalXmlInfo.LongitudeSeconds = fioLib.DatasetXmlGetLongitudeSeconds();
-                generalXmlInfo.LongitudeNegative = fioLib.DatasetXmlGetLongitudeNegative();
-                generalXmlInfo.AltitudeInMeters = fioLib.DatasetXmlGetAltitudeInMeters();
+                ReadGps(fioLib, generalXmlInfo);
                 generalXmlInfo.GeneralXmlInfoFilled = true;
             }
             catch (Exception e)
@@ -51,6 +42,23 @@ namespace Report.Code.ModelViewController.Controller
                 fioLib.DatasetUnloadFile();
             }
             return true;
+        }
+
+        /// <summary>
+        /// Copies the loaded dataset's GPS values into info.
+        /// </summary>
+        private static void ReadGps(IFioLib fioLib, GeneralXmlInfo info)
+        {
+            info.GpsDataIsValid = fioLib.DatasetXmlGetGpsDataIsValid();
+            info.LatitudeDegrees = fioLib.DatasetXmlGetLatitudeDegrees();
+            info.LatitudeMinutes = fioLib.DatasetXmlGetLatitudeMinutes();
+            info.LatitudeSeconds = fioLib.DatasetXmlGetLatitudeSeconds();
+            info.LatitudeNegative = fioLib.DatasetXmlGetLatitudeNegative();
+            info.LongitudeDegrees = fioLib.DatasetXmlGetLongitudeDegrees();
+            info.LongitudeMinutes = fioLib.DatasetXmlGetLongitudeMinutes();
+            info.LongitudeSeconds = fioLib.DatasetXmlGetLongitudeSeconds();
+            info.LongitudeNegative = fioLib.DatasetXmlGetLongitudeNegative();
+            info.AltitudeInMeters = fioLib.DatasetXmlGetAltitudeInMeters();
         }
     }
 }

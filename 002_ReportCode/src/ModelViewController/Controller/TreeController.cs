@@ -82,12 +82,6 @@ namespace Report.Code.ModelViewController.Controller
 			return Util.Util.IsValidDatasetExtension(fileName) && m_fioLib.DatasetContainsPassword(fileName);
 		}
 
-		private static bool IsPicture(string fileName)
-		{
-			string extension = Path.GetExtension(fileName).ToLower();
-			return extension == ".png" || extension == ".jpg" || extension == ".bmp";
-		}
-
 		/// <summary>
 		/// Loads the dataset with its password, takes its screenshot and unloads it again.
 		/// </summary>
@@ -96,9 +90,14 @@ namespace Report.Code.ModelViewController.Controller
 			string fileName = folder + Path.DirectorySeparatorChar + m_fileDataSource[indexFile].Name;
 			CheckPassword(fileName, password);
 			m_fioLib.LoadDataSetFromFile(fileName, password);
-			byte[] bytes = m_fioLib.DatasetGetScreenShotData();
-			m_fioLib.DatasetUnloadFile();
-			return bytes;
+			try
+			{
+				return m_fioLib.DatasetGetScreenShotData();
+			}
+			finally
+			{
+				m_fioLib.DatasetUnloadFile();
+			}
 		}
 
 		private void CheckPassword(string fileName, string password)
@@ -123,7 +122,7 @@ namespace Report.Code.ModelViewController.Controller
 				}
 				CheckPassword(fileName, password);
 			}
-			else if (!IsPicture(fileName))
+			else if (!Util.Util.IsValidPictureExtension(fileName))
 			{
 				throw new DatasetReadError(Path.GetFileName(fileName) + " is neither a dataset nor a picture.");
 			}
