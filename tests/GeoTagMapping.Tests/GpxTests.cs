@@ -2,21 +2,12 @@ using System;
 using System.Collections.Generic;
 using Xunit;
 
-using GeoTagMapping.Code.Controller;
-using GeoTagMapping.Code.Model;
 using GeoTagMapping.Code.Model.Gpx;
-using GeoTagMapping.Code.View;
 
 namespace GeoTagMapping.Tests
 {
-    public class GpxTests : ICoverageMappingView
+    public class GpxTests
     {
-        private List<string> mErrors = new List<string>();
-
-        void ICoverageMappingView.UpdateFileView(Model files) { }
-        void ICoverageMappingView.ReportError(string error) { mErrors.Add(error); }
-        void ICoverageMappingView.SaveCompleted(string fileName) { }
-
         [Fact]
         public void ReadsWaypointsThenRoutesThenTracks_LevelAndFrequencyFromExtensions()
         {
@@ -34,20 +25,6 @@ namespace GeoTagMapping.Tests
             Assert.Null(points[1].Level);
             Assert.Equal(0.0, points[1].Frequency);
             Assert.Equal("Meter A", points[3].Creator);
-        }
-
-        [Fact]
-        public void AFileThatIsNotGpx11IsReportedAndNotAdded()
-        {
-            Model model = new Model();
-            KmzController control = new KmzController(model, this, null);
-            string fileName = System.IO.Path.GetTempFileName();
-            System.IO.File.WriteAllText(fileName, "<gpx version=\"1.0\" xmlns=\"http://www.topografix.com/GPX/1/0\"><wpt lat=\"1\" lon=\"2\"/></gpx>");
-
-            control.AddFile(fileName);
-
-            Assert.Empty(model.Files);
-            Assert.Contains("was not expected", Assert.Single(mErrors));
         }
     }
 }

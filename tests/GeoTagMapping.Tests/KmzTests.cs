@@ -73,7 +73,7 @@ namespace GeoTagMapping.Tests
         {
             mControl.AddFile(ProgramTests.WriteGpx(Point(11.5, "-55") + Point(11.6, "-65") + Point(11.7, "-75")));
             mModel.Files.Values.First().GetGpsInfoList()[1].Enabled = false;
-            string kmz = Path.GetTempFileName() + ".kmz";
+            string kmz = ProgramTests.TempFileName(".kmz");
 
             mControl.Save(kmz);
 
@@ -88,7 +88,7 @@ namespace GeoTagMapping.Tests
             mModel.Settings.AverageColor = ColorType.Enum.White;
             mModel.Settings.BadColor = ColorType.Enum.Black;
             mControl.AddFile(ProgramTests.WriteGpx(Point(1, "-60") + Point(2, "-60.1") + Point(3, "-70") + Point(4, "-80") + Point(5, "-80.1") + Point(6, null)));
-            string kmz = Path.GetTempFileName() + ".kmz";
+            string kmz = ProgramTests.TempFileName(".kmz");
 
             mControl.Save(kmz);
 
@@ -103,9 +103,11 @@ namespace GeoTagMapping.Tests
             {
                 points.Append(Point(i * 1e-5, "-50"));
             }
-            mControl.AddFile(ProgramTests.WriteGpx(points.ToString()));
+            string gpx = ProgramTests.WriteGpx(points.ToString());
+            mControl.AddFile(gpx);
+            File.Delete(gpx);
             mProgress.VisibleChanged += (s, e) => { if(mProgress.Visible) ((Button)mProgress.Controls.Find("btCancel", true)[0]).PerformClick(); };
-            string kmz = Path.GetTempFileName() + ".kmz";
+            string kmz = ProgramTests.TempFileName(".kmz");
 
             mControl.Save(kmz);
 
@@ -113,6 +115,18 @@ namespace GeoTagMapping.Tests
             Assert.False(File.Exists(kmz));
             Assert.Empty(mSaved);
             Assert.Empty(mErrors);
+        }
+
+        [Fact]
+        public void AFileThatIsNotGpx11IsReportedAndNotAdded()
+        {
+            string fileName = ProgramTests.TempFileName(".gpx");
+            File.WriteAllText(fileName, "<gpx version=\"1.0\" xmlns=\"http://www.topografix.com/GPX/1/0\"><wpt lat=\"1\" lon=\"2\"/></gpx>");
+
+            mControl.AddFile(fileName);
+
+            Assert.Empty(mModel.Files);
+            Assert.Contains("was not expected", Assert.Single(mErrors));
         }
 
         [Fact]
@@ -137,7 +151,7 @@ namespace GeoTagMapping.Tests
             Controller control = new Controller(new Model(), view);
             view.SetController(control);
             control.KmzController.AddFile(ProgramTests.WriteGpx(Point(1, "-60")));
-            string kmz = Path.GetTempFileName() + ".kmz", report = null;
+            string kmz = ProgramTests.TempFileName(".kmz"), report = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {

@@ -31,9 +31,15 @@ namespace GeoTagMapping.Tests
             mView.SetController(mControl);
         }
 
+        /// <summary>A new name in the temporary folder; nothing is created.</summary>
+        internal static string TempFileName(string extension)
+        {
+            return Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + extension);
+        }
+
         internal static string WriteGpx(string body)
         {
-            string fileName = Path.GetTempFileName() + ".gpx";
+            string fileName = TempFileName(".gpx");
             File.WriteAllText(fileName, Head + body + "</gpx>");
             return fileName;
         }

@@ -25,6 +25,7 @@ namespace Report.Tests
         private readonly string m_tmp = Environment.GetEnvironmentVariable("TMPDIR");
         private readonly string m_layout = Path.Combine(Application.StartupPath, "DataResults.lst");
         private readonly bool m_layoutCopied;
+        private readonly string m_folder = Path.Combine(Path.GetTempPath(), "ReportViewer" + Guid.NewGuid().ToString("N"));
 
         public ViewerProcess()
         {
@@ -33,13 +34,12 @@ namespace Report.Tests
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataResults.lst"), m_layout);
                 m_layoutCopied = true;
             }
-            string folder = Path.Combine(Path.GetTempPath(), "ReportViewer" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable("TMPDIR", folder);
+            Directory.CreateDirectory(m_folder);
+            Environment.SetEnvironmentVariable("TMPDIR", m_folder);
             ProcessStartInfo start = new ProcessStartInfo("mono", "Viewer.exe");
             start.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
             start.UseShellExecute = false;
-            start.EnvironmentVariables["TMPDIR"] = folder;
+            start.EnvironmentVariables["TMPDIR"] = m_folder;
             start.RedirectStandardOutput = true;
             m_viewer = Process.Start(start);
             m_viewer.BeginOutputReadLine();
@@ -52,6 +52,8 @@ namespace Report.Tests
         public void Dispose()
         {
             m_viewer.Kill();
+            m_viewer.WaitForExit();
+            Directory.Delete(m_folder, true);
             Environment.SetEnvironmentVariable("TMPDIR", m_tmp);
             if (m_layoutCopied)
             {
@@ -151,6 +153,7 @@ namespace Report.Tests
             m_program.Raise("AddFileEntry", m_program.Row("protected_site.xset"), "secret");
 
             Assert.Contains("licence is not valid", Assert.Single(ClickAnswering("buttonPreview_Click")));
+            Assert.Equal("PRV", ListLabel.ExportOptions[LlExportOption.ExportTarget]);
 
             DataRow[] rows = Rows("Dataset").Skip(5).ToArray();
             Assert.Equal(new[] { "Spectrum", "Antenna & Cable Test", "Power Meter", "3GPP WCDMA BTS" }, Column(rows, "InstrumentMode"));
@@ -161,10 +164,9 @@ namespace Report.Tests
         }
 
         [Theory]
-        [InlineData("buttonPreview_Click", "PRV")]
         [InlineData("ButtonPrint_Click", "PRN")]
         [InlineData("buttonDesign_Click", null)]
-        public void PreviewPrintAndDesignHandListLabelTheDataSetAndItRefuses(string handler, string target)
+        public void PrintAndDesignHandListLabelTheDataSetAndItRefuses(string handler, string target)
         {
             m_program.Raise("AddFileEntry", m_program.Row("power_meter.set"), "");
 

@@ -246,14 +246,20 @@ namespace Report.Tests
             ((CheckBox)Field(Form, "checkBoxOpenAfterSave")).Checked = false;
 
             Properties.Settings.Default.Reload();
-            using (MeasReportGenForm next = new MeasReportGenForm())
+            try
             {
-                Assert.False(((CheckBox)Field(next, "checkBoxShowMarkers")).Checked);
-                Assert.True(((RadioButton)Field(next, "radioButtonRtf")).Checked);
-                Assert.False(((RadioButton)Field(next, "radioButtonPdf")).Checked);
-                Assert.False(((CheckBox)Field(next, "checkBoxOpenAfterSave")).Checked);
+                using (MeasReportGenForm next = new MeasReportGenForm())
+                {
+                    Assert.False(((CheckBox)Field(next, "checkBoxShowMarkers")).Checked);
+                    Assert.True(((RadioButton)Field(next, "radioButtonRtf")).Checked);
+                    Assert.False(((RadioButton)Field(next, "radioButtonPdf")).Checked);
+                    Assert.False(((CheckBox)Field(next, "checkBoxOpenAfterSave")).Checked);
+                }
             }
-            Properties.Settings.Default.Reset();
+            finally
+            {
+                Properties.Settings.Default.Reset();
+            }
         }
 
         [Fact]

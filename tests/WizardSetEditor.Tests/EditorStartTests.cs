@@ -12,6 +12,7 @@ using WizardSetEditor.Code.ModelViewController.Model;
 using WizardSetEditor.Code.UserControls.DataSetUserControls;
 using WizardSetEditor.Code.View.Forms;
 using Xunit;
+using static WizardSetEditor.Tests.Dialogs;
 
 namespace WizardSetEditor.Tests
 {
@@ -21,8 +22,9 @@ namespace WizardSetEditor.Tests
     /// </summary>
     public class EditorStartTests : IDisposable
     {
-        private static readonly string Samples =
-            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "safio", "datasets");
+        private const string SaveQuestion = "Data has Changed, Save to File?";
+        private const string NoMeasurementsWarning = "A Measurement Set with no Measurements is not allowed.\n"
+            + " Please select at least one Measurement in the Measurements Table.";
         private readonly string m_folder = Path.Combine(Path.GetTempPath(), "wizard-start-" + Guid.NewGuid().ToString("N"));
         private readonly List<Form> m_forms = new List<Form>();
 
@@ -54,56 +56,9 @@ namespace WizardSetEditor.Tests
             return form;
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         private static void Call(object owner, string name, params object[] args)
         {
             owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-        }
-
-        private static SettingsModelImpl Settings(WizardDefEditorForm form)
-        {
-            return Field<SettingsModelImpl>(form.IControllers.GetIWizardController(), "m_settingsModel");
-        }
-
-        /// <summary>
-        /// Runs the action while each message box that comes up is answered with the next of the
-        /// given buttons; returns the captions of the boxes answered.
-        /// </summary>
-        private static List<string> Answering(Action action, params string[] buttons)
-        {
-            List<string> captions = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == buttons[captions.Count]);
-                    if (button != null)
-                    {
-                        captions.Add(box.Text);
-                        button.PerformClick();
-                        if (captions.Count == buttons.Length)
-                        {
-                            timer.Stop();
-                        }
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return captions;
         }
 
         [Fact]
@@ -232,10 +187,10 @@ namespace WizardSetEditor.Tests
             form.GlobalParams.MeasSetTextBox.Text = "Unsaved";
 
             // Yes: the save is refused (no measurements), so the set stays.
-            Assert.Equal(new[] { "Warning", "Warning" }, Answering(form.NewMeasSetDefHandler, "Yes", "OK"));
+            Assert.Equal(new[] { SaveQuestion, NoMeasurementsWarning }, Answering(form.NewMeasSetDefHandler, "Yes", "OK"));
             Assert.Equal("Unsaved", form.GlobalParams.MeasSetTextBox.Text);
 
-            Assert.Equal(new[] { "Warning" }, Answering(form.NewMeasSetDefHandler, "No"));
+            Assert.Equal(new[] { SaveQuestion }, Answering(form.NewMeasSetDefHandler, "No"));
             Assert.Equal("", form.GlobalParams.MeasSetTextBox.Text);
             Assert.Equal("", Settings(form).MeasurementSetName);
             Assert.False(Core.Instance().DataChanged);
@@ -256,7 +211,7 @@ namespace WizardSetEditor.Tests
             Assert.False(form.IsDisposed);
             Assert.True(form.Visible);
 
-            Assert.Equal(new[] { "Warning" }, Answering(close.PerformClick, "No"));
+            Assert.Equal(new[] { SaveQuestion }, Answering(close.PerformClick, "No"));
             Assert.True(form.IsDisposed);
         }
     }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using WizardSetEditor.Code.CoreCode;
 using WizardSetEditor.Code.ModelViewController.Controller.Interfaces;
@@ -12,6 +11,7 @@ using WizardSetEditor.Code.ModelViewController.Model.Interfaces;
 using WizardSetEditor.Code.ModelViewController.View.Forms;
 using WizardSetEditor.Code.View.Forms;
 using Xunit;
+using static WizardSetEditor.Tests.Dialogs;
 
 namespace WizardSetEditor.Tests
 {
@@ -22,8 +22,6 @@ namespace WizardSetEditor.Tests
     /// </summary>
     public class MeasurementSetTests : IDisposable
     {
-        private static readonly string Samples =
-            Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "stubs", "safio", "datasets");
         private readonly string m_folder = Path.Combine(Path.GetTempPath(), "wizard-sets-" + Guid.NewGuid().ToString("N"));
         private readonly WizardDefEditorForm m_form;
         private readonly IWizardController m_wizard;
@@ -50,72 +48,6 @@ namespace WizardSetEditor.Tests
             Core.Instance().DataChanged = false;
             m_form.Dispose();
             Directory.Delete(m_folder, true);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static T Find<T>(Control root, Func<T, bool> match) where T : Control
-        {
-            foreach (Control control in root.Controls)
-            {
-                T found = control as T != null && match((T)control) ? (T)control : Find(control, match);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
-        }
-
-        /// <summary>
-        /// Runs the action; each modal dialog that comes up gets the next answer (the text of the
-        /// button to click, or an Action&lt;Form&gt;), one beyond them is closed. Returns the message
-        /// boxes' texts and the other dialogs' titles.
-        /// </summary>
-        private static List<string> Answering(Action action, params object[] answers)
-        {
-            List<string> seen = new List<string>();
-            HashSet<Form> answering = new HashSet<Form>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (top == null || answering.Contains(top))
-                {
-                    return;
-                }
-                answering.Add(top);
-                FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                seen.Add(text != null ? (string)text.GetValue(top) : top.Text);
-                object answer = seen.Count <= answers.Length ? answers[seen.Count - 1] : (Action<Form>)(form => form.Close());
-                // Answered from the message loop, so that the timer goes on while the answer opens
-                // another dialog.
-                top.BeginInvoke((MethodInvoker)delegate
-                {
-                    if (answer is string)
-                    {
-                        Find<Button>(top, b => b.Text == (string)answer).PerformClick();
-                    }
-                    else
-                    {
-                        ((Action<Form>)answer)(top);
-                    }
-                    answering.Remove(top);
-                });
-            };
-            timer.Start();
-            try
-            {
-                action();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return seen;
         }
 
         private void Click(string button)
@@ -147,11 +79,6 @@ namespace WizardSetEditor.Tests
         private string[] Datasets()
         {
             return m_wizard.MeasurementDataSource.Select(m => m.Dataset).ToArray();
-        }
-
-        private SettingsModelImpl Settings()
-        {
-            return Field<SettingsModelImpl>(m_wizard, "m_settingsModel");
         }
 
         /// <summary>
@@ -367,7 +294,7 @@ namespace WizardSetEditor.Tests
         public void W3_OpenShowsTheSetAsItWasSaved()
         {
             MakeSet("Round Trip");
-            SettingsModelImpl settings = Settings();
+            SettingsModelImpl settings = Settings(m_form);
             settings.Description = "Antenna check";
             settings.CableLength = "25";
             settings.SkipAndFinishMeasEnabled = true;
@@ -445,7 +372,7 @@ namespace WizardSetEditor.Tests
 
             Answering(() => opened = m_form.LoadMeasSet(file), Type("pw"));
             Assert.True(opened);
-            SettingsModelImpl settings = Settings();
+            SettingsModelImpl settings = Settings(m_form);
             Assert.True(m_form.GlobalParams.EncryptionEnabledCheckBox.Checked);
             Assert.Equal("pw", settings.PassWord);
             Assert.False(settings.UseAllSerialNumbers);
