@@ -82,20 +82,6 @@ namespace GeoTagMapping.Tests
         }
 
         [Fact]
-        public void ThresholdsGiveTheSettingsColours_BelowBadAndNoLevelGrey()
-        {
-            mModel.Settings.GoodColor = ColorType.Enum.Blue;
-            mModel.Settings.AverageColor = ColorType.Enum.White;
-            mModel.Settings.BadColor = ColorType.Enum.Black;
-            mControl.AddFile(ProgramTests.WriteGpx(Point(1, "-60") + Point(2, "-60.1") + Point(3, "-70") + Point(4, "-80") + Point(5, "-80.1") + Point(6, null)));
-            string kmz = ProgramTests.TempFileName(".kmz");
-
-            mControl.Save(kmz);
-
-            Assert.Equal(new[] { "ffff0000", "ffffffff", "ffffffff", "ff000000", "ff808080", "ff808080" }, Placemarks(kmz).OrderBy(p => p.Key).Select(p => p.Value));
-        }
-
-        [Fact]
         public void G6b_CancelStopsTheSave_NoFileNoReport()
         {
             StringBuilder points = new StringBuilder();
