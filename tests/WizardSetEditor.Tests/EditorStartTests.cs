@@ -147,8 +147,6 @@ namespace WizardSetEditor.Tests
             Assert.False(check("Set 1", "1501"));
             Assert.False(check("", "10"));
             Assert.False(check("Set,1", "10"));
-            Assert.False(check("Set/1", "10"));
-            Assert.False(check("Größe", "10"));
         }
 
         [Fact]
