@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -118,8 +120,21 @@ namespace Report.Tests
             m_program.AddSubFolderAndSpectrum();
             m_program.Raise("CheckDataset", 0, 1, TreeContent.CheckStatus.Unchecked);
             ((RadioButton)ReportStartTests.Field(m_program.Form, "radioButtonPdf")).Checked = true;
+            // A 300 x 150 logo at 100 dpi across and 200 dpi down, set in the JFIF header (Mono saves no resolution).
+            string logo = Path.Combine(m_program.Folder, "logo.jpg");
+            using (Bitmap bitmap = new Bitmap(300, 150))
+            {
+                bitmap.Save(logo, ImageFormat.Jpeg);
+            }
+            byte[] jpeg = File.ReadAllBytes(logo);
+            jpeg[13] = 1;
+            jpeg[15] = 100;
+            jpeg[17] = 200;
+            File.WriteAllBytes(logo, jpeg);
+            Properties.Settings.Default.m_CompanyLogoFileName = logo;
 
             string message = Assert.Single(ClickAnswering("buttonSaveReport_Click"));
+            Properties.Settings.Default.Reload();
 
             Assert.Contains("licence is not valid", message);
             Assert.Equal("PDF", ListLabel.ExportOptions[LlExportOption.ExportTarget]);
@@ -139,7 +154,9 @@ namespace Report.Tests
             Assert.Equal("Mast 7", common["Site"]);
             Assert.Equal("A. Jones", common["User"]);
             Assert.NotEqual("", common["GeneralInformationLabel"]);
-            Assert.Single(Rows("FrontPage"));
+            DataRow frontPage = Assert.Single(Rows("FrontPage"));
+            Assert.Equal(3.0, (double)frontPage["Width"], 3);
+            Assert.Equal(0.75, (double)frontPage["Height"], 3);
             Assert.Single(Rows("FooterLogo"));
         }
 

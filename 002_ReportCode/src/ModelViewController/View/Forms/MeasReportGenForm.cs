@@ -803,8 +803,8 @@ namespace Report.Code.ModelViewController.View.Forms
             {
                 using (Image Logo = Image.FromFile(filename))
                 {
-                    width = Logo.Width / Logo.VerticalResolution;
-                    height = Logo.Height / Logo.HorizontalResolution;
+                    width = Logo.Width / Logo.HorizontalResolution;
+                    height = Logo.Height / Logo.VerticalResolution;
                 }
             }
             catch (Exception)
