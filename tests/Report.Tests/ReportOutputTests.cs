@@ -120,7 +120,7 @@ namespace Report.Tests
             m_program.AddSubFolderAndSpectrum();
             m_program.Raise("CheckDataset", 0, 1, TreeContent.CheckStatus.Unchecked);
             ((RadioButton)ReportStartTests.Field(m_program.Form, "radioButtonPdf")).Checked = true;
-            // A 300 x 150 logo at 100 dpi across and 200 dpi down, set in the JFIF header (Mono saves no resolution).
+            // 300 x 150 pixels at 100 dpi across, 200 down, in the JFIF header (Mono saves no resolution).
             string logo = Path.Combine(m_program.Folder, "logo.jpg");
             using (Bitmap bitmap = new Bitmap(300, 150))
             {
