@@ -259,7 +259,8 @@ namespace MeltaRel.Common
 					waitHandle.Close();
 				}
 			}
-			catch(SocketException)
+			// Not only refused attempts: Disconnect may close and clear the client while an attempt waits.
+			catch(Exception)
 			{
 				try
 				{

@@ -98,6 +98,25 @@ namespace MeltaRel.Tests
             }
             Assert.True(connection.IsDisconnected());
         }
+
+        [Fact]
+        public void DisconnectDuringAConnectAttemptEndsTheWorker()
+        {
+            // The attempt waits on a listener whose full queue drops the connect.
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start(1);
+            TcpClient[] queued = { new TcpClient(), new TcpClient(), new TcpClient() };
+            foreach (TcpClient client in queued)
+            {
+                client.BeginConnect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port, null, null);
+            }
+            Connection connection = new Connection("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+            connection.Connect();
+            Thread.Sleep(500);
+            connection.Disconnect(100);
+            Assert.True(connection.DisconnectedEvent.WaitOne(5000, false));
+            listener.Stop();
+        }
     }
 
     public class SCPIClientTests
