@@ -386,7 +386,7 @@ static const char16_t *const LABELS[] = {
     u"Upper", u"Harmonic Distortion (%)", u"Harmonic Distortion Power",
     u"AM Modulation Depth", u"Cable Loss 1",                                           /* 3521 */
     u"Cable Loss 2", u"Instrument Mode", u"Calibration State", u"RF Attenuation",
-    u"RF Attenuation Mode", u"Preamplifier", u"TG Power", u"Sweep Time", u"", u"RBW",  /* 3531 */
+    u"RF Attenuation Mode", u"Preamplifier", u"TG Power", u"Sweep", u"Sweep Time", u"RBW", /* 3531 */
     u"VBW", u"Points", u"Suppression", u"RF Input", u"Center Frequency", u"Span",
     u"Start Frequency", u"Stop Frequency", u"Measurement Mode", u"Reference Level",    /* 3541 */
     u"Reference Offset", u"Range", u"Measurement Format", u"Trace Mode", u"Trace Detector",

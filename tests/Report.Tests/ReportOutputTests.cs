@@ -180,6 +180,32 @@ namespace Report.Tests
             Assert.Equal(new[] { "Auto", "Port 1", "0", "Customer site" }, new[] { rows[3]["WcdmaPowerSetting"], rows[3]["DigmodAntenna"], rows[3]["WcdmaScramblingCode"], rows[3]["Site"] });
         }
 
+        [Fact]
+        public void SpuriousEmissionRangesAreTheDatasetsResults()
+        {
+            string path = Path.Combine(m_program.Folder, "spectrum_channel_power.set");
+            string text = File.ReadAllText(path).Replace("\tChannel Power\tSpan", "\t3GPP BTS Spurious Emission\tSpan");
+            string ranges = string.Join("\t", Enumerable.Range(0, 20).Select(i => "r" + i));
+            File.WriteAllText(path, text.Replace("Channel Power\t-12.3 dBm</settings>", ranges + "</settings>"));
+            m_program.Raise("AddFileEntry", m_program.Row("spectrum_channel_power.set"), "");
+
+            Assert.Contains("licence is not valid", Assert.Single(ClickAnswering("buttonPreview_Click")));
+
+            DataRow row = Rows("Dataset").Last();
+            Assert.Equal(new object[] { 1, "r15", "r19" }, new[] { row["HasMeasResults"], row["SpurEmRangeLow4"], row["SpurEmPower4"] });
+        }
+
+        [Fact]
+        public void AValueThatTheReportCannotTakeEndsItWithAMessage()
+        {
+            string path = Path.Combine(m_program.Folder, "spectrum_channel_power.set");
+            File.WriteAllText(path, File.ReadAllText(path).Replace("\t631\t", "\tall\t"));
+            m_program.Raise("AddFileEntry", m_program.Row("spectrum_channel_power.set"), "");
+
+            Assert.Contains("Points", Assert.Single(ClickAnswering("buttonPreview_Click")));
+            Assert.Null(ListLabel.DataSource);
+        }
+
         [Theory]
         [InlineData("ButtonPrint_Click", "PRN")]
         [InlineData("buttonDesign_Click", null)]

@@ -202,9 +202,9 @@ namespace Report.Code.ModelViewController.Controller
             // whole report.
             if (File.Exists(datasetFileName))
             {
+                fioLib = new FioLib();
                 try
                 {
-                    fioLib = new FioLib();
                     fioLib.DatasetXmlLoadFile(datasetFileName, PassWord);
                     // The DateTime constructor throws on any out-of-range field, such as month 0.
                     // That case lands in the catch below, like a file that will not load.
@@ -227,13 +227,16 @@ namespace Report.Code.ModelViewController.Controller
                     newRow["GpsLatitude"] = GetLatitudeStr(generalXmlInfo);
                     newRow["GpsLongitude"] = GetLongitudeStr(generalXmlInfo);
                     newRow["GpsAltitude"] = GetAltitudeStr(generalXmlInfo);
-                    fioLib.DatasetUnloadFile();
                 }
                 catch
                 {
                     newRow["Date"] = "";
                     newRow["Time"] = "";
                     newRow["Site"] = "";
+                }
+                finally
+                {
+                    fioLib.DatasetUnloadFile();
                 }
             } else
             {

@@ -100,7 +100,7 @@ namespace Report.Code.ModelViewController.Controller
             row["WcdmaScramblingCodeLabel"] = fioLib.GetString(offset + 3567);
             row["LteChanBwLabel"] = fioLib.GetString(offset + 3569);
             row["LteCellLabel"] = fioLib.GetString(offset + 3570);
-            row["SweepTimeLabel"] = fioLib.GetString(offset + 3538);
+            row["SweepTimeLabel"] = fioLib.GetString(offset + 3539);
             row["CableModelLabel"] = fioLib.GetString(offset + 3562);
             row["TraceSettings"] = fioLib.GetString(offset + 3563);
             row["Trace1Settings"] = fioLib.GetString(offset + 3564);

@@ -357,8 +357,8 @@ namespace Report.Code.ModelViewController.Controller
 
         /// <summary>
         /// Collects the data for every file under m_treeRoot and builds the DataSet from it.
-        /// Returns false if gathering or filling throws. Any exception is swallowed and turns into
-        /// a false result with no message, so the callers only reset the cursor. nrOfFiles is set
+        /// Returns false if gathering or filling throws, after a message with the exception's text,
+        /// so the callers only reset the cursor. nrOfFiles is set
         /// to 0 first, and a true result with nrOfFiles of 0 still means there is nothing to
         /// report. The dataset is replaced only once gathering has worked.
         /// </summary>
@@ -381,8 +381,9 @@ namespace Report.Code.ModelViewController.Controller
                     AddFilePassFailInfos(m_treeRoot, ref list);
                 }
             }
-            catch
+            catch (Exception e)
             {
+                MessageBox.Show("Creating the report failed: " + e.Message);
                 fileDatasetInfos = false;
             }
             if (fileDatasetInfos)
@@ -416,8 +417,9 @@ namespace Report.Code.ModelViewController.Controller
                     dataRow2["FileName"] = reportSettings.FooterPictureFilename;
                     dataTable2.Rows.Add(dataRow2);
                 }
-                catch
+                catch (Exception e)
                 {
+                    MessageBox.Show("Creating the report failed: " + e.Message);
                     fileDatasetInfos = false;
                 }
             }
@@ -546,7 +548,7 @@ namespace Report.Code.ModelViewController.Controller
         /// <summary>
         /// The same pattern is used in all four public entry points: gather the data with a wait
         /// cursor, then report only if gathering worked and at least one file was found. On failure
-        /// the cursor is reset and no message is shown.
+        /// the cursor is reset; the message came from gathering.
         /// </summary>
         public void SaveReport(ReportSettings reportSettings, string ExportTargetString, bool ShowResult)
         {

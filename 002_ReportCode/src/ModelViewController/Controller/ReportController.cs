@@ -532,6 +532,7 @@ namespace Report.Code.ModelViewController.Controller
                                         datasetXmlInfo.datasetXmlSpurEmInfo[3].Rbw = sArr[110];
                                         datasetXmlInfo.datasetXmlSpurEmInfo[3].Frequency = sArr[111];
                                         datasetXmlInfo.datasetXmlSpurEmInfo[3].Power = sArr[112];
+                                        datasetXmlInfo.HasMeasResults = true;
                                     }
                                     break;
                                 }

@@ -852,6 +852,8 @@ namespace Report.Code.ModelViewController.View.Forms
                                 m_form.PreviewImage = m_previewBitmap;
                                 m_form.BringToFront();
                                 m_form.ShowDialog();
+                                this.m_previewBitmap.Dispose();
+                                stream.Dispose();
                             }
                         }
                     }

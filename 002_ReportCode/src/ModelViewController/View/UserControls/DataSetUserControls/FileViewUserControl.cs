@@ -275,10 +275,14 @@ namespace Report.Code.ModelViewController.View.UserControls.DataSetUserControls
         {
             // Column 1 is the Name column, because the image column is at index 0. Appending gives
             // for example "D:\Data" + "\" + "Run1" = "D:\Data\Run1". A name that is not a folder
-            // fails the existence check, so the listing stays as it was.
-            CurrentFullFolder +=
-                Path.DirectorySeparatorChar
-                + m_filesDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString();
+            // fails the existence check, so the listing stays as it was. A column header (row -1)
+            // opens nothing.
+            if (e.RowIndex >= 0)
+            {
+                CurrentFullFolder +=
+                    Path.DirectorySeparatorChar
+                    + m_filesDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString();
+            }
 
         }
 
