@@ -156,8 +156,10 @@ namespace WizardSetEditor.Tests
                 Field<ComboBox>(form, "m_intDCBiasComboBox").SelectedIndex = 2;
                 Field<ComboBox>(form, "m_intDCBiasLvlComboBox").SelectedIndex = 3;
                 Field<ComboBox>(form, "m_specificCalComboBox").SelectedIndex = 4;
+                // Two previews, the newer closed first.
                 Field<Button>(form, "m_previewPictButton").PerformClick();
-                Application.OpenForms.OfType<PreviewImageForm>().Single().Close();
+                Field<Button>(form, "m_previewPictButton").PerformClick();
+                Application.OpenForms.OfType<PreviewImageForm>().Reverse().ToList().ForEach(preview => preview.Close());
                 Field<Button>(form, "m_okButton").PerformClick();
             }));
 

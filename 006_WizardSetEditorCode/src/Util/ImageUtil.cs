@@ -212,7 +212,7 @@ namespace WizardSetEditor.Code.Util
                 Graphics g = Graphics.FromImage(combinedBitmap);   // Just to get a Graphics
                 // A new Bitmap starts transparent, so it gets a white background before the
                 // palette conversion.
-                g.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.Color.White), 0, 0, combinedBitmap.Width, combinedBitmap.Height);
+                g.FillRectangle(System.Drawing.Brushes.White, 0, 0, combinedBitmap.Width, combinedBitmap.Height);
                 
                 ImageUtil.DrawBitmap(g, titleBmp, 0, 0);
                 ImageUtil.DrawBitmapCenteredX(g, pictureBitmap, distanceTitle, combinedBitmap.Width);
@@ -221,7 +221,9 @@ namespace WizardSetEditor.Code.Util
 
                 g.Dispose();
 
-                combinedBitmap = ImageUtil.ConvertImageTo8bppp(combinedBitmap);
+                Bitmap fullColourBitmap = combinedBitmap;
+                combinedBitmap = ImageUtil.ConvertImageTo8bppp(fullColourBitmap);
+                fullColourBitmap.Dispose();
             }
             
             pictureStartLine = distanceTitle;

@@ -56,6 +56,8 @@ namespace WizardSetEditor.Code.Util
 
 				m_sortProperty = prop;
 				m_sortDirection = direction;
+				// Bound controls show the new order only after a reset.
+				OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
 			}
 			else
 			{

@@ -464,6 +464,7 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
                         this.m_settingsModel.CustomFont.PrepareMeasurementFont,
                         meas.Name, meas.Instructions, meas.PictureBitmap, out newIndexStart, out newIndexStop);
                     byte[] data = ImageUtil.GetPngDataFromBitmap(newImage);
+                    newImage.Dispose();
 
                     this.m_fioLib.SetBitmapName(index, meas.PictureBitmapName);
                     this.m_fioLib.SetBitmap(index, data, data.Length);
@@ -652,6 +653,8 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
                     // Uses the start and stop lines stored by SaveMeasurements to separate the
                     // picture from the generated text.
                     meas.PictureBitmap = ImageUtil.CropImage(bmp, 0, indexStart, bmp.Width, indexStop + 1);
+                    bmp.Dispose();
+                    ms.Dispose();
                 }
             }
         }

@@ -34,9 +34,9 @@ namespace WizardSetEditor.Code.ModelViewController.Model
             for (int i = 0; i < Count; i++)
             {
                  
-                // Only the key is lowercased, so a stored name containing capitals never matches;
-                // returns -1 when nothing matches.
-                if (Items[i].Name == ((string) key).ToLower()) 
+                // Both names are lowercased, so the match ignores case; returns -1 when nothing
+                // matches.
+                if (Items[i].Name.ToLower() == ((string) key).ToLower()) 
                 {
                     return i; 
                 }

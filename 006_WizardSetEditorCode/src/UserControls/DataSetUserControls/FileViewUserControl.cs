@@ -232,8 +232,10 @@ namespace WizardSetEditor.Code.UserControls.DataSetUserControls
 		private void m_filesDataGridView_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 			// Cells[1] is the Name column by index, so user column reordering does not affect it.
-			// A file name fails the Exists check, leaving the folder unchanged.
-			CurrentFullFolder = CurrentFullFolder + Path.DirectorySeparatorChar + m_filesDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString();
+			// A file name fails the Exists check, leaving the folder unchanged. A column header (row
+			// -1) opens nothing.
+			if (e.RowIndex >= 0)
+				CurrentFullFolder = CurrentFullFolder + Path.DirectorySeparatorChar + m_filesDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString();
 		}
 
 		private void m_filesDataGridView_KeyDown(object sender, KeyEventArgs e)

@@ -473,8 +473,9 @@ namespace WizardSetEditor.Code.View.Forms
         }
         private void PreviewFormClosing(Object sender, FormClosedEventArgs e)
         {
-            // deregister unhandled event because we destroy preview form
-            m_previewForm.FormClosed -= m_formClosingEventHandler;
+            // deregister unhandled event because we destroy preview form (the one closed, which
+            // need not be the latest)
+            ((Form)sender).FormClosed -= m_formClosingEventHandler;
             m_previewForm = null;
         }
     }
