@@ -29,7 +29,7 @@ namespace RemoteDisplayApplication
       // An empty string means the prompt was cancelled; Main then treats it as a parameter error.
       string str = (enterIPForm.Cancelled == false) ? enterIPForm.IP : "";
       
-      enterIPForm = null;
+      enterIPForm.Dispose();
 
       return str;
     }
@@ -86,10 +86,8 @@ namespace RemoteDisplayApplication
       if (args.Length == 4)
       {
         ip = args[1];
-        scpiPort = Int32.Parse(args[2]);
-        remoteDisplayPort = Int32.Parse(args[3]);
-
-        parameterOK = true;
+        // A port that is not a number is a parameter error.
+        parameterOK = Int32.TryParse(args[2], out scpiPort) && Int32.TryParse(args[3], out remoteDisplayPort);
       }
       else if (args.Length == 1 && instrumentType == RemoteDisplayControl.InstrumentType.ETH)
       {
@@ -108,7 +106,9 @@ namespace RemoteDisplayApplication
 
           // http://stackoverflow.com/questions/184084/how-to-force-c-sharp-net-app-to-run-only-one-instance-in-windows
           System.Reflection.Assembly thisAssem = System.Reflection.Assembly.GetExecutingAssembly();
-          System.Guid guid = thisAssem.GetType().GUID;
+          // The GUID of this program's own class; thisAssem.GetType() would be the runtime's
+          // assembly class, the same for every program.
+          System.Guid guid = thisAssem.EntryPoint.DeclaringType.GUID;
           string guidStr = guid.ToString();
           // The address is part of the name, so one instance runs per instrument address;
           // "Global\" makes it span all sessions.

@@ -200,11 +200,14 @@ namespace RemoteDisplayApplication
         enterIPAddressForm.ShowDialog(this);
         
         if (enterIPAddressForm.Cancelled == true)
+        {
+          enterIPAddressForm.Dispose();
           return false;
+        }
 
         this.m_IP = enterIPAddressForm.IP;
 
-        enterIPAddressForm = null;
+        enterIPAddressForm.Dispose();
       }
 
 
