@@ -118,10 +118,12 @@ namespace GeoTagMapping.Code.View
         {
             try
             {
-                System.Diagnostics.Process start = new System.Diagnostics.Process();
-                start.StartInfo.FileName = fileName;
-                start.StartInfo.ErrorDialog = true;
-                start.Start();
+                using (System.Diagnostics.Process start = new System.Diagnostics.Process())
+                {
+                    start.StartInfo.FileName = fileName;
+                    start.StartInfo.ErrorDialog = true;
+                    start.Start();
+                }
             }
             catch(Exception error)
             {
