@@ -15,7 +15,7 @@ namespace MeltaRel.SCPI
 	/// </summary>
 	public class SCPIClient
 	{
-		private const int m_ReadBufferSize = 1024;
+		private const int ReadBufferSize = 1024;
 		public const int E_SCPI_EXECUTION_ERROR = -200;
 
 		private Connection m_Connection = null;
@@ -55,11 +55,11 @@ namespace MeltaRel.SCPI
 
 			// Appends a wait and an error-code query so every reply ends with ";" then the code,
 			// e.g. "1.23;0".
-			string tempCommand = command + ";*WAI;:SYST:ERR:CODE?";
+			string commandWithErrorQuery = command + ";*WAI;:SYST:ERR:CODE?";
 
 			try
 			{
-				Write(tempCommand);
+				Write(commandWithErrorQuery);
 				string response = "";
 				if (Read(ref response, timeOut))
 				{
@@ -95,7 +95,7 @@ namespace MeltaRel.SCPI
 		/// No need to include delimiters in query.
 		/// 
 		/// </summary>
-		/// <param name="query">SCPI query/</param>
+		/// <param name="query">SCPI query.</param>
 		/// <param name="timeOut">How long to wait for response.</param>
 		/// <returns>response from SCPI query.</returns>
 		/// <exception cref="SCPIError">If an SCPI or communication error occurs.</exception>
@@ -106,11 +106,11 @@ namespace MeltaRel.SCPI
 			int errorId = E_SCPI_EXECUTION_ERROR;
 			string response = "";
 
-			string tempQuery = query + ";*WAI;:SYST:ERR:CODE?";
+			string queryWithErrorQuery = query + ";*WAI;:SYST:ERR:CODE?";
 
 			try
 			{
-				Write(tempQuery);
+				Write(queryWithErrorQuery);
 				if (Read(ref response, timeOut))
 				{
 					string code = response.Substring(response.LastIndexOf(";") + 1);
@@ -139,7 +139,7 @@ namespace MeltaRel.SCPI
 		}
 
 		/// <summary>
-		/// Test the communications by asking the unit for is ID.
+		/// Test the communications by asking the unit for its ID.
 		/// </summary>
 		/// <param name="timeOut">How long to wait for response.</param>
 		/// <returns>True if responded.</returns>
@@ -223,7 +223,7 @@ namespace MeltaRel.SCPI
 				do
 				{
 					// the scpi command and error this sends back should be small
-					byte[] buffer = new byte[m_ReadBufferSize];
+					byte[] buffer = new byte[ReadBufferSize];
 					stream.ReadTimeout = timeOut;
 
 					// Read the stream.
