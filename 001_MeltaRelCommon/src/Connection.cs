@@ -236,7 +236,7 @@ namespace MeltaRel.Common
 				WaitHandle waitHandle = result.AsyncWaitHandle;
 				try
 				{
-					if (!result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(3), false))
+					if (!waitHandle.WaitOne(TimeSpan.FromSeconds(3), false))
 					{
                                                 try
 						{
