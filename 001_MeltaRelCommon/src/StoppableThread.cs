@@ -47,8 +47,7 @@ namespace MeltaRel.Common
 
         public void Stop()
         {
-            // Also holds when the thread has not set m_IsRunning yet: Start clears the request, not
-            // ThreadFunc.
+            // Holds also before the thread has set m_IsRunning; Start clears an earlier request.
             m_IsStopping.Set();
         }
 
