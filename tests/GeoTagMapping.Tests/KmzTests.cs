@@ -18,7 +18,7 @@ using View = GeoTagMapping.Code.View.View;
 namespace GeoTagMapping.Tests
 {
     /// <summary>
-    /// The jobs of issue 5: KmzController.Save, ProgressView and the KmzCore stand-in, joined as
+    /// Saving as KMZ: KmzController.Save, ProgressView and the KmzCore stand-in, joined as
     /// View.SetController joins them, with this class as the main view.
     /// </summary>
     public class KmzTests : ICoverageMappingView
@@ -69,7 +69,7 @@ namespace GeoTagMapping.Tests
         }
 
         [Fact]
-        public void G6_SaveWritesOnePlacemarkPerEnabledPosition()
+        public void SaveWritesOnePlacemarkPerEnabledPosition()
         {
             mControl.AddFile(ProgramTests.WriteGpx(Point(11.5, "-55") + Point(11.6, "-65") + Point(11.7, "-75")));
             mModel.Files.Values.First().GetGpsInfoList()[1].Enabled = false;
@@ -82,7 +82,7 @@ namespace GeoTagMapping.Tests
         }
 
         [Fact]
-        public void G6b_CancelStopsTheSave_NoFileNoReport()
+        public void CancelStopsTheSave_NoFileNoReport()
         {
             StringBuilder points = new StringBuilder();
             for(int i = 0; i < 100000; i++)
@@ -116,7 +116,7 @@ namespace GeoTagMapping.Tests
         }
 
         [Fact]
-        public void G6b_ASaveThatFailsReportsTheLibrarysError()
+        public void ASaveThatFailsReportsTheLibrarysError()
         {
             mControl.AddFile(ProgramTests.WriteGpx(Point(1, "-60")));
             string kmz = Path.Combine(Path.GetTempPath(), "no such folder", "map.kmz");
@@ -131,7 +131,7 @@ namespace GeoTagMapping.Tests
         /// Through the program's own main view: no program opens .kmz here, which it reports.
         /// </summary>
         [Fact]
-        public void G7b_WithoutAProgramForKmzTheFailureIsReported()
+        public void WithoutAProgramForKmzTheFailureIsReported()
         {
             View view = new View();
             Controller control = new Controller(new Model(), view);

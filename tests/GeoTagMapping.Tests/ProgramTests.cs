@@ -15,7 +15,8 @@ using View = GeoTagMapping.Code.View.View;
 namespace GeoTagMapping.Tests
 {
     /// <summary>
-    /// The jobs of issue 4 through Model, View and Controller joined as Main joins them.
+    /// Starting, adding and removing files, the settings and closing, through Model, View and
+    /// Controller joined as Main joins them.
     /// </summary>
     public class ProgramTests
     {
@@ -61,7 +62,7 @@ namespace GeoTagMapping.Tests
         }
 
         [Fact]
-        public void G1_StartLoadsTheStoredSettings()
+        public void StartLoadsTheStoredSettings()
         {
             Stored()["AvgColorValue"] = -72.5;
             Stored()["BadColor"] = ColorType.Enum.Blue;
@@ -74,7 +75,7 @@ namespace GeoTagMapping.Tests
         }
 
         [Fact]
-        public void G2_G3_G4_AddListsFilesAndPositions_RemoveDropsThem_EnabledStays()
+        public void AddListsFilesAndPositions_RemoveDropsThem_EnabledStays()
         {
             string walk = WriteGpx("<wpt lat=\"48.1\" lon=\"11.5\"/><wpt lat=\"48.2\" lon=\"11.6\"/>");
             string park = WriteGpx("<wpt lat=\"49\" lon=\"12\"/>");
@@ -100,7 +101,7 @@ namespace GeoTagMapping.Tests
         }
 
         [Fact]
-        public void G5_SettingsShowTheModel_OkStores_CancelKeeps()
+        public void SettingsShowTheModel_OkStores_CancelKeeps()
         {
             SettingsView settings = mView.SettingsView;
             NumericUpDown good = Find<NumericUpDown>(settings, "nudGoodValue");
@@ -126,7 +127,7 @@ namespace GeoTagMapping.Tests
         }
 
         [Fact]
-        public void G7_CloseEndsTheMainWindow()
+        public void CloseEndsTheMainWindow()
         {
             mView.MainView.Show();
             Find<Button>(mView.MainView, "btClose").PerformClick();
