@@ -39,7 +39,7 @@ namespace GeoTagMapping.Code.View
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.dgGpsPositions = new System.Windows.Forms.DataGridView();
             this.btSettings = new System.Windows.Forms.Button();
-            this.ofdSaveKmz = new System.Windows.Forms.SaveFileDialog();
+            this.sfdSaveKmz = new System.Windows.Forms.SaveFileDialog();
             this.btClose = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
@@ -142,9 +142,9 @@ namespace GeoTagMapping.Code.View
             this.btSettings.UseVisualStyleBackColor = true;
             this.btSettings.Click += new System.EventHandler(this.btSettings_Click);
             // 
-            // ofdSaveKmz
+            // sfdSaveKmz
             // 
-            this.ofdSaveKmz.Filter = "Kmz File|*.kmz";
+            this.sfdSaveKmz.Filter = "Kmz File|*.kmz";
             // 
             // btClose
             // 
@@ -188,7 +188,7 @@ namespace GeoTagMapping.Code.View
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.DataGridView dgGpsPositions;
         private System.Windows.Forms.Button btSettings;
-        private System.Windows.Forms.SaveFileDialog ofdSaveKmz;
+        private System.Windows.Forms.SaveFileDialog sfdSaveKmz;
         private System.Windows.Forms.Button btClose;
     }
 }

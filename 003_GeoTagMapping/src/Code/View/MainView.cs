@@ -100,12 +100,12 @@ namespace GeoTagMapping.Code.View
         /// </summary>
         private void btSaveAsKmz_Click(object sender, EventArgs e)
         {
-            ofdSaveKmz.FileName = mControl.KmzController.DefaultSaveName;
-            DialogResult result = ofdSaveKmz.ShowDialog();
+            sfdSaveKmz.FileName = mControl.KmzController.DefaultSaveName;
+            DialogResult result = sfdSaveKmz.ShowDialog();
 
             if(result == DialogResult.OK)
             {
-                mControl.KmzController.Save(ofdSaveKmz.FileName);
+                mControl.KmzController.Save(sfdSaveKmz.FileName);
             }
         }
 
