@@ -29,7 +29,7 @@ namespace GeoTagMapping.Tests
         private ProgressView mProgress = new ProgressView();
         private KmzController mControl;
 
-        void ICoverageMappingView.UpdateFileView(Model files) { }
+        void ICoverageMappingView.UpdateFileView(Model model) { }
         void ICoverageMappingView.ReportError(string error) { mErrors.Add(error); }
         void ICoverageMappingView.SaveCompleted(string fileName) { mSaved.Add(fileName); }
 

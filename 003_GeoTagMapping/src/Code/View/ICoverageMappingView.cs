@@ -5,7 +5,7 @@ namespace GeoTagMapping.Code.View
     /// </summary>
     public interface ICoverageMappingView
     {
-        void UpdateFileView(Model.Model files);
+        void UpdateFileView(Model.Model model);
 
         void ReportError(string error);
 

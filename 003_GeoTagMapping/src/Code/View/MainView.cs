@@ -31,13 +31,13 @@ namespace GeoTagMapping.Code.View
         /// dictionary order. The grid generates its columns from GpsInfo's public property names,
         /// so renaming one of the properties below breaks these column lookups.
         /// </summary>
-        public void UpdateFileView(Model.Model files)
+        public void UpdateFileView(Model.Model model)
         {
             listGpxFiles.Items.Clear();
 
             List<GpsInfo> gpsInfoList = new List<GpsInfo>();
             
-            foreach(IFileEntry file in files.Files.Values)
+            foreach(IFileEntry file in model.Files.Values)
             {
                 listGpxFiles.Items.Add(file.FileName);
                 gpsInfoList.AddRange(file.GetGpsInfoList());
