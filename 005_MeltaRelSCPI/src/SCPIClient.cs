@@ -15,7 +15,7 @@ namespace MeltaRel.SCPI
 	/// </summary>
 	public class SCPIClient
 	{
-		private const int ReadBufferSize = 1024;
+		private const int m_ReadBufferSize = 1024;
 		public const int E_SCPI_EXECUTION_ERROR = -200;
 
 		private Connection m_Connection = null;
@@ -223,7 +223,7 @@ namespace MeltaRel.SCPI
 				do
 				{
 					// the scpi command and error this sends back should be small
-					byte[] buffer = new byte[ReadBufferSize];
+					byte[] buffer = new byte[m_ReadBufferSize];
 					stream.ReadTimeout = timeOut;
 
 					// Read the stream.
