@@ -14,7 +14,7 @@ using MeltaRel.RemoteDisplay.GUI;
 using RemoteDisplayApplication;
 using Xunit;
 
-// Jobs R1-R6 of RemoteDisplayApplication, against the stand-in instrument on free ports of this machine.
+// What RemoteDisplayApplication does, against the stand-in instrument on free ports of this machine.
 public class RemoteDisplayTests : IDisposable
 {
   readonly int m_ScpiPort = FreePort(), m_DisplayPort = FreePort();
@@ -96,7 +96,7 @@ public class RemoteDisplayTests : IDisposable
   }
 
   [Fact]
-  public void R1_WindowIsTitledAndItsStatusFollowsTheLinks()
+  public void WindowIsTitledAndItsStatusFollowsTheLinks()
   {
     RemoteDisplayForm form = ShowForm();
     Assert.Equal("ZVH Remote Display @ 127.0.0.1", form.Text);
@@ -108,14 +108,14 @@ public class RemoteDisplayTests : IDisposable
   }
 
   [Fact]
-  public void R2_WrongArgumentsOrACancelledPromptEndWithExitCode3()
+  public void WrongArgumentsOrACancelledPromptEndWithExitCode3()
   {
     Assert.Equal(3, RunMain("zvh", "127.0.0.1"));
     Assert.Equal(3, RunMain("eth"));
   }
 
   [Fact]
-  public void R3_R4_ScreenShowsAndAKeyPadClickReachesTheInstrumentWhoseNextScreenShows()
+  public void ScreenShowsAndAKeyPadClickReachesTheInstrumentWhoseNextScreenShows()
   {
     RemoteDisplayForm form = ShowForm();
     Assert.True(WaitFor(() => Screen(form) != null));
@@ -130,7 +130,7 @@ public class RemoteDisplayTests : IDisposable
   }
 
   [Fact]
-  public void R5_RestoreDefaultLayoutRestoresSizeAndSplit()
+  public void RestoreDefaultLayoutRestoresSizeAndSplit()
   {
     RemoteDisplayForm form = ShowForm();
     Size defaultSize = form.ClientSize;
@@ -144,7 +144,7 @@ public class RemoteDisplayTests : IDisposable
   }
 
   [Fact]
-  public void R6_ClosingTheWindowStopsBothLinks()
+  public void ClosingTheWindowStopsBothLinks()
   {
     RemoteDisplayForm form = ShowForm();
     RemoteDisplayControl control = Field<RemoteDisplayControl>(form, "m_RemoteDisplayControl");
