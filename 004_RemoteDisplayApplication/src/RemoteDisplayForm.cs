@@ -150,8 +150,8 @@ namespace RemoteDisplayApplication
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.Name = "RemoteDisplayForm";
       this.Text = "Remote Display";
-      this.Shown += new System.EventHandler(this.Form1_Shown);
-      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+      this.Shown += new System.EventHandler(this.RemoteDisplayForm_Shown);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RemoteDisplayForm_FormClosing);
       this.statusBar.ResumeLayout(false);
       this.statusBar.PerformLayout();
       this.contextMenuStrip1.ResumeLayout(false);
@@ -211,7 +211,7 @@ namespace RemoteDisplayApplication
       }
 
 
-      // All callbacks are attached before Start is called in Form1_Shown, so status changes from
+      // All callbacks are attached before Start is called in RemoteDisplayForm_Shown, so status changes from
       // the first connection attempt reach the status bar.
       m_RemoteDisplayControl = new RemoteDisplayControl(m_InstrumentType, m_IP, m_ScpiPort, m_RemoteDisplayPort);
 
@@ -328,7 +328,7 @@ namespace RemoteDisplayApplication
       this.SetStatusText("Connecting");
     }
 
-    private void Form1_Shown(object sender, EventArgs e)
+    private void RemoteDisplayForm_Shown(object sender, EventArgs e)
     {
       // The layout handlers are called once by hand so the size labels show real values instead of
       // "---" before the next layout pass.
@@ -348,7 +348,7 @@ namespace RemoteDisplayApplication
 
     }
 
-    private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+    private void RemoteDisplayForm_FormClosing(object sender, FormClosingEventArgs e)
     {
       // Null when the prompt was cancelled before the control was created.
       if (m_RemoteDisplayControl != null)
