@@ -185,14 +185,12 @@ namespace RemoteDisplayApplication
 
         Size enterIPFormSize = enterIPAddressForm.Size;
         int enterIPFormWidth = enterIPFormSize.Width;
-
-        Size size = enterIPAddressForm.Size;
-        int height = size.Height;
+        int enterIPFormHeight = enterIPFormSize.Height;
 
         // Centres the prompt over this form rather than over the screen; e.g. a 300-wide prompt
         // lands 176 px right of x.
         int enterIPx = x + (thisFormWidth - enterIPFormWidth)/2;
-        int enterIPy = y + (thisFormHeight - height)/2;
+        int enterIPy = y + (thisFormHeight - enterIPFormHeight)/2;
 
         enterIPAddressForm.StartPosition = FormStartPosition.Manual;
         enterIPAddressForm.Location = new Point(enterIPx, enterIPy);
