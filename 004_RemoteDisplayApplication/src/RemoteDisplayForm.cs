@@ -150,8 +150,8 @@ namespace RemoteDisplayApplication
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.Name = "RemoteDisplayForm";
       this.Text = "Remote Display";
-      this.Shown += new System.EventHandler(this.Form1_Shown);
-      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+      this.Shown += new System.EventHandler(this.RemoteDisplayForm_Shown);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RemoteDisplayForm_FormClosing);
       this.statusBar.ResumeLayout(false);
       this.statusBar.PerformLayout();
       this.contextMenuStrip1.ResumeLayout(false);
@@ -185,14 +185,12 @@ namespace RemoteDisplayApplication
 
         Size enterIPFormSize = enterIPAddressForm.Size;
         int enterIPFormWidth = enterIPFormSize.Width;
-
-        Size size = enterIPAddressForm.Size;
-        int height = size.Height;
+        int enterIPFormHeight = enterIPFormSize.Height;
 
         // Centres the prompt over this form rather than over the screen; e.g. a 300-wide prompt
         // lands 176 px right of x.
         int enterIPx = x + (thisFormWidth - enterIPFormWidth)/2;
-        int enterIPy = y + (thisFormHeight - height)/2;
+        int enterIPy = y + (thisFormHeight - enterIPFormHeight)/2;
 
         enterIPAddressForm.StartPosition = FormStartPosition.Manual;
         enterIPAddressForm.Location = new Point(enterIPx, enterIPy);
@@ -211,7 +209,7 @@ namespace RemoteDisplayApplication
       }
 
 
-      // All callbacks are attached before Start is called in Form1_Shown, so status changes from
+      // All callbacks are attached before Start is called in RemoteDisplayForm_Shown, so status changes from
       // the first connection attempt reach the status bar.
       m_RemoteDisplayControl = new RemoteDisplayControl(m_InstrumentType, m_IP, m_ScpiPort, m_RemoteDisplayPort);
 
@@ -328,7 +326,7 @@ namespace RemoteDisplayApplication
       this.SetStatusText("Connecting");
     }
 
-    private void Form1_Shown(object sender, EventArgs e)
+    private void RemoteDisplayForm_Shown(object sender, EventArgs e)
     {
       // The layout handlers are called once by hand so the size labels show real values instead of
       // "---" before the next layout pass.
@@ -348,7 +346,7 @@ namespace RemoteDisplayApplication
 
     }
 
-    private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+    private void RemoteDisplayForm_FormClosing(object sender, FormClosingEventArgs e)
     {
       // Null when the prompt was cancelled before the control was created.
       if (m_RemoteDisplayControl != null)
