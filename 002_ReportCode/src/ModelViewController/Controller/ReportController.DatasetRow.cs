@@ -337,9 +337,9 @@ namespace Report.Code.ModelViewController.Controller
             // Markers cover four traces with six markers each, so datasetXmlTraceInfo needs at
             // least four entries and each marker array at least six. Column names are one-based,
             // so trace index 1 with marker index 2 writes "Trace2MarkerLabel3".
-            for (TraceNr = 0; TraceNr < 4; TraceNr++)
+            for (TraceNr = 0; TraceNr < DatasetXmlInfo.MAXTRACES; TraceNr++)
             {
-                for (MarkerNr = 0; MarkerNr < 6; MarkerNr++)
+                for (MarkerNr = 0; MarkerNr < DatasetXmlInfo.MAXMARKERS; MarkerNr++)
                 {
                     // A disabled marker blanks all three of its cells, so stale values are never
                     // printed.
@@ -428,7 +428,7 @@ namespace Report.Code.ModelViewController.Controller
             // count of 12 or more fills all twelve columns, so the info array must then hold
             // twelve entries. A count of zero or less blanks them all.
             short NrOfAclrChannels = Convert.ToInt16(datasetXmlInfo.AclrNrOfTxChannels);
-            for (Counter = 0; Counter < 12; Counter++)
+            for (Counter = 0; Counter < DatasetXmlInfo.MAXACLRPOWER; Counter++)
             {
                 // Slots at or past the channel count are blanked, so that columns from unused
                 // channels stay empty.
@@ -449,7 +449,7 @@ namespace Report.Code.ModelViewController.Controller
             newRow["AclrTotalPassFailResult"] = datasetXmlInfo.AclrTotalPassFailResult;
             // Works like the TX channels above, but with three cells per adjacent channel.
             short NrOfAclrAdjChannels = Convert.ToInt16(datasetXmlInfo.AclrNrOfAdjChannels);
-            for (Counter = 0; Counter < 12; Counter++)
+            for (Counter = 0; Counter < DatasetXmlInfo.MAXADJPOWER; Counter++)
             {
                 if (Counter < NrOfAclrAdjChannels)
                 {
@@ -473,7 +473,7 @@ namespace Report.Code.ModelViewController.Controller
             newRow["SemTotalPassFailResult"] = datasetXmlInfo.SemTotalPassFailResult;
             // All twenty SEM ranges are written with no count check, so datasetXmlSemInfo must
             // hold twenty entries.
-            for (Counter = 0; Counter < 20; Counter++)
+            for (Counter = 0; Counter < DatasetXmlInfo.MAXSEM; Counter++)
             {
                 newRow["SemRangeLow" + (Counter + 1)] = datasetXmlInfo.datasetXmlSemInfo[Counter].RangeLow;
                 newRow["SemRangeUp" + (Counter + 1)] = datasetXmlInfo.datasetXmlSemInfo[Counter].RangeUp;
@@ -486,7 +486,7 @@ namespace Report.Code.ModelViewController.Controller
             }
             //End SEM
             //Spur em
-            for (Counter = 0; Counter < 4; Counter++)
+            for (Counter = 0; Counter < DatasetXmlInfo.MAXLIMITLINE; Counter++)
             {
                 newRow["SpurEmRangeLow" + (Counter + 1)] = datasetXmlInfo.datasetXmlSpurEmInfo[Counter].RangeLow;
                 newRow["SpurEmRangeUp" + (Counter + 1)] = datasetXmlInfo.datasetXmlSpurEmInfo[Counter].RangeUp;

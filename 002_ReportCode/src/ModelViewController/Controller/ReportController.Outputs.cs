@@ -81,9 +81,9 @@ namespace Report.Code.ModelViewController.Controller
             // Marker columns for 4 traces with 6 markers each, named like "Trace2MarkerXValue5" (j
             // = 1, k = 4). That gives 4 x 6 x 3 = 72 columns. Data with more traces or markers has
             // no column to go into.
-            for (short j = 0; j < 4; j += 1)
+            for (short j = 0; j < DatasetXmlInfo.MAXTRACES; j += 1)
             {
-                for (short k = 0; k < 6; k += 1)
+                for (short k = 0; k < DatasetXmlInfo.MAXMARKERS; k += 1)
                 {
                     dataTable.Columns.Add("Trace" + (j + 1) + "MarkerLabel" + (k + 1), typeof(string));
                     dataTable.Columns.Add("Trace" + (j + 1) + "MarkerXValue" + (k + 1), typeof(string));
@@ -156,7 +156,7 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("AmModulationDepth", typeof(string));
             // Twelve ACLR label and power pairs, "AclrLabel1" through "AclrLabel12", 24 columns in
             // all.
-            for (short l = 0; l < 12; l += 1)
+            for (short l = 0; l < DatasetXmlInfo.MAXACLRPOWER; l += 1)
             {
                 dataTable.Columns.Add("AclrLabel" + (l + 1), typeof(string));
                 dataTable.Columns.Add("AclrPower" + (l + 1), typeof(string));
@@ -166,7 +166,7 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("AclrTotalPassFailResult", typeof(string));
             // Twelve adjacent-channel rows, each with a label, a lower and an upper value, 36
             // columns in all.
-            for (short m = 0; m < 12; m += 1)
+            for (short m = 0; m < DatasetXmlInfo.MAXADJPOWER; m += 1)
             {
                 dataTable.Columns.Add("AdjLabel" + (m + 1), typeof(string));
                 dataTable.Columns.Add("AdjLower" + (m + 1), typeof(string));
@@ -179,7 +179,7 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("SemTotalPassFailResult", typeof(string));
             // Twenty SEM ranges with eight columns each, 160 columns from "SemRangeLow1" to
             // "SemLimitResult20".
-            for (short n = 0; n < 20; n += 1)
+            for (short n = 0; n < DatasetXmlInfo.MAXSEM; n += 1)
             {
                 dataTable.Columns.Add("SemRangeLow" + (n + 1), typeof(string));
                 dataTable.Columns.Add("SemRangeUp" + (n + 1), typeof(string));
@@ -191,7 +191,7 @@ namespace Report.Code.ModelViewController.Controller
                 dataTable.Columns.Add("SemLimitResult" + (n + 1), typeof(string));
             }
             // Four spurious-emission ranges with five columns each, 20 columns in all.
-            for (short num = 0; num < 4; num += 1)
+            for (short num = 0; num < DatasetXmlInfo.MAXLIMITLINE; num += 1)
             {
                 dataTable.Columns.Add("SpurEmRangeLow" + (num + 1), typeof(string));
                 dataTable.Columns.Add("SpurEmRangeUp" + (num + 1), typeof(string));
