@@ -66,7 +66,7 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("SelectedTrace", typeof(int));
             // Two setting groups per dataset, suffixed 1 and 2, e.g. "MeasMode1" and "MeasMode2".
             // The suffix is the loop index plus one, so the names start at 1, not 0.
-            for (short i = 0; i < 2; i += 1)
+            for (short i = 0; i < 2; i++)
             {
                 dataTable.Columns.Add("MeasMode" + (i + 1), typeof(string));
                 dataTable.Columns.Add("RefLevel" + (i + 1), typeof(string));
@@ -81,9 +81,9 @@ namespace Report.Code.ModelViewController.Controller
             // Marker columns for 4 traces with 6 markers each, named like "Trace2MarkerXValue5" (j
             // = 1, k = 4). That gives 4 x 6 x 3 = 72 columns. Data with more traces or markers has
             // no column to go into.
-            for (short j = 0; j < DatasetXmlInfo.MAXTRACES; j += 1)
+            for (short j = 0; j < DatasetXmlInfo.MAXTRACES; j++)
             {
-                for (short k = 0; k < DatasetXmlInfo.MAXMARKERS; k += 1)
+                for (short k = 0; k < DatasetXmlInfo.MAXMARKERS; k++)
                 {
                     dataTable.Columns.Add("Trace" + (j + 1) + "MarkerLabel" + (k + 1), typeof(string));
                     dataTable.Columns.Add("Trace" + (j + 1) + "MarkerXValue" + (k + 1), typeof(string));
@@ -156,21 +156,21 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("AmModulationDepth", typeof(string));
             // Twelve ACLR label and power pairs, "AclrLabel1" through "AclrLabel12", 24 columns in
             // all.
-            for (short l = 0; l < DatasetXmlInfo.MAXACLRPOWER; l += 1)
+            for (short i = 0; i < DatasetXmlInfo.MAXACLRPOWER; i++)
             {
-                dataTable.Columns.Add("AclrLabel" + (l + 1), typeof(string));
-                dataTable.Columns.Add("AclrPower" + (l + 1), typeof(string));
+                dataTable.Columns.Add("AclrLabel" + (i + 1), typeof(string));
+                dataTable.Columns.Add("AclrPower" + (i + 1), typeof(string));
             }
             dataTable.Columns.Add("AclrTotalLabel", typeof(string));
             dataTable.Columns.Add("AclrTotalPower", typeof(string));
             dataTable.Columns.Add("AclrTotalPassFailResult", typeof(string));
             // Twelve adjacent-channel rows, each with a label, a lower and an upper value, 36
             // columns in all.
-            for (short m = 0; m < DatasetXmlInfo.MAXADJPOWER; m += 1)
+            for (short i = 0; i < DatasetXmlInfo.MAXADJPOWER; i++)
             {
-                dataTable.Columns.Add("AdjLabel" + (m + 1), typeof(string));
-                dataTable.Columns.Add("AdjLower" + (m + 1), typeof(string));
-                dataTable.Columns.Add("AdjUpper" + (m + 1), typeof(string));
+                dataTable.Columns.Add("AdjLabel" + (i + 1), typeof(string));
+                dataTable.Columns.Add("AdjLower" + (i + 1), typeof(string));
+                dataTable.Columns.Add("AdjUpper" + (i + 1), typeof(string));
             }
             dataTable.Columns.Add("CarrierToNoise", typeof(string));
             dataTable.Columns.Add("CarrierToInterference", typeof(string));
@@ -179,25 +179,25 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("SemTotalPassFailResult", typeof(string));
             // Twenty SEM ranges with eight columns each, 160 columns from "SemRangeLow1" to
             // "SemLimitResult20".
-            for (short n = 0; n < DatasetXmlInfo.MAXSEM; n += 1)
+            for (short i = 0; i < DatasetXmlInfo.MAXSEM; i++)
             {
-                dataTable.Columns.Add("SemRangeLow" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemRangeUp" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemRbw" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemFrequency" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemPowerAbs" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemPowerRel" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemLimit" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemLimitResult" + (n + 1), typeof(string));
+                dataTable.Columns.Add("SemRangeLow" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemRangeUp" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemRbw" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemFrequency" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemPowerAbs" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemPowerRel" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemLimit" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemLimitResult" + (i + 1), typeof(string));
             }
             // Four spurious-emission ranges with five columns each, 20 columns in all.
-            for (short num = 0; num < DatasetXmlInfo.MAXLIMITLINE; num += 1)
+            for (short i = 0; i < DatasetXmlInfo.MAXLIMITLINE; i++)
             {
-                dataTable.Columns.Add("SpurEmRangeLow" + (num + 1), typeof(string));
-                dataTable.Columns.Add("SpurEmRangeUp" + (num + 1), typeof(string));
-                dataTable.Columns.Add("SpurEmRbw" + (num + 1), typeof(string));
-                dataTable.Columns.Add("SpurEmFrequency" + (num + 1), typeof(string));
-                dataTable.Columns.Add("SpurEmPower" + (num + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmRangeLow" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmRangeUp" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmRbw" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmFrequency" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmPower" + (i + 1), typeof(string));
             }
             dataTable.Columns.Add("TrigMode", typeof(string));
             dataTable.Columns.Add("Sweep", typeof(string));
