@@ -364,29 +364,29 @@ namespace Report.Code.ModelViewController.Controller
         /// </summary>
         private bool CreateDatasetInfoFiles(ref int nrOfFiles, ref DataSet dataset, ReportSettings reportSettings)
         {
-            bool fileDatasetInfos = true;
+            bool success = true;
             nrOfFiles = 0;
-            var list = new List<DatasetXmlInfo>();
-            var xmlInfo = new GeneralXmlInfo();
+            var datasetXmlInfoList = new List<DatasetXmlInfo>();
+            var generalXmlInfo = new GeneralXmlInfo();
             try
             {
-                // Walking the tree fills both the per-file list and xmlInfo. Both are passed by
+                // Walking the tree fills both the per-file list and generalXmlInfo. Both are passed by
                 // ref, and the steps below read them.
-                fileDatasetInfos = GetFileDatasetInfos(ref nrOfFiles, 0, m_treeRoot, reportSettings.ShowMeasResults,
-                    reportSettings.ShowMarkers, ref list, ref xmlInfo);
+                success = GetFileDatasetInfos(ref nrOfFiles, 0, m_treeRoot, reportSettings.ShowMeasResults,
+                    reportSettings.ShowMarkers, ref datasetXmlInfoList, ref generalXmlInfo);
                 // Pass/fail results are added only after the list is complete, because they are
                 // attached to the entries built by the walk.
-                if (fileDatasetInfos)
+                if (success)
                 {
-                    AddFilePassFailInfos(m_treeRoot, ref list);
+                    AddFilePassFailInfos(m_treeRoot, ref datasetXmlInfoList);
                 }
             }
             catch (Exception e)
             {
                 MessageBox.Show("Creating the report failed: " + e.Message);
-                fileDatasetInfos = false;
+                success = false;
             }
-            if (fileDatasetInfos)
+            if (success)
             {
                 // The schema is built only after the data has been gathered. If gathering fails,
                 // the caller's dataset stays as it was passed in, which is null in every shown
@@ -398,32 +398,32 @@ namespace Report.Code.ModelViewController.Controller
                     // common info. If a later step throws, the rows already added stay in the
                     // dataset, but false is returned, so the callers do not use it.
                     AddFilePassFailInfosToXml(ref dataset, m_treeRoot, reportSettings.Language);
-                    AddFileDatasetInfosToXmlFile(ref dataset, ref list, reportSettings);
-                    AddGeneralInfoToXmlFile(ref dataset, xmlInfo, reportSettings.ShowHeader, reportSettings.Language);
+                    AddFileDatasetInfosToXmlFile(ref dataset, ref datasetXmlInfoList, reportSettings);
+                    AddGeneralInfoToXmlFile(ref dataset, generalXmlInfo, reportSettings.ShowHeader, reportSettings.Language);
                     // The cover and footer tables always get exactly one row each, even when the
                     // picture or logo is turned off. The Enabled and Show flags tell the layout
                     // whether to draw them.
-                    var dataTable = dataset.Tables["FrontPage"];
-                    var dataRow = dataTable.NewRow();
-                    dataRow["Enabled"] = reportSettings.ShowFrontPagePicture;
-                    dataRow["FileName"] = reportSettings.FrontPagePictureFilename;
-                    dataRow["Height"] = reportSettings.FrontPagePictureHeight;
-                    dataRow["Width"] = reportSettings.FrontPagePictureWidth;
-                    dataTable.Rows.Add(dataRow);
-                    var dataTable2 = dataset.Tables["FooterLogo"];
-                    var dataRow2 = dataTable2.NewRow();
-                    dataRow2["ShowRandS"] = reportSettings.ShowRSFooter;
-                    dataRow2["ShowCompany"] = reportSettings.ShowCompanyFooter;
-                    dataRow2["FileName"] = reportSettings.FooterPictureFilename;
-                    dataTable2.Rows.Add(dataRow2);
+                    var frontPageTable = dataset.Tables["FrontPage"];
+                    var frontPageRow = frontPageTable.NewRow();
+                    frontPageRow["Enabled"] = reportSettings.ShowFrontPagePicture;
+                    frontPageRow["FileName"] = reportSettings.FrontPagePictureFilename;
+                    frontPageRow["Height"] = reportSettings.FrontPagePictureHeight;
+                    frontPageRow["Width"] = reportSettings.FrontPagePictureWidth;
+                    frontPageTable.Rows.Add(frontPageRow);
+                    var footerLogoTable = dataset.Tables["FooterLogo"];
+                    var footerLogoRow = footerLogoTable.NewRow();
+                    footerLogoRow["ShowRandS"] = reportSettings.ShowRSFooter;
+                    footerLogoRow["ShowCompany"] = reportSettings.ShowCompanyFooter;
+                    footerLogoRow["FileName"] = reportSettings.FooterPictureFilename;
+                    footerLogoTable.Rows.Add(footerLogoRow);
                 }
                 catch (Exception e)
                 {
                     MessageBox.Show("Creating the report failed: " + e.Message);
-                    fileDatasetInfos = false;
+                    success = false;
                 }
             }
-            return fileDatasetInfos;
+            return success;
         }
 
         /// <summary>
@@ -492,16 +492,16 @@ namespace Report.Code.ModelViewController.Controller
             {
                 // The layout file must sit next to the executable. If it is missing, only a
                 // message is shown, nothing is exported, and no error reaches the caller.
-                string text = Application.StartupPath + "\\DataResults.lst";
-                if (File.Exists(text))
+                string layoutFile = Application.StartupPath + "\\DataResults.lst";
+                if (File.Exists(layoutFile))
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    m_form.listLabel.Print(LlProject.List, text, false, LlPrintMode.Export, LlBoxType.StandardWait, "Generating Report", false, "");
+                    m_form.listLabel.Print(LlProject.List, layoutFile, false, LlPrintMode.Export, LlBoxType.StandardWait, "Generating Report", false, "");
                     Cursor.Current = Cursors.Default;
                 }
                 else
                 {
-                    MessageBox.Show("\"" + text + "\" file not found");
+                    MessageBox.Show("\"" + layoutFile + "\" file not found");
                 }
             }
             catch (ListLabelException ex)
@@ -527,16 +527,16 @@ namespace Report.Code.ModelViewController.Controller
             m_form.listLabel.Core.LlSetOption(LlOption.PrvZoomPerc, 100);
             try
             {
-                string text = Application.StartupPath + "\\DataResults.lst";
-                if (File.Exists(text))
+                string layoutFile = Application.StartupPath + "\\DataResults.lst";
+                if (File.Exists(layoutFile))
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    m_form.listLabel.Print(LlProject.List, text, false, LlPrintMode.Export, LlBoxType.StandardWait, "Generating Report", false, "");
+                    m_form.listLabel.Print(LlProject.List, layoutFile, false, LlPrintMode.Export, LlBoxType.StandardWait, "Generating Report", false, "");
                     Cursor.Current = Cursors.Default;
                 }
                 else
                 {
-                    MessageBox.Show("\"" + text + "\" file not found");
+                    MessageBox.Show("\"" + layoutFile + "\" file not found");
                 }
             }
             catch (ListLabelException ex)
