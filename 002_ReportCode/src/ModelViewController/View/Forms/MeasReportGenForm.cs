@@ -75,7 +75,7 @@ namespace Report.Code.ModelViewController.View.Forms
         bool expandBusy = false;
         private string m_InitialDirectory;
         private Bitmap m_previewBitmap = null;
-        PreviewImageForm m_form = new PreviewImageForm();
+        PreviewImageForm m_previewForm = new PreviewImageForm();
 
     	public MeasReportGenForm()
     	{
@@ -844,14 +844,14 @@ namespace Report.Code.ModelViewController.View.Forms
                                 System.IO.MemoryStream stream = new System.IO.MemoryStream(bitmapBytes);
                                 this.m_previewBitmap = new Bitmap(stream);
                                 Point location = this.Location;
-                                this.m_form.StartPosition = FormStartPosition.Manual;
+                                this.m_previewForm.StartPosition = FormStartPosition.Manual;
                                 // Places the preview 24 pixels right of and 50 pixels below this
                                 // dialog's top-left corner.
                                 location.Offset(24, 50);
-                                m_form.Location = location;
-                                m_form.PreviewImage = m_previewBitmap;
-                                m_form.BringToFront();
-                                m_form.ShowDialog();
+                                m_previewForm.Location = location;
+                                m_previewForm.PreviewImage = m_previewBitmap;
+                                m_previewForm.BringToFront();
+                                m_previewForm.ShowDialog();
                                 this.m_previewBitmap.Dispose();
                                 stream.Dispose();
                             }
