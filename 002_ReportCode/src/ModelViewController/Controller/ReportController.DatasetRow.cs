@@ -55,13 +55,13 @@ namespace Report.Code.ModelViewController.Controller
             {
                 switch (generalXmlInfo.LengthUnit)
                 {
-                    case (short)0: // Meter
+                    case 0: // Meter
                         altitudeStr = generalXmlInfo.AltitudeInMeters + " m";
                         break;
                     // The stored altitude is always in meters and is converted for display. For
                     // example, 100 m / 0.3048 gives about 328.08 ft. The double is concatenated
                     // without a format, so it prints with full precision.
-                    case (short)1: // Feet
+                    case 1: // Feet
                         altitudeStr = generalXmlInfo.AltitudeInMeters / 0.3048 + " ft";
                         break;
                     default:

@@ -261,7 +261,7 @@ namespace Report.Code.ModelViewController.Controller
                 if (treeContent.Checked != TreeContent.CheckStatus.Unchecked)  //Their is also the case of an indeterminated checked state where only a file of a directory is selected.
                 {
                     //Add own header for meas dir or file.
-                    isTreeRoot = ((object)treeContent == (object)m_treeRoot);
+                    isTreeRoot = (treeContent == m_treeRoot);
                     if (isTreeRoot)
                         AddFileDatasetInfoToXmlFile("Overall Result", ref dataset, datasetXmlInfo, -1, reportSettings, treeContent.PassFail, 1, "");
                     else

@@ -406,7 +406,7 @@ namespace Report.Code.ModelViewController.View.Forms
                                 // After a successful move the item sits one slot higher under the
                                 // root, e.g. from index 3 to 2. If that node doesn't exist, the
                                 // exception is swallowed and the selection stays as it is.
-                                treeView1.SelectedNode = (TreeNode)treeView1.Nodes[0].Nodes[indexPos - 1];
+                                treeView1.SelectedNode = treeView1.Nodes[0].Nodes[indexPos - 1];
                             }
                             catch (Exception)
                             {
@@ -425,7 +425,7 @@ namespace Report.Code.ModelViewController.View.Forms
                                 treeView1.HideSelection = false;
                                 // Same as above, one level deeper under the parent at
                                 // indexPosParent.
-                                treeView1.SelectedNode = (TreeNode)treeView1.Nodes[0].Nodes[indexPosParent].Nodes[indexPos - 1];
+                                treeView1.SelectedNode = treeView1.Nodes[0].Nodes[indexPosParent].Nodes[indexPos - 1];
                             }
                             catch (Exception)
                             {
@@ -463,7 +463,7 @@ namespace Report.Code.ModelViewController.View.Forms
                                 treeView1.HideSelection = false;
                                 // After a successful move the item sits one slot lower, e.g. from
                                 // index 2 to 3. A missing node leaves the selection unchanged.
-                                treeView1.SelectedNode = (TreeNode)treeView1.Nodes[0].Nodes[indexPos + 1];
+                                treeView1.SelectedNode = treeView1.Nodes[0].Nodes[indexPos + 1];
                             }
                             catch (Exception)
                             {
@@ -480,7 +480,7 @@ namespace Report.Code.ModelViewController.View.Forms
                             try
                             {
                                 treeView1.HideSelection = false;
-                                treeView1.SelectedNode = (TreeNode)treeView1.Nodes[0].Nodes[indexPosParent].Nodes[indexPos + 1];
+                                treeView1.SelectedNode = treeView1.Nodes[0].Nodes[indexPosParent].Nodes[indexPos + 1];
                             }
                             catch (Exception)
                             {
@@ -731,7 +731,7 @@ namespace Report.Code.ModelViewController.View.Forms
             // happen while the combo has no focus.
             if (comboBoxLanguage.Focused)
             {
-                Report.Properties.Settings.Default.m_Language = comboBoxLanguage.Text.ToString();
+                Report.Properties.Settings.Default.m_Language = comboBoxLanguage.Text;
                 Report.Properties.Settings.Default.Save();
             }
         }
