@@ -127,7 +127,7 @@ namespace Report.Code.ModelViewController.View.Forms
             // GetReportSettings treats it as neither clearing nor showing a footer logo.
             if (Properties.Settings.Default.m_showFooterLogo == -1)
             {
-                comboBoxFooterLogo.SelectedIndex = 2;
+                comboBoxFooterLogo.SelectedIndex = FooterLogoComboBoxBinding.Entry.NoneIndex;
             }
             else
             {
@@ -512,13 +512,13 @@ namespace Report.Code.ModelViewController.View.Forms
             bool clearFooterLogo = false;
             // Footer combo index 0 asks for the footer logo to be cleared, and index 1 uses the
             // file in m_FooterLogoFileName. Any other index sets neither flag.
-            if (comboBoxFooterLogo.SelectedIndex == 1)
+            if (comboBoxFooterLogo.SelectedIndex == FooterLogoComboBoxBinding.Entry.CompanyIndex)
             {
                 showFooterLogo = true;
             }
             else
             {
-                if (comboBoxFooterLogo.SelectedIndex == 0)
+                if (comboBoxFooterLogo.SelectedIndex == FooterLogoComboBoxBinding.Entry.VelviViaIndex)
                 {
                     clearFooterLogo = true;
                 }
@@ -883,9 +883,9 @@ namespace Report.Code.ModelViewController.View.Forms
                 {
                     Report.Properties.Settings.Default.m_FooterLogoFileName = openCompanyLogoDialog.FileName;
                     // Stored here, since the combo saves only selections made while it has the focus.
-                    Report.Properties.Settings.Default.m_showFooterLogo = 1;
+                    Report.Properties.Settings.Default.m_showFooterLogo = FooterLogoComboBoxBinding.Entry.CompanyIndex;
                     Report.Properties.Settings.Default.Save();
-                    comboBoxFooterLogo.SelectedIndex = 1;
+                    comboBoxFooterLogo.SelectedIndex = FooterLogoComboBoxBinding.Entry.CompanyIndex;
                 }
                 else
                 {
