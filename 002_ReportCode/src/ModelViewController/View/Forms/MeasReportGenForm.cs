@@ -124,7 +124,7 @@ namespace Report.Code.ModelViewController.View.Forms
             comboBoxFooterLogo.DisplayMember = "GetName";
             comboBoxFooterLogo.ValueMember = "GetIndex";
             // -1 means no footer choice has been stored yet. Index 2 is then the default, and
-            // GetReportSettings treats it as neither clearing nor showing a footer logo.
+            // GetReportSettings then shows neither the maker's nor the company's footer logo.
             if (Properties.Settings.Default.m_showFooterLogo == -1)
             {
                 comboBoxFooterLogo.SelectedIndex = FooterLogoComboBoxBinding.Entry.NoneIndex;
@@ -509,8 +509,8 @@ namespace Report.Code.ModelViewController.View.Forms
                 showCompanyLogo = false;
             }
             bool showFooterLogo = false;
-            bool clearFooterLogo = false;
-            // Footer combo index 0 asks for the footer logo to be cleared, and index 1 uses the
+            bool showRSFooterLogo = false;
+            // Footer combo index 0 shows the maker's logo in the footer, and index 1 uses the
             // file in m_FooterLogoFileName. Any other index sets neither flag.
             if (comboBoxFooterLogo.SelectedIndex == FooterLogoComboBoxBinding.Entry.CompanyIndex)
             {
@@ -520,7 +520,7 @@ namespace Report.Code.ModelViewController.View.Forms
             {
                 if (comboBoxFooterLogo.SelectedIndex == FooterLogoComboBoxBinding.Entry.VelviViaIndex)
                 {
-                    clearFooterLogo = true;
+                    showRSFooterLogo = true;
                 }
             }
             string FooterLogoFileName = Properties.Settings.Default.m_FooterLogoFileName;
@@ -540,7 +540,7 @@ namespace Report.Code.ModelViewController.View.Forms
                                                 checkBoxShowMeasResults.Checked,
                                                 checkBoxShowMarkers.Checked,
                                                 comboBoxLanguage.Text,
-                                                clearFooterLogo,
+                                                showRSFooterLogo,
                                                 showFooterLogo,
                                                 FooterLogoFileName,
                                                 showCompanyLogo,
