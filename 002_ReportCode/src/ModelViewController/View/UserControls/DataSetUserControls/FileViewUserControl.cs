@@ -136,7 +136,7 @@ namespace Report.Code.ModelViewController.View.UserControls.DataSetUserControls
                             // Listing the subfolders throws for a folder that cannot be read,
                             // which stops the folder from being stored or announced. The error is
                             // then shown at the inner catch.
-                            DirectoryInfo[] temp = directoryInfo.GetDirectories();
+                            directoryInfo.GetDirectories();
                             CurrentFolder = directoryInfo.Name;
                             // remember folder
                             Properties.Settings.Default.m_currentFolder = value;
