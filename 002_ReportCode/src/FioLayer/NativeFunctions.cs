@@ -113,10 +113,10 @@ namespace Report.Code.FioLayer
         public static extern bool DatasetVerifyPassword(ref short result, [MarshalAs(UnmanagedType.LPWStr)] ref string filename, [MarshalAs(UnmanagedType.LPWStr)] ref string password);
 
         /// <summary>
-        /// measId is passed by reference, so the native side can read it and also write it back.
+        /// size is passed by reference, so the native side can write back the screenshot's byte count.
         /// </summary>
         [DllImport("safio.dll")]
-        public static extern IntPtr DatasetGetScreenShotData(ref uint measId);
+        public static extern IntPtr DatasetGetScreenShotData(ref uint size);
 
         [DllImport("safio.dll")]
         public static extern IntPtr GetString(int id);
