@@ -65,8 +65,9 @@ namespace Report.Tests
     }
 
     /// <summary>
-    /// The report outputs of issue 10 through the form and the controllers joined as Program.Main
-    /// joins them (set up by ReportStartTests), with the viewer stand-in running.
+    /// The report outputs (save, preview, print, design) through the form and the controllers
+    /// joined as Program.Main joins them (set up by ReportStartTests), with the viewer stand-in
+    /// running.
     /// </summary>
     public class ReportOutputTests : IClassFixture<ViewerProcess>, IDisposable
     {

@@ -15,8 +15,9 @@ using WizardSetEditor.Code.ModelViewController.Model;
 namespace Report.Tests
 {
     /// <summary>
-    /// The jobs of issue 9 through the form and the controllers joined as Program.Main joins them,
-    /// on copies of the safio stand-in's sample datasets.
+    /// The report generator's jobs, from the start folder to the report definition, through the
+    /// form and the controllers joined as Program.Main joins them, on copies of the safio
+    /// stand-in's sample datasets.
     /// </summary>
     public class ReportStartTests : IDisposable
     {
