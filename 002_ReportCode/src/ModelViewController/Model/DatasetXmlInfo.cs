@@ -141,9 +141,9 @@ namespace Report.Code.ModelViewController.Model
         /// </summary>
         public DatasetXmlTraceInfo()
         {
-            for (int lV = 0; lV < DatasetXmlInfo.MAXMARKERS; lV++)
+            for (int i = 0; i < DatasetXmlInfo.MAXMARKERS; i++)
             {
-                datasetXmlMarkerInfo[lV] = new DatasetXmlMarkerInfo();
+                datasetXmlMarkerInfo[i] = new DatasetXmlMarkerInfo();
             }
         }
         
@@ -356,33 +356,33 @@ namespace Report.Code.ModelViewController.Model
             // Each fixed-size array is filled in full here, so after construction no trace, ACLR,
             // adjacent-channel, SEM, limit-line or spurious-emission slot is null, whether or not
             // the dataset uses it.
-            for (int lV = 0; lV < MAXTRACES; lV++)
+            for (int i = 0; i < MAXTRACES; i++)
             {
-                datasetXmlTraceInfo[lV] = new DatasetXmlTraceInfo();
+                datasetXmlTraceInfo[i] = new DatasetXmlTraceInfo();
             }
 
-            for (int lV = 0; lV < MAXACLRPOWER; lV++)
+            for (int i = 0; i < MAXACLRPOWER; i++)
             {
-                datasetXmlAclrPowerInfo[lV] = new DatasetXmlAclrPowerInfo();
+                datasetXmlAclrPowerInfo[i] = new DatasetXmlAclrPowerInfo();
             }
 
-            for (int lV = 0; lV < MAXADJPOWER; lV++)
+            for (int i = 0; i < MAXADJPOWER; i++)
             {
-                datasetXmlAdjPowerInfo[lV] = new DatasetXmlAdjPowerInfo();
+                datasetXmlAdjPowerInfo[i] = new DatasetXmlAdjPowerInfo();
             }
 
-            for (int lV = 0; lV < MAXSEM; lV++)
+            for (int i = 0; i < MAXSEM; i++)
             {
-                datasetXmlSemInfo[lV] = new DatasetXmlSemInfo();
+                datasetXmlSemInfo[i] = new DatasetXmlSemInfo();
             }
 
             // Limit-line and spurious-emission entries share the MAXLIMITLINE bound and one loop;
             // the two arrays must stay the same length or one of them would be indexed past its
             // end here.
-            for (int lV = 0; lV < MAXLIMITLINE; lV++)
+            for (int i = 0; i < MAXLIMITLINE; i++)
             {
-                datasetXmlLimitLineInfo[lV] = new DatasetXmlLimitLineInfo();
-                datasetXmlSpurEmInfo[lV] = new DatasetXmlSpurEmInfo();
+                datasetXmlLimitLineInfo[i] = new DatasetXmlLimitLineInfo();
+                datasetXmlSpurEmInfo[i] = new DatasetXmlSpurEmInfo();
             }
         }
         
