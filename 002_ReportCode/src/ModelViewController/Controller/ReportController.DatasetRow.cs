@@ -179,7 +179,7 @@ namespace Report.Code.ModelViewController.Controller
         /// every column named below, or the indexer throws. The row is added only at the very end,
         /// so an exception thrown after the header block leaves the table unchanged.
         /// </summary>
-        private void AddFileDatasetInfoToXmlFile(String datasetFileName, ref DataSet dataset, DatasetXmlInfo datasetXmlInfo, int DatasetNr, ReportSettings reportSettings, TreeContent.PassFailType PassFail, int PassFailLevel, string PassWord)
+        private void AddDatasetRow(String datasetFileName, ref DataSet dataset, DatasetXmlInfo datasetXmlInfo, int DatasetNr, ReportSettings reportSettings, TreeContent.PassFailType PassFail, int PassFailLevel, string PassWord)
         {
             DataTable table;
             DataRow newRow;

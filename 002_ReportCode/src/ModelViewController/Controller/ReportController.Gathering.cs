@@ -13,7 +13,7 @@ namespace Report.Code.ModelViewController.Controller
     {
         #region Private methods
 
-        private void AddGeneralInfoToXmlFile(ref DataSet dataset, GeneralXmlInfo generalXmlInfo, bool ShowHeader, string Language)
+        private void AddCommonInfoRow(ref DataSet dataset, GeneralXmlInfo generalXmlInfo, bool ShowHeader, string Language)
         {
             Report.Code.FioLayer.Interfaces.IFioLib fioLib = new Report.Code.FioLayer.FioLib();
             int offset = GetOffset(Language);
@@ -149,7 +149,7 @@ namespace Report.Code.ModelViewController.Controller
                 //Analyze if the directory contains any failed file. If so set the directory result to failed.
                 TreeDirectory treeDirectory = (TreeDirectory)treeContent;
                 // Every child is visited, unchecked ones included, so each subdirectory's PassFail
-                // field gets set before AddFilePassFailInfosToXml reads it.
+                // field gets set before AddPassFailRows reads it.
                 for (int subDirIndex = 0; subDirIndex < treeDirectory.List.Count; subDirIndex++)
                 {
                     subPassFail = AddFilePassFailInfos(treeDirectory.List[subDirIndex], ref datasetXmlInfoList);
@@ -158,7 +158,7 @@ namespace Report.Code.ModelViewController.Controller
                     if (subPassFail == TreeContent.PassFailType.FAIL)
                         passFail = TreeContent.PassFailType.FAIL;
                 }
-                // The directory verdict is stored on the node because AddFilePassFailInfosToXml
+                // The directory verdict is stored on the node because AddPassFailRows
                 // later writes these stored values into the report.
                 treeContent.PassFail = passFail;
             }
@@ -246,7 +246,7 @@ namespace Report.Code.ModelViewController.Controller
         /// and its children 4, and a single file uses 0. Relies on AddFilePassFailInfos having run
         /// first to fill PassFail.
         /// </summary>
-        private void AddFilePassFailInfosToXml(ref DataSet dataset, TreeContent treeContent, string Language)
+        private void AddPassFailRows(ref DataSet dataset, TreeContent treeContent, string Language)
         {
             // Passes an empty info object and index -1 because these rows carry only a name and a
             // verdict, with no measurement data.
@@ -263,9 +263,9 @@ namespace Report.Code.ModelViewController.Controller
                     //Add own header for meas dir or file.
                     isTreeRoot = (treeContent == m_treeRoot);
                     if (isTreeRoot)
-                        AddFileDatasetInfoToXmlFile("Overall Result", ref dataset, datasetXmlInfo, -1, reportSettings, treeContent.PassFail, 1, "");
+                        AddDatasetRow("Overall Result", ref dataset, datasetXmlInfo, -1, reportSettings, treeContent.PassFail, 1, "");
                     else
-                        AddFileDatasetInfoToXmlFile(treeContent.Tag + " Result", ref dataset, datasetXmlInfo, -1, reportSettings, treeContent.PassFail, 3, "");
+                        AddDatasetRow(treeContent.Tag + " Result", ref dataset, datasetXmlInfo, -1, reportSettings, treeContent.PassFail, 3, "");
 
                     //Add file header results.
                     TreeDirectory treeDirectory = (TreeDirectory)treeContent;
@@ -280,9 +280,9 @@ namespace Report.Code.ModelViewController.Controller
                                 // The children of the root get kind 2 and the children of nested
                                 // folders get kind 4, matching the header kind written above.
                                 if (isTreeRoot)
-                                    AddFileDatasetInfoToXmlFile(treeDirectory.List[subDirIndex].Tag, ref dataset, datasetXmlInfo, -1, reportSettings, treeDirectory.List[subDirIndex].PassFail, 2, "");
+                                    AddDatasetRow(treeDirectory.List[subDirIndex].Tag, ref dataset, datasetXmlInfo, -1, reportSettings, treeDirectory.List[subDirIndex].PassFail, 2, "");
                                 else
-                                    AddFileDatasetInfoToXmlFile(treeDirectory.List[subDirIndex].Tag, ref dataset, datasetXmlInfo, -1, reportSettings, treeDirectory.List[subDirIndex].PassFail, 4, "");
+                                    AddDatasetRow(treeDirectory.List[subDirIndex].Tag, ref dataset, datasetXmlInfo, -1, reportSettings, treeDirectory.List[subDirIndex].PassFail, 4, "");
                             }
                         }
                     }
@@ -295,7 +295,7 @@ namespace Report.Code.ModelViewController.Controller
                         if (treeDirectory.List[subDirIndex].GetType() == typeof(TreeDirectory))
                         {
                             if (treeDirectory.List[subDirIndex].Checked != TreeContent.CheckStatus.Unchecked)
-                                AddFilePassFailInfosToXml(ref dataset, treeDirectory.List[subDirIndex], Language);
+                                AddPassFailRows(ref dataset, treeDirectory.List[subDirIndex], Language);
                         }
                     }
                 }
@@ -308,11 +308,11 @@ namespace Report.Code.ModelViewController.Controller
                     if (treeContent.GetType() == typeof(TreeFile))
                     {
                         TreeFile file = (TreeFile)treeContent;
-                        AddFileDatasetInfoToXmlFile(treeContent.Tag, ref dataset, datasetXmlInfo, -1, reportSettings, treeContent.PassFail, 0, file.PassWord);
+                        AddDatasetRow(treeContent.Tag, ref dataset, datasetXmlInfo, -1, reportSettings, treeContent.PassFail, 0, file.PassWord);
                     }
                     else
                     {
-                        AddFileDatasetInfoToXmlFile(treeContent.Tag, ref dataset, datasetXmlInfo, -1, reportSettings, treeContent.PassFail, 0, "");
+                        AddDatasetRow(treeContent.Tag, ref dataset, datasetXmlInfo, -1, reportSettings, treeContent.PassFail, 0, "");
                     }
                 }
             }
@@ -393,13 +393,13 @@ namespace Report.Code.ModelViewController.Controller
             return success;
         }
 
-        private void AddFileDatasetInfosToXmlFile(ref DataSet dataset, ref List<DatasetXmlInfo> datasetXmlInfoList, ReportSettings reportSettings)
+        private void AddDatasetRows(ref DataSet dataset, ref List<DatasetXmlInfo> datasetXmlInfoList, ReportSettings reportSettings)
         {
             // The loop index doubles as the file index given to each row, so the list order must
             // match the numbering used when the files were read.
             for (int fileIndex = 0; fileIndex < datasetXmlInfoList.Count; fileIndex++)
             {
-                AddFileDatasetInfoToXmlFile(datasetXmlInfoList[fileIndex].FileName, ref dataset, datasetXmlInfoList[fileIndex], fileIndex, reportSettings, TreeContent.PassFailType.NA, 0, datasetXmlInfoList[fileIndex].PassWord);
+                AddDatasetRow(datasetXmlInfoList[fileIndex].FileName, ref dataset, datasetXmlInfoList[fileIndex], fileIndex, reportSettings, TreeContent.PassFailType.NA, 0, datasetXmlInfoList[fileIndex].PassWord);
             }
         }
 

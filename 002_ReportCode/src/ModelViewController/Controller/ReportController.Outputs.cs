@@ -226,7 +226,7 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("LteIotSequenceInfo", typeof(string));
             dataTable.Columns.Add("LteIotPrbIndex", typeof(string));
             dataset.Tables.Add(dataTable);
-            // The FrontPage table gets one row, added in CreateDatasetInfoFiles, that holds the
+            // The FrontPage table gets one row, added in CreateReportDataSet, that holds the
             // cover picture settings. Height and Width are doubles, so the values assigned to them
             // must convert to double.
             var frontPageTable = new DataTable("FrontPage");
@@ -362,7 +362,7 @@ namespace Report.Code.ModelViewController.Controller
         /// to 0 first, and a true result with nrOfFiles of 0 still means there is nothing to
         /// report. The dataset is replaced only once gathering has worked.
         /// </summary>
-        private bool CreateDatasetInfoFiles(ref int nrOfFiles, ref DataSet dataset, ReportSettings reportSettings)
+        private bool CreateReportDataSet(ref int nrOfFiles, ref DataSet dataset, ReportSettings reportSettings)
         {
             bool success = true;
             nrOfFiles = 0;
@@ -397,9 +397,9 @@ namespace Report.Code.ModelViewController.Controller
                     // The pass/fail step runs first, followed by the per-file rows and then the
                     // common info. If a later step throws, the rows already added stay in the
                     // dataset, but false is returned, so the callers do not use it.
-                    AddFilePassFailInfosToXml(ref dataset, m_treeRoot, reportSettings.Language);
-                    AddFileDatasetInfosToXmlFile(ref dataset, ref datasetXmlInfoList, reportSettings);
-                    AddGeneralInfoToXmlFile(ref dataset, generalXmlInfo, reportSettings.ShowHeader, reportSettings.Language);
+                    AddPassFailRows(ref dataset, m_treeRoot, reportSettings.Language);
+                    AddDatasetRows(ref dataset, ref datasetXmlInfoList, reportSettings);
+                    AddCommonInfoRow(ref dataset, generalXmlInfo, reportSettings.ShowHeader, reportSettings.Language);
                     // The cover and footer tables always get exactly one row each, even when the
                     // picture or logo is turned off. The Enabled and Show flags tell the layout
                     // whether to draw them.
@@ -555,7 +555,7 @@ namespace Report.Code.ModelViewController.Controller
             DataSet dataset = null;
             Cursor.Current = Cursors.WaitCursor;
             int nrOfFiles = 0;
-            if (CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings))
+            if (CreateReportDataSet(ref nrOfFiles, ref dataset, reportSettings))
             {
                 Cursor.Current = Cursors.Default;
                 if (nrOfFiles > 0)
@@ -582,7 +582,7 @@ namespace Report.Code.ModelViewController.Controller
             DataSet dataset = null;
             Cursor.Current = Cursors.WaitCursor;
             int nrOfFiles = 0;
-            bool created = CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings);
+            bool created = CreateReportDataSet(ref nrOfFiles, ref dataset, reportSettings);
             // DoEvents runs pending window messages, so the form can repaint after the long data
             // gathering before the preview window appears.
             m_form.Focus();
@@ -606,7 +606,7 @@ namespace Report.Code.ModelViewController.Controller
             DataSet dataset = null;
             Cursor.Current = Cursors.WaitCursor;
             int nrOfFiles = 0;
-            if (CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings))
+            if (CreateReportDataSet(ref nrOfFiles, ref dataset, reportSettings))
             {
                 Cursor.Current = Cursors.Default;
                 if (nrOfFiles > 0)
@@ -632,7 +632,7 @@ namespace Report.Code.ModelViewController.Controller
             DataSet dataset = null;
             Cursor.Current = Cursors.WaitCursor;
             int nrOfFiles = 0;
-            if (CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings))
+            if (CreateReportDataSet(ref nrOfFiles, ref dataset, reportSettings))
             {
                 Cursor.Current = Cursors.Default;
                 if (nrOfFiles > 0)
