@@ -15,7 +15,7 @@ namespace Report.Code.ModelViewController.Controller
 
         private void AddCommonInfoRow(ref DataSet dataset, GeneralXmlInfo generalXmlInfo, bool ShowHeader, string Language)
         {
-            Report.Code.FioLayer.Interfaces.IFioLib fioLib = new Report.Code.FioLayer.FioLib();
+            IFioLib fioLib = new Report.Code.FioLayer.FioLib();
             int offset = GetOffset(Language);
             DataTable dataTable = dataset.Tables["CommonInfo"];
             DataRow row = dataTable.NewRow();
