@@ -75,7 +75,7 @@ namespace Report.Code.ModelViewController.View.Forms
         bool expandBusy = false;
         private string m_InitialDirectory;
         private Bitmap m_previewBitmap = null;
-        PreviewImageForm m_form = new PreviewImageForm();
+        PreviewImageForm m_previewForm = new PreviewImageForm();
 
     	public MeasReportGenForm()
     	{
@@ -124,10 +124,10 @@ namespace Report.Code.ModelViewController.View.Forms
             comboBoxFooterLogo.DisplayMember = "GetName";
             comboBoxFooterLogo.ValueMember = "GetIndex";
             // -1 means no footer choice has been stored yet. Index 2 is then the default, and
-            // GetReportSettings treats it as neither clearing nor showing a footer logo.
+            // GetReportSettings then shows neither the maker's nor the company's footer logo.
             if (Properties.Settings.Default.m_showFooterLogo == -1)
             {
-                comboBoxFooterLogo.SelectedIndex = 2;
+                comboBoxFooterLogo.SelectedIndex = FooterLogoComboBoxBinding.Entry.NoneIndex;
             }
             else
             {
@@ -406,7 +406,7 @@ namespace Report.Code.ModelViewController.View.Forms
                                 // After a successful move the item sits one slot higher under the
                                 // root, e.g. from index 3 to 2. If that node doesn't exist, the
                                 // exception is swallowed and the selection stays as it is.
-                                treeView1.SelectedNode = (TreeNode)treeView1.Nodes[0].Nodes[indexPos - 1];
+                                treeView1.SelectedNode = treeView1.Nodes[0].Nodes[indexPos - 1];
                             }
                             catch (Exception)
                             {
@@ -425,7 +425,7 @@ namespace Report.Code.ModelViewController.View.Forms
                                 treeView1.HideSelection = false;
                                 // Same as above, one level deeper under the parent at
                                 // indexPosParent.
-                                treeView1.SelectedNode = (TreeNode)treeView1.Nodes[0].Nodes[indexPosParent].Nodes[indexPos - 1];
+                                treeView1.SelectedNode = treeView1.Nodes[0].Nodes[indexPosParent].Nodes[indexPos - 1];
                             }
                             catch (Exception)
                             {
@@ -463,7 +463,7 @@ namespace Report.Code.ModelViewController.View.Forms
                                 treeView1.HideSelection = false;
                                 // After a successful move the item sits one slot lower, e.g. from
                                 // index 2 to 3. A missing node leaves the selection unchanged.
-                                treeView1.SelectedNode = (TreeNode)treeView1.Nodes[0].Nodes[indexPos + 1];
+                                treeView1.SelectedNode = treeView1.Nodes[0].Nodes[indexPos + 1];
                             }
                             catch (Exception)
                             {
@@ -480,7 +480,7 @@ namespace Report.Code.ModelViewController.View.Forms
                             try
                             {
                                 treeView1.HideSelection = false;
-                                treeView1.SelectedNode = (TreeNode)treeView1.Nodes[0].Nodes[indexPosParent].Nodes[indexPos + 1];
+                                treeView1.SelectedNode = treeView1.Nodes[0].Nodes[indexPosParent].Nodes[indexPos + 1];
                             }
                             catch (Exception)
                             {
@@ -509,18 +509,18 @@ namespace Report.Code.ModelViewController.View.Forms
                 showCompanyLogo = false;
             }
             bool showFooterLogo = false;
-            bool clearFooterLogo = false;
-            // Footer combo index 0 asks for the footer logo to be cleared, and index 1 uses the
+            bool showRSFooterLogo = false;
+            // Footer combo index 0 shows the maker's logo in the footer, and index 1 uses the
             // file in m_FooterLogoFileName. Any other index sets neither flag.
-            if (comboBoxFooterLogo.SelectedIndex == 1)
+            if (comboBoxFooterLogo.SelectedIndex == FooterLogoComboBoxBinding.Entry.CompanyIndex)
             {
                 showFooterLogo = true;
             }
             else
             {
-                if (comboBoxFooterLogo.SelectedIndex == 0)
+                if (comboBoxFooterLogo.SelectedIndex == FooterLogoComboBoxBinding.Entry.VelviViaIndex)
                 {
-                    clearFooterLogo = true;
+                    showRSFooterLogo = true;
                 }
             }
             string FooterLogoFileName = Properties.Settings.Default.m_FooterLogoFileName;
@@ -540,7 +540,7 @@ namespace Report.Code.ModelViewController.View.Forms
                                                 checkBoxShowMeasResults.Checked,
                                                 checkBoxShowMarkers.Checked,
                                                 comboBoxLanguage.Text,
-                                                clearFooterLogo,
+                                                showRSFooterLogo,
                                                 showFooterLogo,
                                                 FooterLogoFileName,
                                                 showCompanyLogo,
@@ -731,7 +731,7 @@ namespace Report.Code.ModelViewController.View.Forms
             // happen while the combo has no focus.
             if (comboBoxLanguage.Focused)
             {
-                Report.Properties.Settings.Default.m_Language = comboBoxLanguage.Text.ToString();
+                Report.Properties.Settings.Default.m_Language = comboBoxLanguage.Text;
                 Report.Properties.Settings.Default.Save();
             }
         }
@@ -844,14 +844,14 @@ namespace Report.Code.ModelViewController.View.Forms
                                 System.IO.MemoryStream stream = new System.IO.MemoryStream(bitmapBytes);
                                 this.m_previewBitmap = new Bitmap(stream);
                                 Point location = this.Location;
-                                this.m_form.StartPosition = FormStartPosition.Manual;
+                                this.m_previewForm.StartPosition = FormStartPosition.Manual;
                                 // Places the preview 24 pixels right of and 50 pixels below this
                                 // dialog's top-left corner.
                                 location.Offset(24, 50);
-                                m_form.Location = location;
-                                m_form.PreviewImage = m_previewBitmap;
-                                m_form.BringToFront();
-                                m_form.ShowDialog();
+                                m_previewForm.Location = location;
+                                m_previewForm.PreviewImage = m_previewBitmap;
+                                m_previewForm.BringToFront();
+                                m_previewForm.ShowDialog();
                                 this.m_previewBitmap.Dispose();
                                 stream.Dispose();
                             }
@@ -883,9 +883,9 @@ namespace Report.Code.ModelViewController.View.Forms
                 {
                     Report.Properties.Settings.Default.m_FooterLogoFileName = openCompanyLogoDialog.FileName;
                     // Stored here, since the combo saves only selections made while it has the focus.
-                    Report.Properties.Settings.Default.m_showFooterLogo = 1;
+                    Report.Properties.Settings.Default.m_showFooterLogo = FooterLogoComboBoxBinding.Entry.CompanyIndex;
                     Report.Properties.Settings.Default.Save();
-                    comboBoxFooterLogo.SelectedIndex = 1;
+                    comboBoxFooterLogo.SelectedIndex = FooterLogoComboBoxBinding.Entry.CompanyIndex;
                 }
                 else
                 {

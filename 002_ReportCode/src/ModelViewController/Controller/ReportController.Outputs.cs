@@ -66,7 +66,7 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("SelectedTrace", typeof(int));
             // Two setting groups per dataset, suffixed 1 and 2, e.g. "MeasMode1" and "MeasMode2".
             // The suffix is the loop index plus one, so the names start at 1, not 0.
-            for (short i = 0; i < 2; i += 1)
+            for (short i = 0; i < 2; i++)
             {
                 dataTable.Columns.Add("MeasMode" + (i + 1), typeof(string));
                 dataTable.Columns.Add("RefLevel" + (i + 1), typeof(string));
@@ -81,9 +81,9 @@ namespace Report.Code.ModelViewController.Controller
             // Marker columns for 4 traces with 6 markers each, named like "Trace2MarkerXValue5" (j
             // = 1, k = 4). That gives 4 x 6 x 3 = 72 columns. Data with more traces or markers has
             // no column to go into.
-            for (short j = 0; j < 4; j += 1)
+            for (short j = 0; j < DatasetXmlInfo.MAXTRACES; j++)
             {
-                for (short k = 0; k < 6; k += 1)
+                for (short k = 0; k < DatasetXmlInfo.MAXMARKERS; k++)
                 {
                     dataTable.Columns.Add("Trace" + (j + 1) + "MarkerLabel" + (k + 1), typeof(string));
                     dataTable.Columns.Add("Trace" + (j + 1) + "MarkerXValue" + (k + 1), typeof(string));
@@ -156,21 +156,21 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("AmModulationDepth", typeof(string));
             // Twelve ACLR label and power pairs, "AclrLabel1" through "AclrLabel12", 24 columns in
             // all.
-            for (short l = 0; l < 12; l += 1)
+            for (short i = 0; i < DatasetXmlInfo.MAXACLRPOWER; i++)
             {
-                dataTable.Columns.Add("AclrLabel" + (l + 1), typeof(string));
-                dataTable.Columns.Add("AclrPower" + (l + 1), typeof(string));
+                dataTable.Columns.Add("AclrLabel" + (i + 1), typeof(string));
+                dataTable.Columns.Add("AclrPower" + (i + 1), typeof(string));
             }
             dataTable.Columns.Add("AclrTotalLabel", typeof(string));
             dataTable.Columns.Add("AclrTotalPower", typeof(string));
             dataTable.Columns.Add("AclrTotalPassFailResult", typeof(string));
             // Twelve adjacent-channel rows, each with a label, a lower and an upper value, 36
             // columns in all.
-            for (short m = 0; m < 12; m += 1)
+            for (short i = 0; i < DatasetXmlInfo.MAXADJPOWER; i++)
             {
-                dataTable.Columns.Add("AdjLabel" + (m + 1), typeof(string));
-                dataTable.Columns.Add("AdjLower" + (m + 1), typeof(string));
-                dataTable.Columns.Add("AdjUpper" + (m + 1), typeof(string));
+                dataTable.Columns.Add("AdjLabel" + (i + 1), typeof(string));
+                dataTable.Columns.Add("AdjLower" + (i + 1), typeof(string));
+                dataTable.Columns.Add("AdjUpper" + (i + 1), typeof(string));
             }
             dataTable.Columns.Add("CarrierToNoise", typeof(string));
             dataTable.Columns.Add("CarrierToInterference", typeof(string));
@@ -179,25 +179,25 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("SemTotalPassFailResult", typeof(string));
             // Twenty SEM ranges with eight columns each, 160 columns from "SemRangeLow1" to
             // "SemLimitResult20".
-            for (short n = 0; n < 20; n += 1)
+            for (short i = 0; i < DatasetXmlInfo.MAXSEM; i++)
             {
-                dataTable.Columns.Add("SemRangeLow" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemRangeUp" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemRbw" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemFrequency" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemPowerAbs" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemPowerRel" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemLimit" + (n + 1), typeof(string));
-                dataTable.Columns.Add("SemLimitResult" + (n + 1), typeof(string));
+                dataTable.Columns.Add("SemRangeLow" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemRangeUp" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemRbw" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemFrequency" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemPowerAbs" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemPowerRel" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemLimit" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SemLimitResult" + (i + 1), typeof(string));
             }
             // Four spurious-emission ranges with five columns each, 20 columns in all.
-            for (short num = 0; num < 4; num += 1)
+            for (short i = 0; i < DatasetXmlInfo.MAXLIMITLINE; i++)
             {
-                dataTable.Columns.Add("SpurEmRangeLow" + (num + 1), typeof(string));
-                dataTable.Columns.Add("SpurEmRangeUp" + (num + 1), typeof(string));
-                dataTable.Columns.Add("SpurEmRbw" + (num + 1), typeof(string));
-                dataTable.Columns.Add("SpurEmFrequency" + (num + 1), typeof(string));
-                dataTable.Columns.Add("SpurEmPower" + (num + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmRangeLow" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmRangeUp" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmRbw" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmFrequency" + (i + 1), typeof(string));
+                dataTable.Columns.Add("SpurEmPower" + (i + 1), typeof(string));
             }
             dataTable.Columns.Add("TrigMode", typeof(string));
             dataTable.Columns.Add("Sweep", typeof(string));
@@ -226,132 +226,132 @@ namespace Report.Code.ModelViewController.Controller
             dataTable.Columns.Add("LteIotSequenceInfo", typeof(string));
             dataTable.Columns.Add("LteIotPrbIndex", typeof(string));
             dataset.Tables.Add(dataTable);
-            // The FrontPage table gets one row, added in CreateDatasetInfoFiles, that holds the
+            // The FrontPage table gets one row, added in CreateReportDataSet, that holds the
             // cover picture settings. Height and Width are doubles, so the values assigned to them
             // must convert to double.
-            var dataTable2 = new DataTable("FrontPage");
-            dataTable2.Columns.Add("Enabled", typeof(bool));
-            dataTable2.Columns.Add("FileName", typeof(string));
-            dataTable2.Columns.Add("Height", typeof(double));
-            dataTable2.Columns.Add("Width", typeof(double));
-            dataset.Tables.Add(dataTable2);
+            var frontPageTable = new DataTable("FrontPage");
+            frontPageTable.Columns.Add("Enabled", typeof(bool));
+            frontPageTable.Columns.Add("FileName", typeof(string));
+            frontPageTable.Columns.Add("Height", typeof(double));
+            frontPageTable.Columns.Add("Width", typeof(double));
+            dataset.Tables.Add(frontPageTable);
             // Holds exactly one row for the footer logo flags and the logo file name.
-            var dataTable3 = new DataTable("FooterLogo");
-            dataTable3.Columns.Add("ShowRandS", typeof(bool));
-            dataTable3.Columns.Add("ShowCompany", typeof(bool));
-            dataTable3.Columns.Add("FileName", typeof(string));
-            dataset.Tables.Add(dataTable3);
+            var footerLogoTable = new DataTable("FooterLogo");
+            footerLogoTable.Columns.Add("ShowRandS", typeof(bool));
+            footerLogoTable.Columns.Add("ShowCompany", typeof(bool));
+            footerLogoTable.Columns.Add("FileName", typeof(string));
+            dataset.Tables.Add(footerLogoTable);
             // Holds the shared header values and the caption texts for the report. Most columns
             // here are labels, which are kept apart from the per-dataset values in "Dataset".
-            var dataTable4 = new DataTable("CommonInfo");
-            dataTable4.Columns.Add("ShowHeader", typeof(int));
-            dataTable4.Columns.Add("ModelNumber", typeof(string));
-            dataTable4.Columns.Add("SerialNumber", typeof(string));
-            dataTable4.Columns.Add("Site", typeof(string));
-            dataTable4.Columns.Add("Measurement", typeof(string));
-            dataTable4.Columns.Add("User", typeof(string));
-            dataTable4.Columns.Add("GpsLatitude", typeof(string));
-            dataTable4.Columns.Add("GpsLongitude", typeof(string));
-            dataTable4.Columns.Add("GpsAltitude", typeof(string));
-            dataTable4.Columns.Add("Comments", typeof(string));
-            dataTable4.Columns.Add("GeneralInformationLabel", typeof(string));
-            dataTable4.Columns.Add("DateLabel", typeof(string));
-            dataTable4.Columns.Add("InstrumentLabel", typeof(string));
-            dataTable4.Columns.Add("SiteLabel", typeof(string));
-            dataTable4.Columns.Add("MeasurementLabel", typeof(string));
-            dataTable4.Columns.Add("UserLabel", typeof(string));
-            dataTable4.Columns.Add("GpsLatitudeLabel", typeof(string));
-            dataTable4.Columns.Add("GpsLongitudeLabel", typeof(string));
-            dataTable4.Columns.Add("CommentsLabel", typeof(string));
-            dataTable4.Columns.Add("MeasSettingsLabel", typeof(string));
-            dataTable4.Columns.Add("MeasResultsLabel", typeof(string));
-            dataTable4.Columns.Add("MarkersLabel", typeof(string));
-            dataTable4.Columns.Add("InstrumentModeLabel", typeof(string));
-            dataTable4.Columns.Add("CalibrationStateLabel", typeof(string));
-            dataTable4.Columns.Add("RfAttenuationLabel", typeof(string));
-            dataTable4.Columns.Add("RfAttenuationModeLabel", typeof(string));
-            dataTable4.Columns.Add("PreAmpLabel", typeof(string));
-            dataTable4.Columns.Add("TgPowerLabel", typeof(string));
-            dataTable4.Columns.Add("RbwLabel", typeof(string));
-            dataTable4.Columns.Add("VbwLabel", typeof(string));
-            dataTable4.Columns.Add("CisprbwLabel", typeof(string));
-            dataTable4.Columns.Add("PointsLabel", typeof(string));
-            dataTable4.Columns.Add("SuppressionLabel", typeof(string));
-            dataTable4.Columns.Add("RfInputLabel", typeof(string));
-            dataTable4.Columns.Add("CenterFreqLabel", typeof(string));
-            dataTable4.Columns.Add("SpanLabel", typeof(string));
-            dataTable4.Columns.Add("StartFreqLabel", typeof(string));
-            dataTable4.Columns.Add("StopFreqLabel", typeof(string));
-            dataTable4.Columns.Add("MeasModeLabel", typeof(string));
-            dataTable4.Columns.Add("RefLevelLabel", typeof(string));
-            dataTable4.Columns.Add("RefOffsetLabel", typeof(string));
-            dataTable4.Columns.Add("YvalueRangeLabel", typeof(string));
-            dataTable4.Columns.Add("MeasFormatLabel", typeof(string));
-            dataTable4.Columns.Add("TraceModeLabel", typeof(string));
-            dataTable4.Columns.Add("TraceDetectorLabel", typeof(string));
-            dataTable4.Columns.Add("CableLoss1Label", typeof(string));
-            dataTable4.Columns.Add("CableLoss2Label", typeof(string));
-            dataTable4.Columns.Add("LimitLineResultsLabel", typeof(string));
-            dataTable4.Columns.Add("UpperLimitLabel", typeof(string));
-            dataTable4.Columns.Add("LowerLimitLabel", typeof(string));
-            dataTable4.Columns.Add("UpperLimitTraceLabel", typeof(string));
-            dataTable4.Columns.Add("LowerLimitTraceLabel", typeof(string));
-            dataTable4.Columns.Add("OccupiedBwLabel", typeof(string));
-            dataTable4.Columns.Add("TdmaPowerLabel", typeof(string));
-            dataTable4.Columns.Add("HarmonicDistortionPowerLabel", typeof(string));
-            dataTable4.Columns.Add("HarmonicDistortionPercentageLabel", typeof(string));
-            dataTable4.Columns.Add("AmModulationDepthLabel", typeof(string));
-            dataTable4.Columns.Add("AclrTotalPassFailResultLabel", typeof(string));
-            dataTable4.Columns.Add("AclrAdjLabelLabel", typeof(string));
-            dataTable4.Columns.Add("AclrLowerLabel", typeof(string));
-            dataTable4.Columns.Add("AclrUpperLabel", typeof(string));
-            dataTable4.Columns.Add("CarrierToNoiseLabel", typeof(string));
-            dataTable4.Columns.Add("CarrierToInterferenceLabel", typeof(string));
-            dataTable4.Columns.Add("SemTxPowerLabel", typeof(string));
-            dataTable4.Columns.Add("SemTxBwLabel", typeof(string));
-            dataTable4.Columns.Add("SemTotalPassFailResultLabel", typeof(string));
-            dataTable4.Columns.Add("SemTitleLowerLabel", typeof(string));
-            dataTable4.Columns.Add("SemTitleUpperLabel", typeof(string));
-            dataTable4.Columns.Add("SemTitleRbwLabel", typeof(string));
-            dataTable4.Columns.Add("SemTitleFrequencyLabel", typeof(string));
-            dataTable4.Columns.Add("SemTitlePowerAbsLabel", typeof(string));
-            dataTable4.Columns.Add("SemTitlePowerRelLabel", typeof(string));
-            dataTable4.Columns.Add("SemTitleDeltaLimitLabel", typeof(string));
-            dataTable4.Columns.Add("SweepLabel", typeof(string));
-            dataTable4.Columns.Add("DigmodAntennaLabel", typeof(string));
-            dataTable4.Columns.Add("DigmodPnOffsetLabel", typeof(string));
-            dataTable4.Columns.Add("LteUpDownlinkLabel", typeof(string));
-            dataTable4.Columns.Add("ChannelNrLabel", typeof(string));
-            dataTable4.Columns.Add("WcdmaScramblingCodeLabel", typeof(string));
-            dataTable4.Columns.Add("LteChanBwLabel", typeof(string));
-            dataTable4.Columns.Add("LteCellLabel", typeof(string));
-            dataTable4.Columns.Add("SweepTimeLabel", typeof(string));
-            dataTable4.Columns.Add("CableModelLabel", typeof(string));
-            dataTable4.Columns.Add("TraceSettings", typeof(string));
-            dataTable4.Columns.Add("Trace1Settings", typeof(string));
-            dataTable4.Columns.Add("Trace2Settings", typeof(string));
-            dataTable4.Columns.Add("DisplayLineLabel", typeof(string));
-            dataTable4.Columns.Add("BiasTLabel", typeof(string));
-            dataTable4.Columns.Add("SwitchPointLabel", typeof(string));
-            dataTable4.Columns.Add("SlotNumberLabel", typeof(string));
-            dataTable4.Columns.Add("MaxUsersLabel", typeof(string));
-            dataTable4.Columns.Add("MeasureTimeLabel", typeof(string));
-            dataTable4.Columns.Add("FixedFreqLabel", typeof(string));
-            dataTable4.Columns.Add("FixedPowerLabel", typeof(string));
-            dataTable4.Columns.Add("ScanStepLabel", typeof(string));
-            dataTable4.Columns.Add("TraceStyleLabel", typeof(string));
-            dataTable4.Columns.Add("ChannelTableLabel", typeof(string));
-            dataTable4.Columns.Add("PeakPowerLabel", typeof(string));
-            dataTable4.Columns.Add("PeakFreqLabel", typeof(string));
-            dataTable4.Columns.Add("SubframesLabel", typeof(string));
-            dataTable4.Columns.Add("CyclicPrefixLabel", typeof(string));
-            dataTable4.Columns.Add("CellIDStatusLabel", typeof(string));
-            dataTable4.Columns.Add("LteLteChanBwLabel", typeof(string));
-            dataTable4.Columns.Add("LteIotDeploymentLabel", typeof(string));
-            dataTable4.Columns.Add("LteIotSequenceInfoLabel", typeof(string));
-            dataTable4.Columns.Add("LteIotPrbIndexLabel", typeof(string));
-            dataTable4.Columns.Add("LteIotNCellLabel", typeof(string));
-            dataset.Tables.Add(dataTable4);
+            var commonInfoTable = new DataTable("CommonInfo");
+            commonInfoTable.Columns.Add("ShowHeader", typeof(int));
+            commonInfoTable.Columns.Add("ModelNumber", typeof(string));
+            commonInfoTable.Columns.Add("SerialNumber", typeof(string));
+            commonInfoTable.Columns.Add("Site", typeof(string));
+            commonInfoTable.Columns.Add("Measurement", typeof(string));
+            commonInfoTable.Columns.Add("User", typeof(string));
+            commonInfoTable.Columns.Add("GpsLatitude", typeof(string));
+            commonInfoTable.Columns.Add("GpsLongitude", typeof(string));
+            commonInfoTable.Columns.Add("GpsAltitude", typeof(string));
+            commonInfoTable.Columns.Add("Comments", typeof(string));
+            commonInfoTable.Columns.Add("GeneralInformationLabel", typeof(string));
+            commonInfoTable.Columns.Add("DateLabel", typeof(string));
+            commonInfoTable.Columns.Add("InstrumentLabel", typeof(string));
+            commonInfoTable.Columns.Add("SiteLabel", typeof(string));
+            commonInfoTable.Columns.Add("MeasurementLabel", typeof(string));
+            commonInfoTable.Columns.Add("UserLabel", typeof(string));
+            commonInfoTable.Columns.Add("GpsLatitudeLabel", typeof(string));
+            commonInfoTable.Columns.Add("GpsLongitudeLabel", typeof(string));
+            commonInfoTable.Columns.Add("CommentsLabel", typeof(string));
+            commonInfoTable.Columns.Add("MeasSettingsLabel", typeof(string));
+            commonInfoTable.Columns.Add("MeasResultsLabel", typeof(string));
+            commonInfoTable.Columns.Add("MarkersLabel", typeof(string));
+            commonInfoTable.Columns.Add("InstrumentModeLabel", typeof(string));
+            commonInfoTable.Columns.Add("CalibrationStateLabel", typeof(string));
+            commonInfoTable.Columns.Add("RfAttenuationLabel", typeof(string));
+            commonInfoTable.Columns.Add("RfAttenuationModeLabel", typeof(string));
+            commonInfoTable.Columns.Add("PreAmpLabel", typeof(string));
+            commonInfoTable.Columns.Add("TgPowerLabel", typeof(string));
+            commonInfoTable.Columns.Add("RbwLabel", typeof(string));
+            commonInfoTable.Columns.Add("VbwLabel", typeof(string));
+            commonInfoTable.Columns.Add("CisprbwLabel", typeof(string));
+            commonInfoTable.Columns.Add("PointsLabel", typeof(string));
+            commonInfoTable.Columns.Add("SuppressionLabel", typeof(string));
+            commonInfoTable.Columns.Add("RfInputLabel", typeof(string));
+            commonInfoTable.Columns.Add("CenterFreqLabel", typeof(string));
+            commonInfoTable.Columns.Add("SpanLabel", typeof(string));
+            commonInfoTable.Columns.Add("StartFreqLabel", typeof(string));
+            commonInfoTable.Columns.Add("StopFreqLabel", typeof(string));
+            commonInfoTable.Columns.Add("MeasModeLabel", typeof(string));
+            commonInfoTable.Columns.Add("RefLevelLabel", typeof(string));
+            commonInfoTable.Columns.Add("RefOffsetLabel", typeof(string));
+            commonInfoTable.Columns.Add("YvalueRangeLabel", typeof(string));
+            commonInfoTable.Columns.Add("MeasFormatLabel", typeof(string));
+            commonInfoTable.Columns.Add("TraceModeLabel", typeof(string));
+            commonInfoTable.Columns.Add("TraceDetectorLabel", typeof(string));
+            commonInfoTable.Columns.Add("CableLoss1Label", typeof(string));
+            commonInfoTable.Columns.Add("CableLoss2Label", typeof(string));
+            commonInfoTable.Columns.Add("LimitLineResultsLabel", typeof(string));
+            commonInfoTable.Columns.Add("UpperLimitLabel", typeof(string));
+            commonInfoTable.Columns.Add("LowerLimitLabel", typeof(string));
+            commonInfoTable.Columns.Add("UpperLimitTraceLabel", typeof(string));
+            commonInfoTable.Columns.Add("LowerLimitTraceLabel", typeof(string));
+            commonInfoTable.Columns.Add("OccupiedBwLabel", typeof(string));
+            commonInfoTable.Columns.Add("TdmaPowerLabel", typeof(string));
+            commonInfoTable.Columns.Add("HarmonicDistortionPowerLabel", typeof(string));
+            commonInfoTable.Columns.Add("HarmonicDistortionPercentageLabel", typeof(string));
+            commonInfoTable.Columns.Add("AmModulationDepthLabel", typeof(string));
+            commonInfoTable.Columns.Add("AclrTotalPassFailResultLabel", typeof(string));
+            commonInfoTable.Columns.Add("AclrAdjLabelLabel", typeof(string));
+            commonInfoTable.Columns.Add("AclrLowerLabel", typeof(string));
+            commonInfoTable.Columns.Add("AclrUpperLabel", typeof(string));
+            commonInfoTable.Columns.Add("CarrierToNoiseLabel", typeof(string));
+            commonInfoTable.Columns.Add("CarrierToInterferenceLabel", typeof(string));
+            commonInfoTable.Columns.Add("SemTxPowerLabel", typeof(string));
+            commonInfoTable.Columns.Add("SemTxBwLabel", typeof(string));
+            commonInfoTable.Columns.Add("SemTotalPassFailResultLabel", typeof(string));
+            commonInfoTable.Columns.Add("SemTitleLowerLabel", typeof(string));
+            commonInfoTable.Columns.Add("SemTitleUpperLabel", typeof(string));
+            commonInfoTable.Columns.Add("SemTitleRbwLabel", typeof(string));
+            commonInfoTable.Columns.Add("SemTitleFrequencyLabel", typeof(string));
+            commonInfoTable.Columns.Add("SemTitlePowerAbsLabel", typeof(string));
+            commonInfoTable.Columns.Add("SemTitlePowerRelLabel", typeof(string));
+            commonInfoTable.Columns.Add("SemTitleDeltaLimitLabel", typeof(string));
+            commonInfoTable.Columns.Add("SweepLabel", typeof(string));
+            commonInfoTable.Columns.Add("DigmodAntennaLabel", typeof(string));
+            commonInfoTable.Columns.Add("DigmodPnOffsetLabel", typeof(string));
+            commonInfoTable.Columns.Add("LteUpDownlinkLabel", typeof(string));
+            commonInfoTable.Columns.Add("ChannelNrLabel", typeof(string));
+            commonInfoTable.Columns.Add("WcdmaScramblingCodeLabel", typeof(string));
+            commonInfoTable.Columns.Add("LteChanBwLabel", typeof(string));
+            commonInfoTable.Columns.Add("LteCellLabel", typeof(string));
+            commonInfoTable.Columns.Add("SweepTimeLabel", typeof(string));
+            commonInfoTable.Columns.Add("CableModelLabel", typeof(string));
+            commonInfoTable.Columns.Add("TraceSettings", typeof(string));
+            commonInfoTable.Columns.Add("Trace1Settings", typeof(string));
+            commonInfoTable.Columns.Add("Trace2Settings", typeof(string));
+            commonInfoTable.Columns.Add("DisplayLineLabel", typeof(string));
+            commonInfoTable.Columns.Add("BiasTLabel", typeof(string));
+            commonInfoTable.Columns.Add("SwitchPointLabel", typeof(string));
+            commonInfoTable.Columns.Add("SlotNumberLabel", typeof(string));
+            commonInfoTable.Columns.Add("MaxUsersLabel", typeof(string));
+            commonInfoTable.Columns.Add("MeasureTimeLabel", typeof(string));
+            commonInfoTable.Columns.Add("FixedFreqLabel", typeof(string));
+            commonInfoTable.Columns.Add("FixedPowerLabel", typeof(string));
+            commonInfoTable.Columns.Add("ScanStepLabel", typeof(string));
+            commonInfoTable.Columns.Add("TraceStyleLabel", typeof(string));
+            commonInfoTable.Columns.Add("ChannelTableLabel", typeof(string));
+            commonInfoTable.Columns.Add("PeakPowerLabel", typeof(string));
+            commonInfoTable.Columns.Add("PeakFreqLabel", typeof(string));
+            commonInfoTable.Columns.Add("SubframesLabel", typeof(string));
+            commonInfoTable.Columns.Add("CyclicPrefixLabel", typeof(string));
+            commonInfoTable.Columns.Add("CellIDStatusLabel", typeof(string));
+            commonInfoTable.Columns.Add("LteLteChanBwLabel", typeof(string));
+            commonInfoTable.Columns.Add("LteIotDeploymentLabel", typeof(string));
+            commonInfoTable.Columns.Add("LteIotSequenceInfoLabel", typeof(string));
+            commonInfoTable.Columns.Add("LteIotPrbIndexLabel", typeof(string));
+            commonInfoTable.Columns.Add("LteIotNCellLabel", typeof(string));
+            dataset.Tables.Add(commonInfoTable);
             return dataset;
         }
 
@@ -362,31 +362,31 @@ namespace Report.Code.ModelViewController.Controller
         /// to 0 first, and a true result with nrOfFiles of 0 still means there is nothing to
         /// report. The dataset is replaced only once gathering has worked.
         /// </summary>
-        private bool CreateDatasetInfoFiles(ref int nrOfFiles, ref DataSet dataset, ReportSettings reportSettings)
+        private bool CreateReportDataSet(ref int nrOfFiles, ref DataSet dataset, ReportSettings reportSettings)
         {
-            bool fileDatasetInfos = true;
+            bool success = true;
             nrOfFiles = 0;
-            var list = new List<DatasetXmlInfo>();
-            var xmlInfo = new GeneralXmlInfo();
+            var datasetXmlInfoList = new List<DatasetXmlInfo>();
+            var generalXmlInfo = new GeneralXmlInfo();
             try
             {
-                // Walking the tree fills both the per-file list and xmlInfo. Both are passed by
+                // Walking the tree fills both the per-file list and generalXmlInfo. Both are passed by
                 // ref, and the steps below read them.
-                fileDatasetInfos = GetFileDatasetInfos(ref nrOfFiles, 0, m_treeRoot, reportSettings.ShowMeasResults,
-                    reportSettings.ShowMarkers, ref list, ref xmlInfo);
+                success = GetFileDatasetInfos(ref nrOfFiles, 0, m_treeRoot, reportSettings.ShowMeasResults,
+                    reportSettings.ShowMarkers, ref datasetXmlInfoList, ref generalXmlInfo);
                 // Pass/fail results are added only after the list is complete, because they are
                 // attached to the entries built by the walk.
-                if (fileDatasetInfos)
+                if (success)
                 {
-                    AddFilePassFailInfos(m_treeRoot, ref list);
+                    AddFilePassFailInfos(m_treeRoot, ref datasetXmlInfoList);
                 }
             }
             catch (Exception e)
             {
                 MessageBox.Show("Creating the report failed: " + e.Message);
-                fileDatasetInfos = false;
+                success = false;
             }
-            if (fileDatasetInfos)
+            if (success)
             {
                 // The schema is built only after the data has been gathered. If gathering fails,
                 // the caller's dataset stays as it was passed in, which is null in every shown
@@ -397,33 +397,33 @@ namespace Report.Code.ModelViewController.Controller
                     // The pass/fail step runs first, followed by the per-file rows and then the
                     // common info. If a later step throws, the rows already added stay in the
                     // dataset, but false is returned, so the callers do not use it.
-                    AddFilePassFailInfosToXml(ref dataset, m_treeRoot, reportSettings.Language);
-                    AddFileDatasetInfosToXmlFile(ref dataset, ref list, reportSettings);
-                    AddGeneralInfoToXmlFile(ref dataset, xmlInfo, reportSettings.ShowHeader, reportSettings.Language);
+                    AddPassFailRows(ref dataset, m_treeRoot, reportSettings.Language);
+                    AddDatasetRows(ref dataset, ref datasetXmlInfoList, reportSettings);
+                    AddCommonInfoRow(ref dataset, generalXmlInfo, reportSettings.ShowHeader, reportSettings.Language);
                     // The cover and footer tables always get exactly one row each, even when the
                     // picture or logo is turned off. The Enabled and Show flags tell the layout
                     // whether to draw them.
-                    var dataTable = dataset.Tables["FrontPage"];
-                    var dataRow = dataTable.NewRow();
-                    dataRow["Enabled"] = reportSettings.ShowFrontPagePicture;
-                    dataRow["FileName"] = reportSettings.FrontPagePictureFilename;
-                    dataRow["Height"] = reportSettings.FrontPagePictureHeight;
-                    dataRow["Width"] = reportSettings.FrontPagePictureWidth;
-                    dataTable.Rows.Add(dataRow);
-                    var dataTable2 = dataset.Tables["FooterLogo"];
-                    var dataRow2 = dataTable2.NewRow();
-                    dataRow2["ShowRandS"] = reportSettings.ShowRSFooter;
-                    dataRow2["ShowCompany"] = reportSettings.ShowCompanyFooter;
-                    dataRow2["FileName"] = reportSettings.FooterPictureFilename;
-                    dataTable2.Rows.Add(dataRow2);
+                    var frontPageTable = dataset.Tables["FrontPage"];
+                    var frontPageRow = frontPageTable.NewRow();
+                    frontPageRow["Enabled"] = reportSettings.ShowFrontPagePicture;
+                    frontPageRow["FileName"] = reportSettings.FrontPagePictureFilename;
+                    frontPageRow["Height"] = reportSettings.FrontPagePictureHeight;
+                    frontPageRow["Width"] = reportSettings.FrontPagePictureWidth;
+                    frontPageTable.Rows.Add(frontPageRow);
+                    var footerLogoTable = dataset.Tables["FooterLogo"];
+                    var footerLogoRow = footerLogoTable.NewRow();
+                    footerLogoRow["ShowRandS"] = reportSettings.ShowRSFooter;
+                    footerLogoRow["ShowCompany"] = reportSettings.ShowCompanyFooter;
+                    footerLogoRow["FileName"] = reportSettings.FooterPictureFilename;
+                    footerLogoTable.Rows.Add(footerLogoRow);
                 }
                 catch (Exception e)
                 {
                     MessageBox.Show("Creating the report failed: " + e.Message);
-                    fileDatasetInfos = false;
+                    success = false;
                 }
             }
-            return fileDatasetInfos;
+            return success;
         }
 
         /// <summary>
@@ -492,16 +492,16 @@ namespace Report.Code.ModelViewController.Controller
             {
                 // The layout file must sit next to the executable. If it is missing, only a
                 // message is shown, nothing is exported, and no error reaches the caller.
-                string text = Application.StartupPath + "\\DataResults.lst";
-                if (File.Exists(text))
+                string layoutFile = Application.StartupPath + "\\DataResults.lst";
+                if (File.Exists(layoutFile))
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    m_form.listLabel.Print(LlProject.List, text, false, LlPrintMode.Export, LlBoxType.StandardWait, "Generating Report", false, "");
+                    m_form.listLabel.Print(LlProject.List, layoutFile, false, LlPrintMode.Export, LlBoxType.StandardWait, "Generating Report", false, "");
                     Cursor.Current = Cursors.Default;
                 }
                 else
                 {
-                    MessageBox.Show("\"" + text + "\" file not found");
+                    MessageBox.Show("\"" + layoutFile + "\" file not found");
                 }
             }
             catch (ListLabelException ex)
@@ -527,16 +527,16 @@ namespace Report.Code.ModelViewController.Controller
             m_form.listLabel.Core.LlSetOption(LlOption.PrvZoomPerc, 100);
             try
             {
-                string text = Application.StartupPath + "\\DataResults.lst";
-                if (File.Exists(text))
+                string layoutFile = Application.StartupPath + "\\DataResults.lst";
+                if (File.Exists(layoutFile))
                 {
                     Cursor.Current = Cursors.WaitCursor;
-                    m_form.listLabel.Print(LlProject.List, text, false, LlPrintMode.Export, LlBoxType.StandardWait, "Generating Report", false, "");
+                    m_form.listLabel.Print(LlProject.List, layoutFile, false, LlPrintMode.Export, LlBoxType.StandardWait, "Generating Report", false, "");
                     Cursor.Current = Cursors.Default;
                 }
                 else
                 {
-                    MessageBox.Show("\"" + text + "\" file not found");
+                    MessageBox.Show("\"" + layoutFile + "\" file not found");
                 }
             }
             catch (ListLabelException ex)
@@ -555,7 +555,7 @@ namespace Report.Code.ModelViewController.Controller
             DataSet dataset = null;
             Cursor.Current = Cursors.WaitCursor;
             int nrOfFiles = 0;
-            if (CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings))
+            if (CreateReportDataSet(ref nrOfFiles, ref dataset, reportSettings))
             {
                 Cursor.Current = Cursors.Default;
                 if (nrOfFiles > 0)
@@ -582,7 +582,7 @@ namespace Report.Code.ModelViewController.Controller
             DataSet dataset = null;
             Cursor.Current = Cursors.WaitCursor;
             int nrOfFiles = 0;
-            bool created = CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings);
+            bool created = CreateReportDataSet(ref nrOfFiles, ref dataset, reportSettings);
             // DoEvents runs pending window messages, so the form can repaint after the long data
             // gathering before the preview window appears.
             m_form.Focus();
@@ -606,7 +606,7 @@ namespace Report.Code.ModelViewController.Controller
             DataSet dataset = null;
             Cursor.Current = Cursors.WaitCursor;
             int nrOfFiles = 0;
-            if (CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings))
+            if (CreateReportDataSet(ref nrOfFiles, ref dataset, reportSettings))
             {
                 Cursor.Current = Cursors.Default;
                 if (nrOfFiles > 0)
@@ -632,7 +632,7 @@ namespace Report.Code.ModelViewController.Controller
             DataSet dataset = null;
             Cursor.Current = Cursors.WaitCursor;
             int nrOfFiles = 0;
-            if (CreateDatasetInfoFiles(ref nrOfFiles, ref dataset, reportSettings))
+            if (CreateReportDataSet(ref nrOfFiles, ref dataset, reportSettings))
             {
                 Cursor.Current = Cursors.Default;
                 if (nrOfFiles > 0)
