@@ -17,8 +17,8 @@ using static WizardSetEditor.Tests.Dialogs;
 namespace WizardSetEditor.Tests
 {
     /// <summary>
-    /// The editor's start (W1), global parameters (W6), dataset folder (W8), New (W2) and Close (W5),
-    /// through the window that Program builds. Message boxes are answered by clicking their buttons.
+    /// The editor's start, global parameters, dataset folder, New and Close, through the window
+    /// that Program builds. Message boxes are answered by clicking their buttons.
     /// </summary>
     public class EditorStartTests : IDisposable
     {
@@ -62,7 +62,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W1_TheWindowOpensAndOpensTheSetGivenAsArgument()
+        public void TheWindowOpensAndOpensTheSetGivenAsArgument()
         {
             WizardDefEditorForm first = Start();
             first.DataSet.FileView.CurrentFullFolder = m_folder;
@@ -87,7 +87,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W6_GlobalParametersShowTheModelAndChangeIt()
+        public void GlobalParametersShowTheModelAndChangeIt()
         {
             WizardDefEditorForm form = Start();
             var globalParams = form.GlobalParams;
@@ -150,7 +150,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W8_TheFolderListShowsSubFoldersAndDatasetsAndMovesBetweenFolders()
+        public void TheFolderListShowsSubFoldersAndDatasetsAndMovesBetweenFolders()
         {
             FileViewUserControl fileView = Start().DataSet.FileView;
             DataGridView grid = Field<DataGridView>(fileView, "m_filesDataGridView");
@@ -179,7 +179,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W2_NewOffersToSaveTheChangesThenEmptiesTheSet()
+        public void NewOffersToSaveTheChangesThenEmptiesTheSet()
         {
             WizardDefEditorForm form = Start();
             form.GlobalParams.MeasSetTextBox.Text = "Unsaved";
@@ -199,7 +199,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W5_CloseOffersToSaveTheChangesThenEnds()
+        public void CloseOffersToSaveTheChangesThenEnds()
         {
             WizardDefEditorForm form = Start();
             form.GlobalParams.VarNrOfMeasCheckBox.Checked = true;

@@ -16,8 +16,8 @@ using static WizardSetEditor.Tests.Dialogs;
 namespace WizardSetEditor.Tests
 {
     /// <summary>
-    /// The measurements of a set (W9 to W12) and saving and opening sets (W4, W3, W7, W2 and W5 with
-    /// a save), through the window that Program builds, on the safio stand-in's sample datasets.
+    /// The measurements of a set and saving and opening sets (also from New and Close with a save),
+    /// through the window that Program builds, on the safio stand-in's sample datasets.
     /// Dialogs are answered by a timer, with a button's text or an action on the dialog.
     /// </summary>
     public class MeasurementSetTests : IDisposable
@@ -104,7 +104,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W9_AddMakesAMeasurementAfterTheSelectedRowAndRefusesUnsupportedDatasets()
+        public void AddMakesAMeasurementAfterTheSelectedRowAndRefusesUnsupportedDatasets()
         {
             Add("power_meter.set", "cable_loss.set");
             SelectRow(0);
@@ -121,7 +121,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W10_RemoveDeletesTheSelectedRowAndUpAndDownReorder()
+        public void RemoveDeletesTheSelectedRowAndUpAndDownReorder()
         {
             Add("power_meter.set", "cable_loss.set", "spectrum_channel_power.set");
 
@@ -139,7 +139,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W11_EditStoresIntoTheEditedRowOnOkAndNothingOnCancel()
+        public void EditStoresIntoTheEditedRowOnOkAndNothingOnCancel()
         {
             MakeSet("Edited");
             IMeasurement edited = m_wizard.MeasurementDataSource[1];
@@ -219,7 +219,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W12_PreviewShowsTheScreenshotOfADatasetFileAndOfAMeasurementInASavedSet()
+        public void PreviewShowsTheScreenshotOfADatasetFileAndOfAMeasurementInASavedSet()
         {
             Size shown = Size.Empty;
             Action<Form> look = form => { shown = ((PreviewImageForm)form).PreviewImage.Size; form.Close(); };
@@ -243,7 +243,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W4_SaveChecksTheSetPointsAtTheFaultyCellAsksForAFolderAndBeforeOverwriting()
+        public void SaveChecksTheSetPointsAtTheFaultyCellAsksForAFolderAndBeforeOverwriting()
         {
             Func<string[], List<string>> save = answers => Answering(m_form.SaveMeasSetDefHandler, answers);
             m_form.GlobalParams.MeasSetTextBox.Text = "Checked";
@@ -293,7 +293,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W3_OpenShowsTheSetAsItWasSaved()
+        public void OpenShowsTheSetAsItWasSaved()
         {
             MakeSet("Round Trip");
             SettingsModelImpl settings = Settings(m_form);
@@ -347,7 +347,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W7_PasswordAndSerialNumbersAreKeptInTheEncryptedSetAndAskedForOnOpening()
+        public void PasswordAndSerialNumbersAreKeptInTheEncryptedSetAndAskedForOnOpening()
         {
             MakeSet("Secret");
             m_form.GlobalParams.EncryptionEnabledCheckBox.Checked = true;
@@ -389,7 +389,7 @@ namespace WizardSetEditor.Tests
         }
 
         [Fact]
-        public void W2W5_NewAndCloseSaveTheChangedSetWhenAskedAndStopWhenTheFolderIsCancelled()
+        public void NewAndCloseSaveTheChangedSetWhenAskedAndStopWhenTheFolderIsCancelled()
         {
             MakeSet("Kept");
             string file = Path.Combine(m_folder, "Kept.mdf");
