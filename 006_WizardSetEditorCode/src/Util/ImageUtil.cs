@@ -4,6 +4,7 @@ using System.Text;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Drawing;
+using WizardSetEditor.Code.CoreCode;
 
 namespace WizardSetEditor.Code.Util
 {
@@ -206,7 +207,7 @@ namespace WizardSetEditor.Code.Util
             {
                 // The width is fixed. Title and instruction are drawn at x 0 unscaled, so anything
                 // past 640 pixels is clipped.
-                combinedBitmap = new Bitmap(640, (distanceTitle + distancePicture + distanceInstruction));
+                combinedBitmap = new Bitmap(Constants.DEVICE_SCREEN_WIDTH, (distanceTitle + distancePicture + distanceInstruction));
 
 
                 Graphics g = Graphics.FromImage(combinedBitmap);   // Just to get a Graphics

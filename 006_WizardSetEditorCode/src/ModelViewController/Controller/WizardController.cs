@@ -301,9 +301,8 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
                 this.SaveDataSets();
                 this.SaveMeasurements();
                 int measSetSize = this.m_fioLib.CheckMeasSetSize(this.m_settingsModel.EncryptionEnabled);
-                // 1 MiB = 1048576 bytes, shown to the user as 1024 kb.
-                int measSetMax = 1024 * 1024;
-                if (measSetSize > measSetMax)
+                // The limit of 1 MiB is shown to the user as 1024 kb.
+                if (measSetSize > Constants.MAX_SIZE_WIZ_MEAS_SET)
                 {
                     throw new WizardSizeCheckException("Measurement Set is too large", measSetSize);
                 }
@@ -332,8 +331,8 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
                 {
                     MessageBox.Show(
                         "The Measurement Set to be saved is too large!\n" +
-                        "The current size is " + (sizeEx.MeasSetSize / (1024)) + " kb. The maximum allowed size is " +
-                        (1024) + " kb.\n" +
+                        "The current size is " + (sizeEx.MeasSetSize / 1024) + " kb. The maximum allowed size is " +
+                        1024 + " kb.\n" +
                         "Please remove some measurements or instruction pictures.",
                         "Saving Measurement Set Failed!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }

@@ -23,7 +23,7 @@ namespace WizardSetEditor.Code.View.Forms
         /// </summary>
         private ClosingState m_closingState = ClosingState.max;
         private string m_ApprovedMeasurementInstruction = "";
-        private int m_maxWidth = 640;
+        private int m_maxWidth = Constants.DEVICE_SCREEN_WIDTH;
         private BindingSource m_bindingSourceTable;
         private IMeasurement m_measurement;
         public MeasurementForm(BindingSource bindingSourceTable, System.Drawing.Font font)
@@ -401,11 +401,11 @@ namespace WizardSetEditor.Code.View.Forms
                 try
                 {
                     m_pictureBitmap = new Bitmap(m_openInstrPictureFileDialog.FileName);
-                    // Resolution is adapted first, then the size is capped at m_maxWidth by 212,
+                    // Resolution is adapted first, then the size is capped at m_maxWidth by MAX_PICTURE_HEIGHT,
                     // then the format is converted to 8bpp.
                     ImageUtil.AdaptBitmapResolutionToControl(m_pictureBitmap, this);
                     // shrink bitmap to fit to the form ( width < 640, height < 212)
-                    m_pictureBitmap = ImageUtil.ResizeImageMaintainAspectRatio(m_pictureBitmap, m_maxWidth, 212);
+                    m_pictureBitmap = ImageUtil.ResizeImageMaintainAspectRatio(m_pictureBitmap, m_maxWidth, Constants.MAX_PICTURE_HEIGHT);
                     // convert the bitmap to 8bpp
                     m_pictureBitmap = ImageUtil.ConvertImageTo8bppp(m_pictureBitmap);
                     // make the combined bitmap available for preview
