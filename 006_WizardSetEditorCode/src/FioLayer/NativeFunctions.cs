@@ -73,7 +73,7 @@ namespace WizardSetEditor.Code.FioLayer
     [DllImport("safio.dll", CallingConvention = CallingConvention.StdCall)]
     public static extern void SetMeasName(UInt32 measId, [MarshalAs(UnmanagedType.LPWStr)]String name);
     [DllImport("safio.dll", CallingConvention = CallingConvention.StdCall)]
-    public static extern void SetMeasInstruction(UInt32 measId, [MarshalAs(UnmanagedType.LPWStr)]String name);
+    public static extern void SetMeasInstruction(UInt32 measId, [MarshalAs(UnmanagedType.LPWStr)]String instruction);
     /// <summary>
     /// dataSize must match the bytes in the array; the text and name variants also take the bitmap
     /// height in rows.
@@ -118,7 +118,7 @@ namespace WizardSetEditor.Code.FioLayer
     [DllImport("safio.dll", CallingConvention = CallingConvention.StdCall)]
     public static extern void SetPassWord([MarshalAs(UnmanagedType.LPWStr)]String passWord);
     [DllImport("safio.dll", CallingConvention = CallingConvention.StdCall)]
-    public static extern void AddSerialNumber([MarshalAs(UnmanagedType.LPWStr)]String passWord);
+    public static extern void AddSerialNumber([MarshalAs(UnmanagedType.LPWStr)]String serialNumber);
 
     [DllImport("safio.dll", CallingConvention = CallingConvention.StdCall)]
     public static extern void SetVariableNumberOfMeasurements(bool on);
@@ -237,11 +237,11 @@ namespace WizardSetEditor.Code.FioLayer
     public static extern bool GetChangeCableModelEachMeasurement();
 
     /// <summary>
-    /// The measurement id is passed by reference, so the native side writes an id back into the
-    /// caller's variable; the returned pointer refers to native memory.
+    /// The size of the screenshot data is passed by reference, so the native side writes it back
+    /// into the caller's variable; the returned pointer refers to native memory.
     /// </summary>
     [DllImport("safio.dll", CallingConvention = CallingConvention.StdCall)]
-    public static extern IntPtr DatasetGetScreenShotData(ref UInt32 measId);
+    public static extern IntPtr DatasetGetScreenShotData(ref UInt32 size);
 
     /// <summary>
     /// Loads a dataset into the library; call DatasetUnloadFile to release it.

@@ -7,10 +7,7 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
     /// The level is in volts, matching the BiasTInterfaces limits.
     /// </summary>
     public delegate void BiasTLevelChangedDelegate(double level);
-    /// <summary>
-    /// The parameter is a BiasTMode even though it is named bnc2Mode.
-    /// </summary>
-    public delegate void BiasTModeChangedDelegate(BiasTInterfaces.BiasTMode bnc2Mode);
+    public delegate void BiasTModeChangedDelegate(BiasTInterfaces.BiasTMode biasTMode);
     public delegate void Bnc1ModeChangedDelegate(BiasTInterfaces.Bnc1Mode bnc1Mode);
     public delegate void Bnc2ModeChangedDelegate(BiasTInterfaces.Bnc2Mode bnc2Mode);
 }
