@@ -367,7 +367,7 @@ namespace WizardSetEditor.Code.FioLayer
             }   
         }
 
-        public void SetBitmapName(uint index, byte[] instructionBitmap, int dataSize,
+        public void SetMeasurementNameBitmap(uint index, byte[] instructionBitmap, int dataSize,
             int heightBitmap)
         {
             try

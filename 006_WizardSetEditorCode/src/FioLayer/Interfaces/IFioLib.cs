@@ -149,7 +149,7 @@ namespace WizardSetEditor.Code.FioLayer.Interfaces
         /// <param name="bitmap">The bitmap data as retrieved from a file calling FBMparser.FBMparser_GetBMPBits.</param>
         /// <param name="dataSize">The size of the bitmap file (FBMparser.FBMheader.dataSize)</param>
         /// <param name="heightBitmap">The hight of the bitmap file (FBMparser.FBMheader.height)</param>
-        void SetBitmapName(uint index,byte[] bitmap, int dataSize,int heightBitmap);
+        void SetMeasurementNameBitmap(uint index,byte[] bitmap, int dataSize,int heightBitmap);
 
         /// <summary>
         /// Sets the "measurement start" or "start wizard" bitmap to be used 

@@ -444,12 +444,12 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
 
                 if (this.m_settingsModel.CustomFont != CustomFont.SANSSERIF_FONT)
                 {
-                    int _lineIndexStart = 0;
-                    int _lineIndexStop = 0;
-                    // The out parameters come stop first, then start.
-                    byte[] bases = this.m_bitmapGenerator.Get1BppDataHalfLine(this.m_settingsModel.CustomFont.LargeFont,
-                        meas.Name, out _lineIndexStop, out _lineIndexStart);
-                    this.m_fioLib.SetBitmapName(index, bases, _lineIndexStart, _lineIndexStop);
+                    int dataSize = 0;
+                    int height = 0;
+                    // The out parameters come height first, then data size.
+                    byte[] nameBitmap = this.m_bitmapGenerator.Get1BppDataHalfLine(this.m_settingsModel.CustomFont.LargeFont,
+                        meas.Name, out height, out dataSize);
+                    this.m_fioLib.SetMeasurementNameBitmap(index, nameBitmap, dataSize, height);
                 }
 
                 if (meas.PictureBitmap != null)
@@ -472,13 +472,13 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
 
                 if (this.m_settingsModel.CustomFont != CustomFont.SANSSERIF_FONT)
                 {
-                    int indexStart = 0;
-                    int indexStop = 0;
-                    // The out parameters come stop first, then start.
-                    byte[] bases = this.m_bitmapGenerator.Get1BppData(
+                    int dataSize = 0;
+                    int height = 0;
+                    // The out parameters come height first, then data size.
+                    byte[] textBitmap = this.m_bitmapGenerator.Get1BppData(
                         this.m_settingsModel.CustomFont.ExtraLargeFont, meas.Name, meas.Instructions,
-                        out indexStop, out indexStart);
-                    this.m_fioLib.SetTextBitmap(index, bases, indexStart, indexStop);
+                        out height, out dataSize);
+                    this.m_fioLib.SetTextBitmap(index, textBitmap, dataSize, height);
                 }
 
                 this.m_fioLib.SetMeasData(index, meas.Dataset, meas.Name, meas.Instructions);
@@ -559,13 +559,13 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
 
             if (this.m_settingsModel.CustomFont != CustomFont.SANSSERIF_FONT)
             {
-                int indexStart = 0;
-                int indexStop = 0;
-                // The out parameters come stop first, then start.
-                byte[] bases = this.m_bitmapGenerator.Get1BppDataMultiLine(
-                    this.m_settingsModel.CustomFont.LargeFont, this.m_settingsModel.Description, out indexStop,
-                    out indexStart);
-                this.m_fioLib.SetDescriptionBitmap(bases, indexStart, indexStop);
+                int dataSize = 0;
+                int height = 0;
+                // The out parameters come height first, then data size.
+                byte[] descriptionBitmap = this.m_bitmapGenerator.Get1BppDataMultiLine(
+                    this.m_settingsModel.CustomFont.LargeFont, this.m_settingsModel.Description, out height,
+                    out dataSize);
+                this.m_fioLib.SetDescriptionBitmap(descriptionBitmap, dataSize, height);
             }
 
             this.m_fioLib.SetSkipAndFinishMeasurement(this.m_settingsModel.SkipAndFinishMeasEnabled);
