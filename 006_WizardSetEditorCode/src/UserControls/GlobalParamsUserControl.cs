@@ -164,9 +164,9 @@ namespace WizardSetEditor.Code.UserControls
          bool bSuccess = true;
          // Rejected characters are those not allowed in file names, plus the comma.
          char[] invalidPathChars = Path.GetInvalidFileNameChars();
-         char[] delimiter = new char[invalidPathChars.Length + 1];
-         Array.Copy(invalidPathChars, delimiter, invalidPathChars.Length);
-         delimiter[delimiter.Length - 1] = ',' ;
+         char[] invalidChars = new char[invalidPathChars.Length + 1];
+         Array.Copy(invalidPathChars, invalidChars, invalidPathChars.Length);
+         invalidChars[invalidChars.Length - 1] = ',' ;
          string strMeasSetName = MeasSetTextBox.Text;
          
          foreach (char singleChar in strMeasSetName.ToCharArray())
@@ -192,13 +192,13 @@ namespace WizardSetEditor.Code.UserControls
          {
             // Characters are tried in array order, not by position, so when several are invalid
             // the reported one need not be the leftmost.
-            foreach (char delimitedChar in delimiter)
+            foreach (char invalidChar in invalidChars)
             {
-               int charPos = strMeasSetName.IndexOf(delimitedChar);
+               int charPos = strMeasSetName.IndexOf(invalidChar);
                if (charPos != -1)
                {
                   bSuccess = false;
-                  MessageBox.Show("Measurement Set Name has an invalid Character: " + delimitedChar + " at Position: " + (charPos + 1),
+                  MessageBox.Show("Measurement Set Name has an invalid Character: " + invalidChar + " at Position: " + (charPos + 1),
                                   "Warning",
                                   MessageBoxButtons.OK,
                                   MessageBoxIcon.Warning);

@@ -258,12 +258,12 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
         /// <summary>
         /// Only detaches the step from its data set. m_datasource is not changed here.
         /// </summary>
-        public void RemoveMeasurement(int indexDataSet)
+        public void RemoveMeasurement(int rowIndex)
         {
             Core.Instance().DataChanged = true;
-            if (indexDataSet < this.m_datasource.Count)
+            if (rowIndex < this.m_datasource.Count)
             {
-                IMeasurement mo = this.m_datasource[indexDataSet];
+                IMeasurement mo = this.m_datasource[rowIndex];
                 IDataSet ds = mo.LinkedDataSet;
                 if (ds != null)
                 {

@@ -41,8 +41,8 @@ namespace WizardSetEditor.Code.UserControls.DataSetUserControls
 				// leading backslash, e.g. Datasets becomes \Datasets.
 				m_selectedDir = "";
 
-				Regex uncIpPattern = new Regex(@"([a-zA-Z]):\\");
-				if (!uncIpPattern.IsMatch(value))
+				Regex driveRootPattern = new Regex(@"([a-zA-Z]):\\");
+				if (!driveRootPattern.IsMatch(value))
 				{
 					m_selectedDir += "\\";
 				}

@@ -438,7 +438,7 @@ namespace WizardSetEditor.Code.View.Forms
         // preview selected image
         Bitmap m_pictureBitmap;
         Bitmap m_combinedBitmap;
-        FormClosedEventHandler m_formClosingEventHandler;
+        FormClosedEventHandler m_previewFormClosedHandler;
         PreviewImageForm m_previewForm;
         BitmapGenerator m_bitmapGenerator;
         Font m_font;
@@ -453,8 +453,8 @@ namespace WizardSetEditor.Code.View.Forms
                                                                     m_pictureBitmap);
             m_previewForm.PreviewImage = m_combinedBitmap;
             m_previewForm.Show();
-            m_formClosingEventHandler = new FormClosedEventHandler(PreviewFormClosing);
-            m_previewForm.FormClosed += m_formClosingEventHandler;
+            m_previewFormClosedHandler = new FormClosedEventHandler(PreviewFormClosed);
+            m_previewForm.FormClosed += m_previewFormClosedHandler;
             
         }
 
@@ -471,11 +471,11 @@ namespace WizardSetEditor.Code.View.Forms
             m_instrPictureTextBox.Text = "";
             m_previewPictButton.Enabled = false;
         }
-        private void PreviewFormClosing(Object sender, FormClosedEventArgs e)
+        private void PreviewFormClosed(Object sender, FormClosedEventArgs e)
         {
             // deregister unhandled event because we destroy preview form (the one closed, which
             // need not be the latest)
-            ((Form)sender).FormClosed -= m_formClosingEventHandler;
+            ((Form)sender).FormClosed -= m_previewFormClosedHandler;
             m_previewForm = null;
         }
     }

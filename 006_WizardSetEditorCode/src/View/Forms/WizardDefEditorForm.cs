@@ -336,8 +336,8 @@ namespace WizardSetEditor.Code.View.Forms
         private void WizardFormClosing(object sender, FormClosingEventArgs e)
         {
             // False means the user chose to save and it did not happen, so closing is cancelled.
-            bool cancel = CheckAndSave();
-            if (!cancel)
+            bool proceed = CheckAndSave();
+            if (!proceed)
             {
                 e.Cancel = true;
             }

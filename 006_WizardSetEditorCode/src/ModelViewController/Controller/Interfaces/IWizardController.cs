@@ -43,7 +43,7 @@ namespace WizardSetEditor.Code.ModelViewController.Controller.Interfaces
         /// Frees screenshot data taken by the Extract methods.
         /// </summary>
         void CleanUpScreenShotMemory();
-        void RemoveMeasurement(int indexDataSet);
+        void RemoveMeasurement(int rowIndex);
         void OpenCableModel(string file);
         /// <summary>
         /// The index is a font Number as used by getCustomFontByIndex.
