@@ -827,7 +827,7 @@ namespace WizardSetEditor.Code.FioLayer
             try
             {
                 uint size = 0;
-                IntPtr ptr2ScreenShotData = (NativeFunctions.DatasetGetScreenShotData(ref size));
+                IntPtr ptr2ScreenShotData = NativeFunctions.DatasetGetScreenShotData(ref size);
                 // The size arrives through the ref argument. The pointer is copied only when the
                 // size is non-zero, and exactly that many bytes are copied.
                 if (size != 0)

@@ -19,9 +19,6 @@ namespace WizardSetEditor.Code.Util
         {
             Bitmap res = null;
 
-            EncoderParameters ep = new EncoderParameters();
-            ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.ColorDepth, (byte)8);
-
             // convert image to 8 bpp:
             System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
             img.Save(memoryStream, ImageFormat.Gif);
@@ -66,8 +63,8 @@ namespace WizardSetEditor.Code.Util
             {
                 if ((image.Width > maxWidth) || (image.Height > maxHeight))
                 {
-                    float nPercentW = ((float)maxWidth / (float)(image.Width)); 
-                    float nPercentH = ((float)maxHeight / (float)(image.Height));
+                    float nPercentW = ((float)maxWidth / image.Width); 
+                    float nPercentH = ((float)maxHeight / image.Height);
 
                     float nPercent = Math.Min(nPercentW, nPercentH);
 

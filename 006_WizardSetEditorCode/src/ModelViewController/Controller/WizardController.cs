@@ -681,7 +681,7 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
                 this.m_settingsModel.CableModelFileName = this.m_fioLib.GetCableModel();
                 // The loaded set holds the cable model; the name is not a file to read at save.
                 this.m_settingsModel.CableModelOpened = false;
-                this.m_settingsModel.CableLength = this.m_fioLib.GetCableLength().ToString();
+                this.m_settingsModel.CableLength = this.m_fioLib.GetCableLength();
                 this.m_settingsModel.CalibrationType = this.m_fioLib.GetDefaultCalibrationType();
                 this.m_settingsModel.SkipAndFinishMeasEnabled = this.m_fioLib.GetSkipAndFinishMeasurement();
                 this.m_settingsModel.VarNrOfMeasEnabled = this.m_fioLib.GetVariableNumberOfMeasurements();

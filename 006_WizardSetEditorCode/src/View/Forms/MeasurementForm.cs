@@ -35,7 +35,7 @@ namespace WizardSetEditor.Code.View.Forms
             // Reads the row current at construction once; it throws if that row is not a
             // MeasurementImpl. All later edits go to this object.
             m_measurement = (MeasurementImpl)m_bindingSourceTable.Current;
-            Measurement = m_measurement.Dataset.ToString();
+            Measurement = m_measurement.Dataset;
             MeasurementName = m_measurement.Name;
             MeasurementInstruction = m_measurement.Instructions;
             m_pictureBitmap = m_measurement.PictureBitmap;
@@ -156,8 +156,7 @@ namespace WizardSetEditor.Code.View.Forms
         {
             set
             {
-                SelectedMeasColumn preSelect = value;
-                switch (preSelect)
+                switch (value)
                 {
                     case SelectedMeasColumn.MeasurementName:
                         // set cursor at beginning of text and focus it
