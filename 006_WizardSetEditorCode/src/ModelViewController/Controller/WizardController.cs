@@ -624,12 +624,12 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
 
                 IDataSet ds = this.m_dataSetList[(int) datasetId];
 
-                this.m_fioLib.GetMeasData(index, out name, out instructions, out file);
+                this.m_fioLib.GetMeasData(index, out file, out name, out instructions);
                 this.m_fioLib.GetBiasTData(index, out bnc1Mode, out bnc2Mode, out biasTMode, out biasTLevel);
                 CalibrationTypeWrapper.CalibrationTypeEnum type =
                     this.m_fioLib.GetSpecificCalibrationType(index);
 
-                IMeasurement meas = new MeasurementImpl(name, instructions, file, ds);
+                IMeasurement meas = new MeasurementImpl(file, name, instructions, ds);
                 meas.Bnc1Mode = bnc1Mode;
                 meas.Bnc2Mode = bnc2Mode;
                 meas.BiasTMode = biasTMode;
