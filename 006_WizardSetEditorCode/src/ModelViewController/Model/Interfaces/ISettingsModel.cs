@@ -64,7 +64,7 @@ namespace WizardSetEditor.Code.ModelViewController.Model.Interfaces
         }
 
         /// <summary>
-        /// When true, the serial number list is presumably not applied.
+        /// When true, no serial numbers are saved, so every instrument may run the set.
         /// </summary>
         bool UseAllSerialNumbers
         {
