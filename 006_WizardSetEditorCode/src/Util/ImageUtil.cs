@@ -4,6 +4,7 @@ using System.Text;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Drawing;
+using WizardSetEditor.Code.CoreCode;
 
 namespace WizardSetEditor.Code.Util
 {
@@ -17,9 +18,6 @@ namespace WizardSetEditor.Code.Util
         public static Bitmap ConvertImageTo8bppp(Image img)
         {
             Bitmap res = null;
-
-            EncoderParameters ep = new EncoderParameters();
-            ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.ColorDepth, (byte)8);
 
             // convert image to 8 bpp:
             System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
@@ -65,8 +63,8 @@ namespace WizardSetEditor.Code.Util
             {
                 if ((image.Width > maxWidth) || (image.Height > maxHeight))
                 {
-                    float nPercentW = ((float)maxWidth / (float)(image.Width)); 
-                    float nPercentH = ((float)maxHeight / (float)(image.Height));
+                    float nPercentW = ((float)maxWidth / image.Width); 
+                    float nPercentH = ((float)maxHeight / image.Height);
 
                     float nPercent = Math.Min(nPercentW, nPercentH);
 
@@ -206,7 +204,7 @@ namespace WizardSetEditor.Code.Util
             {
                 // The width is fixed. Title and instruction are drawn at x 0 unscaled, so anything
                 // past 640 pixels is clipped.
-                combinedBitmap = new Bitmap(640, (distanceTitle + distancePicture + distanceInstruction));
+                combinedBitmap = new Bitmap(Constants.DEVICE_SCREEN_WIDTH, (distanceTitle + distancePicture + distanceInstruction));
 
 
                 Graphics g = Graphics.FromImage(combinedBitmap);   // Just to get a Graphics

@@ -258,12 +258,12 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
         /// <summary>
         /// Only detaches the step from its data set. m_datasource is not changed here.
         /// </summary>
-        public void RemoveMeasurement(int indexDataSet)
+        public void RemoveMeasurement(int rowIndex)
         {
             Core.Instance().DataChanged = true;
-            if (indexDataSet < this.m_datasource.Count)
+            if (rowIndex < this.m_datasource.Count)
             {
-                IMeasurement mo = this.m_datasource[indexDataSet];
+                IMeasurement mo = this.m_datasource[rowIndex];
                 IDataSet ds = mo.LinkedDataSet;
                 if (ds != null)
                 {
@@ -301,9 +301,8 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
                 this.SaveDataSets();
                 this.SaveMeasurements();
                 int measSetSize = this.m_fioLib.CheckMeasSetSize(this.m_settingsModel.EncryptionEnabled);
-                // 1 MiB = 1048576 bytes, shown to the user as 1024 kb.
-                int measSetMax = 1024 * 1024;
-                if (measSetSize > measSetMax)
+                // The limit of 1 MiB is shown to the user as 1024 kb.
+                if (measSetSize > Constants.MAX_SIZE_WIZ_MEAS_SET)
                 {
                     throw new WizardSizeCheckException("Measurement Set is too large", measSetSize);
                 }
@@ -332,8 +331,8 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
                 {
                     MessageBox.Show(
                         "The Measurement Set to be saved is too large!\n" +
-                        "The current size is " + (sizeEx.MeasSetSize / (1024)) + " kb. The maximum allowed size is " +
-                        (1024) + " kb.\n" +
+                        "The current size is " + (sizeEx.MeasSetSize / 1024) + " kb. The maximum allowed size is " +
+                        1024 + " kb.\n" +
                         "Please remove some measurements or instruction pictures.",
                         "Saving Measurement Set Failed!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
@@ -445,12 +444,12 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
 
                 if (this.m_settingsModel.CustomFont != CustomFont.SANSSERIF_FONT)
                 {
-                    int _lineIndexStart = 0;
-                    int _lineIndexStop = 0;
-                    // The out parameters come stop first, then start.
-                    byte[] bases = this.m_bitmapGenerator.Get1BppDataHalfLine(this.m_settingsModel.CustomFont.LargeFont,
-                        meas.Name, out _lineIndexStop, out _lineIndexStart);
-                    this.m_fioLib.SetBitmapName(index, bases, _lineIndexStart, _lineIndexStop);
+                    int dataSize = 0;
+                    int height = 0;
+                    // The out parameters come height first, then data size.
+                    byte[] nameBitmap = this.m_bitmapGenerator.Get1BppDataHalfLine(this.m_settingsModel.CustomFont.LargeFont,
+                        meas.Name, out height, out dataSize);
+                    this.m_fioLib.SetMeasurementNameBitmap(index, nameBitmap, dataSize, height);
                 }
 
                 if (meas.PictureBitmap != null)
@@ -473,13 +472,13 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
 
                 if (this.m_settingsModel.CustomFont != CustomFont.SANSSERIF_FONT)
                 {
-                    int indexStart = 0;
-                    int indexStop = 0;
-                    // The out parameters come stop first, then start.
-                    byte[] bases = this.m_bitmapGenerator.Get1BppData(
+                    int dataSize = 0;
+                    int height = 0;
+                    // The out parameters come height first, then data size.
+                    byte[] textBitmap = this.m_bitmapGenerator.Get1BppData(
                         this.m_settingsModel.CustomFont.ExtraLargeFont, meas.Name, meas.Instructions,
-                        out indexStop, out indexStart);
-                    this.m_fioLib.SetTextBitmap(index, bases, indexStart, indexStop);
+                        out height, out dataSize);
+                    this.m_fioLib.SetTextBitmap(index, textBitmap, dataSize, height);
                 }
 
                 this.m_fioLib.SetMeasData(index, meas.Dataset, meas.Name, meas.Instructions);
@@ -560,13 +559,13 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
 
             if (this.m_settingsModel.CustomFont != CustomFont.SANSSERIF_FONT)
             {
-                int indexStart = 0;
-                int indexStop = 0;
-                // The out parameters come stop first, then start.
-                byte[] bases = this.m_bitmapGenerator.Get1BppDataMultiLine(
-                    this.m_settingsModel.CustomFont.LargeFont, this.m_settingsModel.Description, out indexStop,
-                    out indexStart);
-                this.m_fioLib.SetDescriptionBitmap(bases, indexStart, indexStop);
+                int dataSize = 0;
+                int height = 0;
+                // The out parameters come height first, then data size.
+                byte[] descriptionBitmap = this.m_bitmapGenerator.Get1BppDataMultiLine(
+                    this.m_settingsModel.CustomFont.LargeFont, this.m_settingsModel.Description, out height,
+                    out dataSize);
+                this.m_fioLib.SetDescriptionBitmap(descriptionBitmap, dataSize, height);
             }
 
             this.m_fioLib.SetSkipAndFinishMeasurement(this.m_settingsModel.SkipAndFinishMeasEnabled);
@@ -625,12 +624,12 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
 
                 IDataSet ds = this.m_dataSetList[(int) datasetId];
 
-                this.m_fioLib.GetMeasData(index, out name, out instructions, out file);
+                this.m_fioLib.GetMeasData(index, out file, out name, out instructions);
                 this.m_fioLib.GetBiasTData(index, out bnc1Mode, out bnc2Mode, out biasTMode, out biasTLevel);
                 CalibrationTypeWrapper.CalibrationTypeEnum type =
                     this.m_fioLib.GetSpecificCalibrationType(index);
 
-                IMeasurement meas = new MeasurementImpl(name, instructions, file, ds);
+                IMeasurement meas = new MeasurementImpl(file, name, instructions, ds);
                 meas.Bnc1Mode = bnc1Mode;
                 meas.Bnc2Mode = bnc2Mode;
                 meas.BiasTMode = biasTMode;
@@ -682,7 +681,7 @@ namespace WizardSetEditor.Code.ModelViewController.Controller
                 this.m_settingsModel.CableModelFileName = this.m_fioLib.GetCableModel();
                 // The loaded set holds the cable model; the name is not a file to read at save.
                 this.m_settingsModel.CableModelOpened = false;
-                this.m_settingsModel.CableLength = this.m_fioLib.GetCableLength().ToString();
+                this.m_settingsModel.CableLength = this.m_fioLib.GetCableLength();
                 this.m_settingsModel.CalibrationType = this.m_fioLib.GetDefaultCalibrationType();
                 this.m_settingsModel.SkipAndFinishMeasEnabled = this.m_fioLib.GetSkipAndFinishMeasurement();
                 this.m_settingsModel.VarNrOfMeasEnabled = this.m_fioLib.GetVariableNumberOfMeasurements();

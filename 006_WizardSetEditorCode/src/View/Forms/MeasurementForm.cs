@@ -23,7 +23,7 @@ namespace WizardSetEditor.Code.View.Forms
         /// </summary>
         private ClosingState m_closingState = ClosingState.max;
         private string m_ApprovedMeasurementInstruction = "";
-        private int m_maxWidth = 640;
+        private int m_maxWidth = Constants.DEVICE_SCREEN_WIDTH;
         private BindingSource m_bindingSourceTable;
         private IMeasurement m_measurement;
         public MeasurementForm(BindingSource bindingSourceTable, System.Drawing.Font font)
@@ -35,7 +35,7 @@ namespace WizardSetEditor.Code.View.Forms
             // Reads the row current at construction once; it throws if that row is not a
             // MeasurementImpl. All later edits go to this object.
             m_measurement = (MeasurementImpl)m_bindingSourceTable.Current;
-            Measurement = m_measurement.Dataset.ToString();
+            Measurement = m_measurement.Dataset;
             MeasurementName = m_measurement.Name;
             MeasurementInstruction = m_measurement.Instructions;
             m_pictureBitmap = m_measurement.PictureBitmap;
@@ -156,8 +156,7 @@ namespace WizardSetEditor.Code.View.Forms
         {
             set
             {
-                SelectedMeasColumn preSelect = value;
-                switch (preSelect)
+                switch (value)
                 {
                     case SelectedMeasColumn.MeasurementName:
                         // set cursor at beginning of text and focus it
@@ -401,11 +400,11 @@ namespace WizardSetEditor.Code.View.Forms
                 try
                 {
                     m_pictureBitmap = new Bitmap(m_openInstrPictureFileDialog.FileName);
-                    // Resolution is adapted first, then the size is capped at m_maxWidth by 212,
+                    // Resolution is adapted first, then the size is capped at m_maxWidth by MAX_PICTURE_HEIGHT,
                     // then the format is converted to 8bpp.
                     ImageUtil.AdaptBitmapResolutionToControl(m_pictureBitmap, this);
                     // shrink bitmap to fit to the form ( width < 640, height < 212)
-                    m_pictureBitmap = ImageUtil.ResizeImageMaintainAspectRatio(m_pictureBitmap, m_maxWidth, 212);
+                    m_pictureBitmap = ImageUtil.ResizeImageMaintainAspectRatio(m_pictureBitmap, m_maxWidth, Constants.MAX_PICTURE_HEIGHT);
                     // convert the bitmap to 8bpp
                     m_pictureBitmap = ImageUtil.ConvertImageTo8bppp(m_pictureBitmap);
                     // make the combined bitmap available for preview
@@ -438,7 +437,7 @@ namespace WizardSetEditor.Code.View.Forms
         // preview selected image
         Bitmap m_pictureBitmap;
         Bitmap m_combinedBitmap;
-        FormClosedEventHandler m_formClosingEventHandler;
+        FormClosedEventHandler m_previewFormClosedHandler;
         PreviewImageForm m_previewForm;
         BitmapGenerator m_bitmapGenerator;
         Font m_font;
@@ -453,8 +452,8 @@ namespace WizardSetEditor.Code.View.Forms
                                                                     m_pictureBitmap);
             m_previewForm.PreviewImage = m_combinedBitmap;
             m_previewForm.Show();
-            m_formClosingEventHandler = new FormClosedEventHandler(PreviewFormClosing);
-            m_previewForm.FormClosed += m_formClosingEventHandler;
+            m_previewFormClosedHandler = new FormClosedEventHandler(PreviewFormClosed);
+            m_previewForm.FormClosed += m_previewFormClosedHandler;
             
         }
 
@@ -471,11 +470,11 @@ namespace WizardSetEditor.Code.View.Forms
             m_instrPictureTextBox.Text = "";
             m_previewPictButton.Enabled = false;
         }
-        private void PreviewFormClosing(Object sender, FormClosedEventArgs e)
+        private void PreviewFormClosed(Object sender, FormClosedEventArgs e)
         {
             // deregister unhandled event because we destroy preview form (the one closed, which
             // need not be the latest)
-            ((Form)sender).FormClosed -= m_formClosingEventHandler;
+            ((Form)sender).FormClosed -= m_previewFormClosedHandler;
             m_previewForm = null;
         }
     }
